@@ -1,0 +1,6 @@
+sealed internal class FeatureFlag
+{
+    #region Properties
+    public string Enabled { get; set; }
+    #endregion
+}

@@ -1,0 +1,12 @@
+namespace MeldeRix
+{
+    /// <summary>
+    /// Fixes the type parameter of ContourExtrusion to double.
+    /// </summary>
+    public class ContourExtrusionBased : ContourExtrusion<double>
+    {
+        public ContourExtrusionBased()
+        {
+        }
+    }
+}

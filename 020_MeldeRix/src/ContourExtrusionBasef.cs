@@ -1,0 +1,12 @@
+namespace MeldeRix
+{
+    /// <summary>
+    /// Fixes the type parameter of ContourExtrusion to float.
+    /// </summary>
+    public class ContourExtrusionBasef : ContourExtrusion<float>
+    {
+        public ContourExtrusionBasef()
+        {
+        }
+    }
+}

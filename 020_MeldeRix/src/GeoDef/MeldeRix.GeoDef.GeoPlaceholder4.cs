@@ -1,0 +1,11 @@
+using static Module1;
+
+namespace MeldeRix.GeoDef
+{
+    /// <summary>
+    /// Empty class body; it carries no state.
+    /// </summary>
+    public class GeoPlaceholder4
+    {
+    }
+}

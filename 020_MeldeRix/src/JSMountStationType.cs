@@ -1,0 +1,20 @@
+namespace MeldeRix
+{
+	#region ENUMS
+	/// <summary>
+	/// Specifies the type of station that is associated with the <see cref="MeldeRix.JSPlugNode"/>
+	/// </summary>
+	public enum JSMountStationType
+	{
+		/// <summary>
+		/// Station used for mounting a tool.
+		/// </summary>
+		ToolMountStation = 0,
+
+		/// <summary>
+		/// Station used for mounting stock.
+		/// </summary>
+		StockMountStation = 1,
+	}
+	#endregion ENUMS
+}

@@ -1,0 +1,16 @@
+using System.Runtime.ExceptionServices;
+
+namespace MeldeRix
+{
+  /// <summary>
+  /// Receives the raw engine pointer and a raw machine definition node pointer, and returns
+  /// nothing.
+  /// </summary>
+  internal class MachineDefinitionNodeCallbacks
+    {
+        /// <summary>
+        /// This managed callback signature returns void and takes 2 parameter(s).
+        /// </summary>
+        public unsafe delegate void Managed(cncsim.mwEngine* a_0, cncsim.mwMachineDefinitionNode* a_1);
+    }
+}

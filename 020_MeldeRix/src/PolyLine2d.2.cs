@@ -1,0 +1,18 @@
+namespace MeldeRix
+{
+    /// <summary>
+    /// Polyline 2d.
+    ///
+    /// This type does not define any new or remarkable methods nor properties, it is defined to omit the required
+    /// type parameter of the base type.
+    /// </summary>
+    public class PolyLine2d : Polyline2d<double>
+    {
+        /// <summary>
+        /// Constructor creates a new instance.
+        /// </summary>
+        public PolyLine2d()
+        {
+        }
+    }
+}

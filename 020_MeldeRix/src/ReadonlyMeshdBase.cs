@@ -1,0 +1,19 @@
+using System;
+
+namespace MeldeRix
+{
+    public partial class ReadonlyMeshdBase : BaseReadonlyMeshd, IDisposable
+    {
+        private protected readonly MeldeRix.detail.ReadonlyMeshdHandle m_native;
+
+        /// <summary>
+        /// Sealed so derived meshes cannot replace this dispose sequence.
+        /// </summary>
+        public sealed override void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+            GC.KeepAlive(this);
+        }
+    }
+}

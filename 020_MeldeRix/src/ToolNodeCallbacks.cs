@@ -1,0 +1,15 @@
+using System.Runtime.ExceptionServices;
+
+namespace MeldeRix
+{
+  /// <summary>
+  /// Receives the raw engine pointer and a raw tool node pointer, and returns nothing.
+  /// </summary>
+  internal class ToolNodeCallbacks
+    {
+        /// <summary>
+        /// This managed callback signature returns void and takes 2 parameter(s).
+        /// </summary>
+        public unsafe delegate void Managed(cncsim.mwEngine* a_0, cncsim.mwToolNode* a_1);
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+
+namespace MeldeRix.ToolpathParameters
+{
+    
+    public unsafe partial class FirstEntry : IDisposable
+    {
+        private protected readonly detail.FirstEntryHandle m_native;
+        
+    
+        // --- cleanup ----------------------------------------------------
+
+        public void Dispose()
+        {
+            Dispose(true);
+            // Suppress finalization only after Dispose(true) returns; if the release throws,
+            // finalization stays registered.
+            GC.SuppressFinalize(this);
+        }
+    }
+}

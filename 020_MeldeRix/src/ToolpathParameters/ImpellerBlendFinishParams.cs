@@ -1,0 +1,20 @@
+using System;
+
+namespace MeldeRix.ToolpathParameters
+{
+    
+    public unsafe partial class ImpellerBlendFinishParams : IDisposable
+    {
+        private protected readonly detail.ImpellerBlendFinishHandle m_native;
+        
+        // --- cleanup ----------------------------------------------------
+
+        public void Dispose()
+        {
+            Dispose(true);
+            // Suppress finalization only after Dispose(true) returns; if the release throws,
+            // finalization stays registered.
+            GC.SuppressFinalize(this);
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+
+namespace MeldeRix.ToolpathParameters {
+    public partial class TPRotationRoughParams  : IDisposable
+    {
+        /// <summary>
+        /// Readonly: this wrapper stays bound to the one handle set at construction.
+        /// </summary>
+        private protected readonly MeldeRix.detail.TPRotationRoughParamsHandle m_native;
+
+        public void ApplyRotationRoughDefaults() {
+        }
+
+        #region IDisposable Support
+
+        public void Dispose()
+        {
+            Dispose(true);
+
+            System.GC.SuppressFinalize(this);
+
+            System.GC.KeepAlive(this);
+        }
+
+        #endregion
+    }
+
+}

@@ -1,0 +1,28 @@
+using System;
+
+namespace MeldeRix.ToolpathParameters {
+    public partial class ToolAxisSmoothingParams  : IDisposable
+    {
+        /// <summary>
+        /// Readonly: this wrapper stays bound to the one handle set at construction.
+        /// </summary>
+        private protected readonly MeldeRix.detail.ToolAxisSmoothingParamsHandle m_native;
+
+        public void ApplyToolAxisDefaults() {
+        }
+
+        #region IDisposable Support
+
+        public void Dispose()
+        {
+            Dispose(true);
+
+            System.GC.SuppressFinalize(this);
+
+            System.GC.KeepAlive(this);
+        }
+
+        #endregion
+    }
+
+}

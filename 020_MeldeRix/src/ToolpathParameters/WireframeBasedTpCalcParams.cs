@@ -1,0 +1,32 @@
+using System;
+
+namespace MeldeRix.ToolpathParameters {
+    /// <summary>
+    /// Parameters for the Wireframe based toolpath calculation.
+    /// </summary>
+    public partial class WireframeBasedTpCalcParams  : IDisposable
+    {
+        /// <summary>
+        /// Readonly and private protected: only derived types in this assembly see it, and it never
+        /// changes after construction.
+        /// </summary>
+        private protected readonly MeldeRix.detail.WireframeBasedTpCalcParamsHandle m_native;
+
+        public void ApplyWireframeDefaults() {
+        }
+
+        #region IDisposable Support
+
+        public void Dispose()
+        {
+            Dispose(true);
+
+            System.GC.SuppressFinalize(this);
+
+            System.GC.KeepAlive(this);
+        }
+
+        #endregion
+    }
+
+}

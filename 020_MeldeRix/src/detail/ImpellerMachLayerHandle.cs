@@ -1,0 +1,39 @@
+using System;
+using System.Security;
+
+namespace MeldeRix.detail
+{
+    public unsafe partial class ImpellerMachLayerHandle : IDisposable
+    {
+        private NativeLayouts.NativeRecord0373* m_ppNative;
+        private NativeErrorMessage* m_notDisposedErrorMessage;
+        
+        /// <summary>
+        /// Throws ObjectDisposedException on a null pointer, so this never hands null to the
+        /// caller.
+        /// </summary>
+        public NativeLayouts.NativeRecord0373* Get()
+        {
+            // The field is read once; the value returned is the one that passed the check.
+            NativeLayouts.NativeRecord0373* temp = m_ppNative;
+            if (temp == null) {
+                throw new ObjectDisposedException("Cannot access disposed object.");
+            } else {
+                return temp;
+            }
+        }
+        
+        private void AssertNotDisposed()
+        {
+            if (m_ppNative == null) {
+                throw new ObjectDisposedException("Cannot access disposed object.");
+            }
+        }
+        
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}

@@ -1,0 +1,80 @@
+using System;
+
+namespace MeldeRix.detail
+{
+
+    public partial class LeadHandle : IDisposable
+    {
+        /// <summary>
+        /// Returns the native block; a null pointer means disposed, so this throws
+        /// ObjectDisposedException instead of handing out null.
+        /// </summary>
+        public unsafe NativeLayouts.Block1182* Get()
+        {
+            NativeLayouts.Block1182* r = m_ppNative;
+            if (r == null)
+            {
+                throw new ObjectDisposedException("Cannot access disposed object.");
+            }
+            return r;
+        }
+
+        private unsafe NativeLayouts.Block1182* m_ppNative;
+
+        private unsafe void AssertNotDisposed()
+        {
+            if (m_ppNative == null)
+            {
+                throw new ObjectDisposedException("Cannot access disposed object.");
+            }
+        }
+
+        private unsafe NativeBlock123* m_notDisposedErrorMessage;
+
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+            // Keeps this handle reachable until Dispose(true) has returned.
+            System.GC.KeepAlive(this);
+        }
+    }
+
+    public partial class TrochoidalPatternParamsHandle : IDisposable
+    {
+        /// <summary>
+        /// The field is read once into a local, so the pointer returned is the same one that passed
+        /// the null check.
+        /// </summary>
+        public unsafe NativeLayouts.Block1192* Get()
+        {
+            NativeLayouts.Block1192* r = m_ppNative;
+            if (r == null)
+            {
+                throw new ObjectDisposedException("Cannot access disposed object.");
+            }
+            return r;
+        }
+
+        private unsafe NativeLayouts.Block1192* m_ppNative;
+
+        private unsafe void AssertNotDisposed()
+        {
+            if (m_ppNative == null)
+            {
+                throw new ObjectDisposedException("Cannot access disposed object.");
+            }
+        }
+
+        private unsafe NativeBlock123* m_notDisposedErrorMessage;
+
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+            // Keeps this handle reachable until Dispose(true) has returned.
+            System.GC.KeepAlive(this);
+        }
+    }
+
+}

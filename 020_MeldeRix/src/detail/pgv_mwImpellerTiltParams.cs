@@ -1,0 +1,74 @@
+#pragma warning disable CS0612 // Gebruikt de verouderde klasse
+#pragma warning disable CS0108 // Member verbergt overgeërfd lid; missend nieuw trefwoord
+#pragma warning disable CS0465
+
+using System;
+
+namespace MeldeRix.detail
+{
+	/// <summary>
+	/// This class wraps a native C++ instance, storing it in <see cref="m_ppNative"/>.
+	/// It provides a safe access by throwing <see cref="ObjectDisposedException"/>
+	/// when attempting to access the instance after <see cref="Dispose"/> was called.
+	/// </summary>
+	public unsafe partial class ImpellerTiltParamsHandle : IDisposable
+	{
+		/// <summary>
+		/// The pointer to the address of the instance of the classType that is wrapped.
+		/// </summary>
+		private NativeLayouts.NativeBlock793* m_ppNative;
+
+		NativeBlock123* m_notDisposedErrorMessage;
+
+		/// <summary>
+		/// Hands out the native pointer or throws ObjectDisposedException when it is null.
+		/// </summary>
+		public NativeLayouts.NativeBlock793* Get()
+		{
+			NativeLayouts.NativeBlock793* nativeInstance;
+			// Read once so the pointer that passes the check is the one returned.
+			nativeInstance = m_ppNative;
+
+			if (nativeInstance == null)
+			{
+				throw new ObjectDisposedException("Cannot access disposed object.");
+			}
+
+			return nativeInstance;
+		}
+		private void AssertNotDisposed()
+		{
+			if (m_ppNative == null)
+			{
+				throw new ObjectDisposedException("Cannot access disposed object.");
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			// Follows Dispose(true), so the finalizer stays registered if releasing throws.
+			GC.SuppressFinalize(this);
+			GC.KeepAlive(this);
+		}
+	}
+}
+
+namespace MeldeRix.ToolpathParameters
+{
+	public partial class ImpellerTiltParams : IDisposable
+	{
+		private protected readonly detail.ImpellerTiltParamsHandle m_native;
+		public unsafe void ConfigureImpellerTilt()
+		{
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+			// Keeps this object alive until the calls above return.
+			GC.KeepAlive(this);
+		}
+	}
+}

@@ -1,0 +1,74 @@
+#pragma warning disable CS0612 // Gebruikt de verouderde klasse
+#pragma warning disable CS0108 // Member verbergt overgeërfd lid; missend nieuw trefwoord
+#pragma warning disable CS0465
+
+using System;
+
+namespace MeldeRix.detail
+{
+	/// <summary>
+	/// This class wraps a native C++ instance, storing it in <see cref="m_ppNative"/>.
+	/// It provides a safe access by throwing <see cref="ObjectDisposedException"/>
+	/// when attempting to access the instance after <see cref="Dispose"/> was called.
+	/// </summary>
+	public unsafe partial class ImpellerParamsHandle : IDisposable
+	{
+		/// <summary>
+		/// The pointer to the address of the instance of the classType that is wrapped.
+		/// </summary>
+		private NativeLayouts.NativeBlock723* m_ppNative;
+
+		NativeBlock123* m_notDisposedErrorMessage;
+
+		/// <summary>
+		/// Returns the native pointer; null is treated as disposed and throws.
+		/// </summary>
+		public NativeLayouts.NativeBlock723* Get()
+		{
+			NativeLayouts.NativeBlock723* nativeInstance;
+			// The field is read once, so the check and the return see the same pointer.
+			nativeInstance = m_ppNative;
+
+			if (nativeInstance == null)
+			{
+				throw new ObjectDisposedException("Cannot access disposed object.");
+			}
+
+			return nativeInstance;
+		}
+		private void AssertNotDisposed()
+		{
+			if (m_ppNative == null)
+			{
+				throw new ObjectDisposedException("Cannot access disposed object.");
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			// After Dispose(true), so finalization stays enabled if releasing throws.
+			GC.SuppressFinalize(this);
+			GC.KeepAlive(this);
+		}
+	}
+}
+
+namespace MeldeRix.ToolpathParameters
+{
+	public partial class ImpellerParams : IDisposable
+	{
+		private protected readonly detail.ImpellerParamsHandle m_native;
+		public unsafe void ConfigureImpeller()
+		{
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+			// Keeps this reachable until the calls above have returned.
+			GC.KeepAlive(this);
+		}
+	}
+}

@@ -1,0 +1,75 @@
+#pragma warning disable CS0612 // Gebruikt de verouderde klasse
+#pragma warning disable CS0108 // Member verbergt overgeërfd lid; missend nieuw trefwoord
+#pragma warning disable CS0465
+
+using System;
+
+namespace MeldeRix.detail
+{
+	/// <summary>
+	/// This class wraps a native C++ instance, storing it in <see cref="m_ppNative"/>.
+	/// It provides a safe access by throwing <see cref="ObjectDisposedException"/>
+	/// when attempting to access the instance after <see cref="Dispose"/> was called.
+	/// </summary>
+	public unsafe partial class HoleMakingBasedTpCalcParamsHandle : IDisposable
+	{
+		/// <summary>
+		/// The pointer to the address of the instance of the classType that is wrapped.
+		/// </summary>
+		private NativeLayouts.NativeBlock473* m_ppNative;
+
+		NativeBlock123* m_notDisposedErrorMessage;
+
+		/// <summary>
+		/// Returns the native pointer; a null pointer means disposed and raises
+		/// ObjectDisposedException.
+		/// </summary>
+		public NativeLayouts.NativeBlock473* Get()
+		{
+			NativeLayouts.NativeBlock473* nativeInstance;
+			// Copied to a local once so the check and the return use one value.
+			nativeInstance = m_ppNative;
+
+			if (nativeInstance == null)
+			{
+				throw new ObjectDisposedException("Cannot access disposed object.");
+			}
+
+			return nativeInstance;
+		}
+		private void AssertNotDisposed()
+		{
+			if (m_ppNative == null)
+			{
+				throw new ObjectDisposedException("Cannot access disposed object.");
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			// After Dispose(true), so if releasing throws the finalizer is still registered.
+			GC.SuppressFinalize(this);
+			// Keeps this reachable until disposal completes.
+			GC.KeepAlive(this);
+		}
+	}
+}
+
+namespace MeldeRix.ToolpathParameters
+{
+	public partial class HoleMakingBasedTpCalcParams : IDisposable
+	{
+		private protected readonly detail.HoleMakingBasedTpCalcParamsHandle m_native;
+		public unsafe void ConfigureHoleMakingBasedTpCalc()
+		{
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+			GC.KeepAlive(this);
+		}
+	}
+}

@@ -1,0 +1,74 @@
+using JobSetup.Interop.MachineGroupSetup;
+using System;
+using System.ComponentModel;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Windows.Input;
+
+namespace ManagedUI.Interop
+{
+    /// <summary>
+    /// Value cell whose assign command sets the list source from a name string.
+    /// </summary>
+    public class AssignableValueViewModel2 : EditableValueBase
+    {
+        private ICommand m_AssignValueCommand;
+
+        [DisplayName("AssignValue")]
+        public ICommand AssignValueCommand
+        {
+            get { return this.m_AssignValueCommand; }
+            // Same pattern as EnterKeyCommand: a non-null value registers a destroyer, and the old
+            // command is disposed after notification.
+            private set
+            {
+                if (value != null)
+                    this.RegisterCommandDestroyer(new Action<ICommand>(command => this.AssignValueCommand = command));
+                ICommand icommand = this.m_AssignValueCommand;
+                if (icommand != value)
+                {
+                    ICommand obj = icommand;
+                    this.m_AssignValueCommand = value;
+                    this.RaisePropertyChanged("AssignValueCommand");
+                    IDisposable disposable = (object)obj as IDisposable;
+                    if (disposable == null)
+                        return;
+                    disposable.Dispose();
+                }
+            }
+        }
+
+        /// <summary>
+        /// This auto-property hides the base backing field, so the base Value getter and this one
+        /// never share storage.
+        /// </summary>
+        public override MaterialListModalViewModel.ListSources Value { get; set; }
+
+        /// <summary>
+        /// The value must match an enum member name exactly, for example "millCurrent". Any other
+        /// string makes Enum.Parse throw.
+        /// </summary>
+        private void OnAssignValueCommand(string value)
+        {
+            this.Value = (MaterialListModalViewModel.ListSources)Enum.Parse(
+                ((Enum)MaterialListModalViewModel.ListSources.millLibrary).GetType(), value);
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                try
+                {
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+                base.Dispose(false);
+        }
+    }
+}

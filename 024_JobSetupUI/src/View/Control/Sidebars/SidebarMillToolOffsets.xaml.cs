@@ -1,0 +1,54 @@
+using System.Windows;
+using System.Windows.Controls;
+using JobSetupUI.API.Config;
+using JobSetupUI.View.Control.Utility;
+using JobSetupUI.ViewModel.ModelTree;
+using JobSetupUI.ViewModel.Sidebars;
+
+namespace JobSetupUI.View.Control.Sidebars
+{
+    /// <summary>
+    /// Interaction logic for SideBarMillToolOffsets.xaml
+    /// </summary>
+    internal partial class SidebarMillToolOffsets : System.Windows.Controls.UserControl, ISidebar
+    {
+        private SidebarMillToolOffsetsVM ViewModel;
+
+        public SidebarMillToolOffsets(TreeItemBase treeItem)
+        {
+            InitializeComponent();
+            ViewModel = new SidebarMillToolOffsetsVM();
+            SetActive(treeItem);
+            DataContext = ViewModel;
+            // This class handler fires for every TextBox in the application, not only those in
+            // this panel. Passing true makes it run even when the focus event is already handled.
+            EventManager.RegisterClassHandler(typeof(TextBox), GotKeyboardFocusEvent, new RoutedEventHandler(DeselectItems), true);
+        }
+        /// <summary>
+        /// When a TextBox inside a ListBox takes focus and more than one item is selected, drop the
+        /// item at index 0. One item goes per focus change, so three selected become two.
+        /// </summary>
+        private static void DeselectItems(object sender, RoutedEventArgs e)
+        {
+            var listBox = Utils.FindAnchestor<ListBox>(e.OriginalSource as System.Windows.DependencyObject);
+            if (listBox != null)
+            {
+                if (listBox.SelectedItems.Count > 1)
+                {
+                    listBox.SelectedItems.RemoveAt(0);
+                }
+            }
+        }
+        #region Methods
+        public void SetActive(TreeItemBase treeItem)
+        {
+            ViewModel.CurrentMillToolOffsets = (TreeItemMillToolOffsets)treeItem;
+        }
+        public void SetModelTree(ModelTree modelTree)
+        {
+
+        }
+        #endregion
+
+    }
+}

@@ -1,0 +1,12 @@
+namespace JobSetupUI.ViewModel
+{
+    /// <summary>
+    /// Currently holds no state or behavior.
+    /// </summary>
+    class JobSetupUIControlVM : BaseVM
+    {
+        public JobSetupUIControlVM()
+        {
+        }
+    }
+}

@@ -1,0 +1,86 @@
+using JobSetupUI.Model;
+using System;
+using System.Collections.ObjectModel;
+
+namespace JobSetupUI.ViewModel.ModelTree
+{
+    /// <summary>
+    /// Holds the mill tool offsets and reports any edit to the list or to a single offset as a
+    /// change of this item.
+    /// </summary>
+    internal class TreeItemMillToolOffsets : TreeItemBase
+    {
+        public TreeItemMillToolOffsets(TreeItemBase parent, string name) : base(parent, name)
+        {
+        }
+
+        private TreeItemMillToolOffsets()
+        {     
+        }
+
+        public ObservableCollection<MillToolOffset> Offsets { get; set; }
+
+        protected override void SetDefaults()
+        {
+            CanBeParent = false;
+            CanBeRemoved = false;
+            CanBeCopied = false;
+            CanHaveGroups = false;
+            IconPath = "/JobSetupUI;component/icons/WorkOffsets/WorkOffsets 32 n p.png";
+            // The handler is attached here, so offsets added later by any caller get their Changed
+            // event wired.
+            Offsets = new ObservableCollection<MillToolOffset>();
+            Offsets.CollectionChanged += Offsets_CollectionChanged;
+        }
+
+        /// <summary>
+        /// Only Add and Remove detach or attach handlers; on Reset no OldItems are given, so
+        /// offsets cleared that way keep their handler.
+        /// </summary>
+        private void Offsets_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
+        {
+            switch (e.Action)
+            {
+                case System.Collections.Specialized.NotifyCollectionChangedAction.Add:
+                    foreach (var item in e.NewItems)
+                    {
+                        ((MillToolOffset)item).Changed += Item_Changed;
+                    }
+                    break;
+                case System.Collections.Specialized.NotifyCollectionChangedAction.Remove:
+                    foreach (var item in e.OldItems)
+                    {
+                        ((MillToolOffset)item).Changed -= Item_Changed;
+                    }
+                    break;
+                default:
+                    break;
+            }
+            // Any collection action, including Move and Replace, counts as a change.
+            OnChanged();
+        }
+
+        private void Item_Changed(object sender, EventArgs e)
+        {
+            OnChanged();
+        }
+
+        /// <summary>
+        /// The offsets list is not copied.
+        /// </summary>
+        public override object Clone()
+        {
+            var item = new TreeItemMillToolOffsets()
+            {
+                Name = Name
+            };
+            foreach (TreeItemBase child in Children)
+            {
+                TreeItemBase newChild = (TreeItemBase)child.Clone();
+                item.Children.Add(newChild);
+                newChild.UpdateParent(item);
+            }
+            return item;
+        }
+    }
+}

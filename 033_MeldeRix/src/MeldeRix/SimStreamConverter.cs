@@ -1,0 +1,9 @@
+namespace MeldeRix
+{
+    public class SimStreamConverter
+    {
+        public SimStreamConverter()
+        {
+        }
+    }
+}
