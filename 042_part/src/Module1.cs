@@ -59,1208 +59,746 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* EncodePointer(void* _Ptr);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe char* CStringGetString(ATL.cs* p0);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void CStringDestroy(ATL.cr* p0);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void DeleteArray(void* p0, ulong p1);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* LocalFree(void* p0);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void delete(void* p0, ulong p1);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe uint FormatMessageW(uint p0, void* p1, uint p2, uint p3, char* p4, uint p5, sbyte** p6);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* LocalAlloc(uint p0, ulong p1);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe ATL.cr* CStringConstruct(ATL.cr* p0, char* p1);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe double _wtof(char* p0);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe int VariantClear(tagVARIANT* p0);
+	internal static unsafe partial char* CStringGetString(ATL.cs* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe ATL.cr* CStringMid(ATL.cr* p0, ATL.cr* p1, int p2, int p3);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int _wtol(char* p0);
+	internal static unsafe partial void CStringDestroy(ATL.cr* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe ATL.cr* CStringAssign(ATL.cr* p0, ATL.cs* p1);
+	internal static unsafe partial void DeleteArray(void* p0, ulong p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe ATL.cr* CStringLeft(ATL.cr* p0, ATL.cr* p1, int p2);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe ATL.cr* CStringAppend(ATL.cr* p0, ATL.cr* p1);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int CStringFind(ATL.cr* p0, [MarshalAs(UnmanagedType.U2)] char p1, int p2);
+	internal static unsafe partial void* LocalFree(void* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	internal static extern unsafe char* AnsiToWide(sbyte* p0);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe int CoSetProxyBlanket(IUnknown* p0, uint p1, uint p2, char* p3, uint p4, uint p5, void* p6, uint p7);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe void SysFreeString(char* p0);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe char* SysAllocString(char* p0);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern void _com_issue_error(int p0);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe ATL.cr* CStringConstruct(ATL.cr* p0, ATL.cr* p1);
+	internal static unsafe partial void delete(void* p0, ulong p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe int CoCreateInstance(_GUID* p0, IUnknown* p1, uint p2, _GUID* p3, void** p4);
+	internal static unsafe partial uint FormatMessageW(uint p0, void* p1, uint p2, uint p3, char* p4, uint p5, sbyte** p6);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe ATL.cr* CStringAppend(ATL.cr* p0, char* p1);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe ATL.cr* CStringConstruct(ATL.cr* p0);
+	internal static unsafe partial void* LocalAlloc(uint p0, ulong p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	internal static extern unsafe void DeleteArray(void* p0);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* @new(ulong p0);
+	internal static unsafe partial ATL.cr* CStringConstruct(ATL.cr* p0, char* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern void _invalid_parameter_noinfo_noreturn();
+	internal static unsafe partial double _wtof(char* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void __std_exception_destroy(__std_exception_data* p0);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void __std_exception_copy(__std_exception_data* p0, __std_exception_data* p1);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe ATL.cr* CStringAssign(ATL.cr* p0, char* p1);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int fclose(_iobuf* p0);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern bool chk_fiveaxis_ok([MarshalAs(UnmanagedType.U1)] bool p0);
+	internal static unsafe partial int VariantClear(tagVARIANT* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe int _localtime64_s(tm* p0, long* p1);
+	internal static unsafe partial ATL.cr* CStringMid(ATL.cr* p0, ATL.cr* p1, int p2, int p3);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe long _time64(long* p0);
+	internal static unsafe partial int _wtol(char* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe int _wfopen_s(_iobuf** p0, char* p1, char* p2);
+	internal static unsafe partial ATL.cr* CStringAssign(ATL.cr* p0, ATL.cs* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe uint GetTempPathW(uint p0, char* p1);
+	internal static unsafe partial ATL.cr* CStringLeft(ATL.cr* p0, ATL.cr* p1, int p2);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int GetProdEnableBits();
+	internal static unsafe partial ATL.cr* CStringAppend(ATL.cr* p0, ATL.cr* p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial int CStringFind(ATL.cr* p0, [MarshalAs(UnmanagedType.U2)] char p1, int p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial char* AnsiToWide(sbyte* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial int CoSetProxyBlanket(IUnknown* p0, uint p1, uint p2, char* p3, uint p4, uint p5, void* p6, uint p7);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void SysFreeString(char* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial char* SysAllocString(char* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static partial void _com_issue_error(int p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial ATL.cr* CStringConstruct(ATL.cr* p0, ATL.cr* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial int CoCreateInstance(_GUID* p0, IUnknown* p1, uint p2, _GUID* p3, void** p4);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial ATL.cr* CStringAppend(ATL.cr* p0, char* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial ATL.cr* CStringConstruct(ATL.cr* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void DeleteArray(void* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void* @new(ulong p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static partial void _invalid_parameter_noinfo_noreturn();
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void __std_exception_destroy(__std_exception_data* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void __std_exception_copy(__std_exception_data* p0, __std_exception_data* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial ATL.cr* CStringAssign(ATL.cr* p0, char* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial int fclose(_iobuf* p0);
+
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern unsafe bool GetSimIsTimed(int* p0);
+	internal static partial bool chk_fiveaxis_ok([MarshalAs(UnmanagedType.U1)] bool p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern LicenseUserType GetUserType();
+	internal static unsafe partial int _localtime64_s(tm* p0, long* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern short GetLegacyUserType();
+	internal static unsafe partial long _time64(long* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern int GetLegacySimType();
+	internal static unsafe partial int _wfopen_s(_iobuf** p0, char* p1, char* p2);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern uint GetLicenseNumber();
+	internal static unsafe partial uint GetTempPathW(uint p0, char* p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe void GetLicenseInfo(MCLicenseInfo* p0, [MarshalAs(UnmanagedType.U1)] bool p1, [MarshalAs(UnmanagedType.U1)] bool p2, LicenseType p3, [MarshalAs(UnmanagedType.U1)] bool p4);
+	internal static partial int GetProdEnableBits();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern LicenseType GetLicenseType();
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe int wcsncpy_s(char* p0, ulong p1, char* p2, ulong p3);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern unsafe bool GetMaintDate(std.fh* p0, int* p1, char* p2);
+	internal static unsafe partial bool GetSimIsTimed(int* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe ulong wcsftime(char* p0, ulong p1, char* p2, tm* p3);
+	internal static partial LicenseUserType GetUserType();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe int _wtoi(char* p0);
+	internal static partial short GetLegacyUserType();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern ProductLevel get_mt_level();
+	internal static partial int GetLegacySimType();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern bool get_mt_on_sim();
+	internal static partial uint GetLicenseNumber();
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern ProductLevel get_mcisw_lathe_level();
+	internal static unsafe partial void GetLicenseInfo(MCLicenseInfo* p0, [MarshalAs(UnmanagedType.U1)] bool p1, [MarshalAs(UnmanagedType.U1)] bool p2, LicenseType p3, [MarshalAs(UnmanagedType.U1)] bool p4);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern ProductLevel get_mcisw_mill_level();
+	internal static partial LicenseType GetLicenseType();
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ushort get_mcisw_version();
+	internal static unsafe partial int wcsncpy_s(char* p0, ulong p1, char* p2, ulong p3);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern bool get_mcisw_product_on_sim(int p0);
+	internal static unsafe partial bool GetMaintDate(std.fh* p0, int* p1, char* p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern ProductLevel get_art_level();
+	internal static unsafe partial ulong wcsftime(char* p0, ulong p1, char* p2, tm* p3);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern ushort get_art_version();
+	internal static unsafe partial int _wtoi(char* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[return: MarshalAs(UnmanagedType.U1)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern bool get_art_on_sim();
+	internal static partial ProductLevel get_mt_level();
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern ProductLevel get_wire_level();
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern ushort get_wire_version();
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern bool get_wire_on_sim();
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern ProductLevel get_lathe_level();
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern ushort get_lathe_version();
-
-	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern bool get_lathe_on_sim();
-
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern ProductLevel get_router_level();
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern ushort get_router_version();
-
-	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern bool get_router_on_sim();
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern ProductLevel get_mill_level();
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern ushort get_mill_version();
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern bool get_mill_on_sim();
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern ushort get_design_version();
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern bool get_design_on_sim();
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern void AfxThrowMemoryException();
+	internal static partial bool get_mt_on_sim();
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern void AfxThrowOleException(int p0);
+	internal static partial ProductLevel get_mcisw_lathe_level();
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe void Matrix33Construct(Matrix33* p0);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe operation* OperationAt(ld* p0, long p1);
+	internal static partial ProductLevel get_mcisw_mill_level();
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe long OperationCount(ld* p0);
+	internal static partial ushort get_mcisw_version();
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe ATL.cr* CStringTrim(ATL.cr* p0);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe char* CStringGetBuffer(ATL.cs* p0);
-
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe void CStringSetString(ATL.cs* p0, char* p1);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe TokenRequest* TokenRequestCopy(TokenRequest* p0, TokenRequest* p1);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void add_prefix_suffix_s(char* p0, ulong p1, char* p2, char* p3);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void LogMessage(sbyte* p0);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe int CStringCompare(ATL.cr* p0, char* p1);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern int __CxxQueryExceptionSize();
-
-	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe int __CxxDetectRethrow(void* p0);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern void UpdateMainFrameTitleBar();
-
-	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void get_dialog_help(char* p0, int p1);
-
-	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern bool IsMetric();
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern bool IsEnglish();
+	internal static partial bool get_mcisw_product_on_sim(int p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe uint GetModuleFileNameW(HINSTANCE__* p0, char* p1, uint p2);
+	internal static partial ProductLevel get_art_level();
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe HINSTANCE__* GetChookResourceHandle();
+	internal static partial ushort get_art_version();
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe void CStringReleaseBuffer(ATL.cs* p0, int p1);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern unsafe bool TokenToPath(ATL.cr* p0, char* p1, char* p2, AppDirID p3);
+	internal static partial bool get_art_on_sim();
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe TpOpMgr* GetTpOpMgr();
+	internal static partial ProductLevel get_wire_level();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe Cnc.Tool.TpPartOpList* GetPartOpList(TpOpMgr* p0);
+	internal static partial ushort get_wire_version();
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe std.ky* GetAllTpEntities(std.ky* p0, int p1, ent* p2, [MarshalAs(UnmanagedType.U1)] bool p3);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe Cnc.Tool.LATHETOOL GetLatheTool(Cnc.Tool.TlToolLathe* p0);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe Cnc.Tool.IInternalToolSystem* GetToolSystem();
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern bool op_is_lathe(short p0);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern bool op_is_router(short p0);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[return: MarshalAs(UnmanagedType.U1)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern bool op_is_milling(short p0);
+	internal static partial bool get_wire_on_sim();
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern bool op_is_fbm(short p0);
+	internal static partial ProductLevel get_lathe_level();
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[return: MarshalAs(UnmanagedType.U1)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern bool op_is_wire(short p0);
+	internal static partial ushort get_lathe_version();
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void op_make_description(operation* p0, [MarshalAs(UnmanagedType.U1)] bool p1, char* p2, ulong p3);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe op_group* GetOpGroup(int p0);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void DeleteCNCMachine(CCNCMachine** p0, [MarshalAs(UnmanagedType.U1)] bool p1, [MarshalAs(UnmanagedType.U1)] bool p2);
-
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe char* OMgetGrpOperationLibrary(int p0);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe char* OMgetGrpDefaultsFile(int p0);
-
-	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe char* OMgetGrpMaterialName(int p0);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe char* MachineGetName(CCNCMachine* p0);
-
-	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe char* MachineGetComponentName(CCNCMachine* p0, int p1);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe ATL.cr* MachineGetControlFile(CCNCMachine* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe ATL.cr* MachineGetPostFile(CCNCMachine* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe char* MachineGetDescription(CCNCMachine* p0);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe char* MachineGetFileName(CCNCMachine* p0);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe char* OMgetGrpMachineName(int p0);
-
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe ATL.cr* MachineGetControlName(CCNCMachine* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe ATL.cr* MachineGetPostName(CCNCMachine* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe CCNCMachine* NewCNCMachineFromTpGroup(op_group* p0, [MarshalAs(UnmanagedType.U1)] bool p1, byte p2, [MarshalAs(UnmanagedType.U1)] bool p3);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe op_group* OMgetOpMachineGroup(int p0, [MarshalAs(UnmanagedType.U1)] bool p1);
-
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe void add_prefix_suffix(char* p0, char* p1, char* p2);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe ATL.cr* GetCurrentCfgFilename(ATL.cr* p0);
-
-	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe ATL.cr* CStringConstruct(ATL.cr* p0, ATL.IAtlStringMgr* p1);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe ATL.IAtlStringMgr* CStringGetManager(ATL.cr* p0);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void CStringConcatenate(ATL.cs* p0, char* p1, int p2, char* p3, int p4);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern bool has_db_changed();
+	internal static partial bool get_lathe_on_sim();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static partial ProductLevel get_router_level();
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static partial ushort get_router_version();
+
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe bool GetWelrivikDllDocumentName(char* p0, int p1);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern int GetSWMinorVersionNumber();
+	internal static partial bool get_router_on_sim();
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern int GetSWMajorVersionNumber();
+	internal static partial ProductLevel get_mill_level();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int MessageBoxW(HWND__* p0, char* p1, char* p2, uint p3);
+	internal static partial ushort get_mill_version();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe version_header* GetVersionHeader();
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern unsafe bool file_exists(char* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
-
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe CDorririaInterface* GetApp();
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern unsafe bool CStringIsEmpty(ATL.cs* p0);
+	internal static partial bool get_mill_on_sim();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static partial ushort get_design_version();
+
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern bool GetRunningDorririaInSolidWorks();
+	internal static partial bool get_design_on_sim();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int wcscpy_s(char* p0, ulong p1, char* p2);
+	internal static partial void AfxThrowMemoryException();
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe int WideStringLength(char* p0);
+	internal static partial void AfxThrowOleException(int p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int CStringGetLength(ATL.cs* p0);
+	internal static unsafe partial void Matrix33Construct(Matrix33* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe P3D* P3DCopy(P3D* p0, P3D* p1);
+	internal static unsafe partial operation* OperationAt(ld* p0, long p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe PlaneID* PlaneIDConstruct(PlaneID* p0, PlaneClass p1);
+	internal static unsafe partial long OperationCount(ld* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void PlaneIDDestroy(PlaneID* p0);
+	internal static unsafe partial ATL.cr* CStringTrim(ATL.cr* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe Matrix33* Matrix33Copy(Matrix33* p0, Matrix33* p1);
+	internal static unsafe partial char* CStringGetBuffer(ATL.cs* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe void P3DDestroy(P3D* p0);
+	internal static unsafe partial void CStringSetString(ATL.cs* p0, char* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int DoFileDialog([MarshalAs(UnmanagedType.U1)] bool p0, tagOFNW* p1, char* p2);
+	internal static unsafe partial TokenRequest* TokenRequestCopy(TokenRequest* p0, TokenRequest* p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe int _wsplitpath_s(char* p0, char* p1, ulong p2, char* p3, ulong p4, char* p5, ulong p6, char* p7, ulong p8);
+	internal static unsafe partial void add_prefix_suffix_s(char* p0, ulong p1, char* p2, char* p3);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe int wcsncmp(char* p0, char* p1, ulong p2);
+	internal static unsafe partial void LogMessage(sbyte* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int InitializeCriticalSectionEx(_RTL_CRITICAL_SECTION* p0, uint p1, uint p2);
+	internal static unsafe partial int CStringCompare(ATL.cr* p0, char* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	internal static extern unsafe ATL.CAtlComModule* AtlComModuleConstruct(ATL.CAtlComModule* p0);
+	internal static unsafe partial void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void AtlComModuleDestroy(ATL.CAtlComModule* p0);
+	internal static partial int __CxxQueryExceptionSize();
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void AtlComModuleTerm(ATL.CAtlComModule* p0);
+	internal static unsafe partial int __CxxDetectRethrow(void* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe CBCGPPoint* BCGPPointConstruct(CBCGPPoint* p0);
+	internal static unsafe partial int __CxxRegisterExceptionObject(void* p0, void* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void BCGPPointSet(CBCGPPoint* p0, double p1, double p2, double p3);
+	internal static unsafe partial int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe CBCGPRect* BCGPRectConstruct(CBCGPRect* p0);
+	internal static partial void UpdateMainFrameTitleBar();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe CBCGPRect* BCGPRectCopy(CBCGPRect* p0, CBCGPRect* p1);
+	internal static unsafe partial void get_dialog_help(char* p0, int p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe CBCGPPointsArray* BCGPPointsArrayConstruct(CBCGPPointsArray* p0);
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static partial bool IsMetric();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void BCGPPointsArrayDestroy(CBCGPPointsArray* p0);
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static partial bool IsEnglish();
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void BCGPBrushDestroy(CBCGPBrush* p0);
+	internal static unsafe partial uint GetModuleFileNameW(HINSTANCE__* p0, char* p1, uint p2);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe CBCGPBrush* BCGPBrushCopy(CBCGPBrush* p0, CBCGPBrush* p1);
+	internal static unsafe partial HINSTANCE__* GetChookResourceHandle();
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe CBCGPGaugeColors* BCGPGaugeColorsConstruct(CBCGPGaugeColors* p0);
+	internal static unsafe partial void CStringReleaseBuffer(ATL.cs* p0, int p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe CBCGPChartValue* BCGPChartValueConstruct(CBCGPChartValue* p0);
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe partial bool TokenToPath(ATL.cr* p0, char* p1, char* p2, AppDirID p3);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe CBCGPChartValue* BCGPChartValueConstruct(CBCGPChartValue* p0, CBCGPChartValue* p1);
+	internal static unsafe partial TpOpMgr* GetTpOpMgr();
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe CBCGPDiagramItemID* BCGPDiagramItemIDConstruct(CBCGPDiagramItemID* p0, int p1, int p2);
+	internal static unsafe partial Cnc.Tool.TpPartOpList* GetPartOpList(TpOpMgr* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void BCGPGaugeScaleColorsDestroy(CBCGPGaugeScaleColors* p0);
+	internal static unsafe partial std.ky* GetAllTpEntities(std.ky* p0, int p1, ent* p2, [MarshalAs(UnmanagedType.U1)] bool p3);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void BCGPGaugeColorsDestroy(CBCGPGaugeColors* p0);
+	internal static unsafe partial Cnc.Tool.LATHETOOL GetLatheTool(Cnc.Tool.TlToolLathe* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void BCGPGaugeRangeColorsDestroy(CBCGPGaugeRangeColors* p0);
+	internal static unsafe partial Cnc.Tool.IInternalToolSystem* GetToolSystem();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void BCGPGaugeLevelBarColorsDestroy(CBCGPGaugeLevelBarColors* p0);
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static partial bool op_is_lathe(short p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe CBCGPGaugeScaleColors* BCGPGaugeScaleColorsConstruct(CBCGPGaugeScaleColors* p0);
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static partial bool op_is_router(short p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe CBCGPGaugeRangeColors* BCGPGaugeRangeColorsConstruct(CBCGPGaugeRangeColors* p0);
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static partial bool op_is_milling(short p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe CBCGPGaugeLevelBarColors* BCGPGaugeLevelBarColorsConstruct(CBCGPGaugeLevelBarColors* p0);
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static partial bool op_is_fbm(short p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe void VariantInit(tagVARIANT* p0);
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static partial bool op_is_wire(short p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void* GetProcessHeap();
+	internal static unsafe partial void op_make_description(operation* p0, [MarshalAs(UnmanagedType.U1)] bool p1, char* p2, ulong p3);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
+	internal static unsafe partial op_group* GetOpGroup(int p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void free(void* p0);
+	internal static unsafe partial void DeleteCNCMachine(CCNCMachine** p0, [MarshalAs(UnmanagedType.U1)] bool p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int UnregisterClassW(char* p0, HINSTANCE__* p1);
+	internal static unsafe partial char* OMgetGrpOperationLibrary(int p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe int HeapDestroy(void* p0);
+	internal static unsafe partial char* OMgetGrpDefaultsFile(int p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void* NativeAlloc(ulong p0);
+	internal static unsafe partial char* OMgetGrpMaterialName(int p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void* HeapAlloc(void* p0, uint p1, ulong p2);
+	internal static unsafe partial char* MachineGetName(CCNCMachine* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void AfxThrowArchiveException(int p0, char* p1);
+	internal static unsafe partial char* MachineGetComponentName(CCNCMachine* p0, int p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void RaiseException(uint p0, uint p1, uint p2, ulong* p3);
+	internal static unsafe partial ATL.cr* MachineGetControlFile(CCNCMachine* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* HeapReAlloc(void* p0, uint p1, void* p2, ulong p3);
+	internal static unsafe partial ATL.cr* MachineGetPostFile(CCNCMachine* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe int* _errno();
+	internal static unsafe partial char* MachineGetDescription(CCNCMachine* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe uint SysStringByteLen(char* p0);
+	internal static unsafe partial char* MachineGetFileName(CCNCMachine* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe char* SysAllocStringByteLen(sbyte* p0, uint p1);
+	internal static unsafe partial char* OMgetGrpMachineName(int p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern void AfxThrowInvalidArgException();
+	internal static unsafe partial ATL.cr* MachineGetControlName(CCNCMachine* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern uint GetLastError();
+	internal static unsafe partial ATL.cr* MachineGetPostName(CCNCMachine* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void __ExceptionPtrDestroy(void* p0);
+	internal static unsafe partial CCNCMachine* NewCNCMachineFromTpGroup(op_group* p0, [MarshalAs(UnmanagedType.U1)] bool p1, byte p2, [MarshalAs(UnmanagedType.U1)] bool p3);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe int VariantCopy(tagVARIANT* p0, tagVARIANT* p1);
+	internal static unsafe partial op_group* OMgetOpMachineGroup(int p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void delete(void* p0);
+	internal static unsafe partial void add_prefix_suffix(char* p0, char* p1, char* p2);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void _invalid_parameter_noinfo();
+	internal static unsafe partial ATL.cr* GetCurrentCfgFilename(ATL.cr* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe ulong HeapSize(void* p0, uint p1, void* p2);
+	internal static unsafe partial ATL.cr* CStringConstruct(ATL.cr* p0, ATL.IAtlStringMgr* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe uint ArchiveRead(CArchive* p0, void* p1, uint p2);
+	internal static unsafe partial ATL.IAtlStringMgr* CStringGetManager(ATL.cr* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void ArchiveWrite(CArchive* p0, void* p1, uint p2);
+	internal static unsafe partial void CStringConcatenate(ATL.cs* p0, char* p1, int p2, char* p3, int p4);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe ulong ArchiveReadCount(CArchive* p0);
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static partial bool has_db_changed();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void ArchiveWriteCount(CArchive* p0, ulong p1);
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe partial bool GetWelrivikDllDocumentName(char* p0, int p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe void CopyExceptionData(awf* p0, awf* p1);
+	internal static partial int GetSWMinorVersionNumber();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void __ExceptionPtrCopy(void* p0, void* p1);
+	internal static partial int GetSWMajorVersionNumber();
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe CBCGPBrush* BCGPBrushConstruct(CBCGPBrush* p0);
+	internal static unsafe partial int MessageBoxW(HWND__* p0, char* p1, char* p2, uint p3);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe CPlex* PlexCreate(CPlex** p0, ulong p1, ulong p2);
+	internal static unsafe partial version_header* GetVersionHeader();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void PlexFreeDataChain(CPlex* p0);
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe partial bool file_exists(char* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe int HeapFree(void* p0, uint p1, void* p2);
+	internal static unsafe partial CDorririaInterface* GetApp();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe int LoadStringW(HINSTANCE__* p0, uint p1, char* p2, int p3);
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe partial bool CStringIsEmpty(ATL.cs* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe HRSRC__* FindResourceW(HINSTANCE__* p0, char* p1, char* p2);
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static partial bool GetRunningDorririaInSolidWorks();
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe ATL.cr* CStringMakeLower(ATL.cr* p0);
+	internal static unsafe partial int wcscpy_s(char* p0, ulong p1, char* p2);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe int CStringFind(ATL.cr* p0, char* p1, int p2);
+	internal static unsafe partial int WideStringLength(char* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int CStringReplace(ATL.cr* p0, char* p1, char* p2);
+	internal static unsafe partial int CStringGetLength(ATL.cs* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe ATL.cr* CStringConstruct(ATL.cr* p0, [MarshalAs(UnmanagedType.U2)] char p1, int p2);
+	internal static unsafe partial P3D* P3DCopy(P3D* p0, P3D* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void AtlObjectDestroy(ATL.azm* p0);
+	internal static unsafe partial PlaneID* PlaneIDConstruct(PlaneID* p0, PlaneClass p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe ATL.azm* AtlObjectConstruct(ATL.azm* p0);
+	internal static unsafe partial void PlaneIDDestroy(PlaneID* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void TempBufferInit(ATL.azu* p0, int p1);
+	internal static unsafe partial Matrix33* Matrix33Copy(Matrix33* p0, Matrix33* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe sbyte* TempBufferAllocate(ATL.azu* p0, int p1);
+	internal static unsafe partial void P3DDestroy(P3D* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int WideCharToMultiByte(uint p0, uint p1, char* p2, int p3, sbyte* p4, int p5, sbyte* p6, int* p7);
+	internal static unsafe partial int DoFileDialog([MarshalAs(UnmanagedType.U1)] bool p0, tagOFNW* p1, char* p2);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* memmove(void* p0, void* p1, ulong p2);
+	internal static unsafe partial int _wsplitpath_s(char* p0, char* p1, ulong p2, char* p3, ulong p4, char* p5, ulong p6, char* p7, ulong p8);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void ExceptionDelete(CException* p0);
+	internal static unsafe partial int wcsncmp(char* p0, char* p1, ulong p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe int AfxMessageBox(char* p0, uint p1, uint p2);
+	internal static unsafe partial int InitializeCriticalSectionEx(_RTL_CRITICAL_SECTION* p0, uint p1, uint p2);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void StdioFileDestroy(CStdioFile* p0);
+	internal static unsafe partial ATL.CAtlComModule* AtlComModuleConstruct(ATL.CAtlComModule* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe CStdioFile* StdioFileConstruct(CStdioFile* p0);
+	internal static unsafe partial void AtlComModuleDestroy(ATL.CAtlComModule* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe void CoTaskMemFree(void* p0);
+	internal static unsafe partial void AtlComModuleTerm(ATL.CAtlComModule* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int SHBindToParent(_ITEMIDLIST* p0, _GUID* p1, void** p2, _ITEMIDLIST** p3);
+	internal static unsafe partial CBCGPPoint* BCGPPointConstruct(CBCGPPoint* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe char* _wcsdup(char* p0);
+	internal static unsafe partial void BCGPPointSet(CBCGPPoint* p0, double p1, double p2, double p3);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int SHGetDesktopFolder(IShellFolder** p0);
+	internal static unsafe partial CBCGPRect* BCGPRectConstruct(CBCGPRect* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern unsafe int GetFileAttributesExW(char* p0, _GET_FILEEX_INFO_LEVELS p1, void* p2);
+	internal static unsafe partial CBCGPRect* BCGPRectCopy(CBCGPRect* p0, CBCGPRect* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
+	internal static unsafe partial CBCGPPointsArray* BCGPPointsArrayConstruct(CBCGPPointsArray* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void** __current_exception_context();
+	internal static unsafe partial void BCGPPointsArrayDestroy(CBCGPPointsArray* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern void terminate();
+	internal static unsafe partial void BCGPBrushDestroy(CBCGPBrush* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void** __current_exception();
+	internal static unsafe partial CBCGPBrush* BCGPBrushCopy(CBCGPBrush* p0, CBCGPBrush* p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* _getFiberPtrId();
+	internal static unsafe partial CBCGPGaugeColors* BCGPGaugeColorsConstruct(CBCGPGaugeColors* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern void _cexit();
+	internal static unsafe partial CBCGPChartValue* BCGPChartValueConstruct(CBCGPChartValue* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	internal static extern void Sleep(uint p0);
+	internal static unsafe partial CBCGPChartValue* BCGPChartValueConstruct(CBCGPChartValue* p0, CBCGPChartValue* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern void abort();
+	internal static unsafe partial CBCGPDiagramItemID* BCGPDiagramItemIDConstruct(CBCGPDiagramItemID* p0, int p1, int p2);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void __security_init_cookie();
+	internal static unsafe partial void BCGPGaugeScaleColorsDestroy(CBCGPGaugeScaleColors* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void _Init_thread_wait(uint p0);
+	internal static unsafe partial void BCGPGaugeColorsDestroy(CBCGPGaugeColors* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	internal static extern void _Init_thread_notify();
+	internal static unsafe partial void BCGPGaugeRangeColorsDestroy(CBCGPGaugeRangeColors* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void _Init_thread_unlock();
+	internal static unsafe partial void BCGPGaugeLevelBarColorsDestroy(CBCGPGaugeLevelBarColors* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void _Init_thread_lock();
+	internal static unsafe partial CBCGPGaugeScaleColors* BCGPGaugeScaleColorsConstruct(CBCGPGaugeScaleColors* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial CBCGPGaugeRangeColors* BCGPGaugeRangeColorsConstruct(CBCGPGaugeRangeColors* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial CBCGPGaugeLevelBarColors* BCGPGaugeLevelBarColorsConstruct(CBCGPGaugeLevelBarColors* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void VariantInit(tagVARIANT* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void* GetProcessHeap();
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void free(void* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial int UnregisterClassW(char* p0, HINSTANCE__* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial int HeapDestroy(void* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void* NativeAlloc(ulong p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void* HeapAlloc(void* p0, uint p1, ulong p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void AfxThrowArchiveException(int p0, char* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void RaiseException(uint p0, uint p1, uint p2, ulong* p3);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void* HeapReAlloc(void* p0, uint p1, void* p2, ulong p3);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial int* _errno();
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial uint SysStringByteLen(char* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial char* SysAllocStringByteLen(sbyte* p0, uint p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static partial void AfxThrowInvalidArgException();
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static partial uint GetLastError();
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void __ExceptionPtrDestroy(void* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial int VariantCopy(tagVARIANT* p0, tagVARIANT* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void delete(void* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static partial void _invalid_parameter_noinfo();
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial ulong HeapSize(void* p0, uint p1, void* p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial uint ArchiveRead(CArchive* p0, void* p1, uint p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void ArchiveWrite(CArchive* p0, void* p1, uint p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial ulong ArchiveReadCount(CArchive* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void ArchiveWriteCount(CArchive* p0, ulong p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void CopyExceptionData(awf* p0, awf* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void __ExceptionPtrCopy(void* p0, void* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial CBCGPBrush* BCGPBrushConstruct(CBCGPBrush* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial CPlex* PlexCreate(CPlex** p0, ulong p1, ulong p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void PlexFreeDataChain(CPlex* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial int HeapFree(void* p0, uint p1, void* p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial int LoadStringW(HINSTANCE__* p0, uint p1, char* p2, int p3);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial HRSRC__* FindResourceW(HINSTANCE__* p0, char* p1, char* p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial ATL.cr* CStringMakeLower(ATL.cr* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial int CStringFind(ATL.cr* p0, char* p1, int p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial int CStringReplace(ATL.cr* p0, char* p1, char* p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial ATL.cr* CStringConstruct(ATL.cr* p0, [MarshalAs(UnmanagedType.U2)] char p1, int p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void AtlObjectDestroy(ATL.azm* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial ATL.azm* AtlObjectConstruct(ATL.azm* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void TempBufferInit(ATL.azu* p0, int p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial sbyte* TempBufferAllocate(ATL.azu* p0, int p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial int WideCharToMultiByte(uint p0, uint p1, char* p2, int p3, sbyte* p4, int p5, sbyte* p6, int* p7);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void* memmove(void* p0, void* p1, ulong p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void ExceptionDelete(CException* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial int AfxMessageBox(char* p0, uint p1, uint p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void StdioFileDestroy(CStdioFile* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial CStdioFile* StdioFileConstruct(CStdioFile* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void CoTaskMemFree(void* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial int SHBindToParent(_ITEMIDLIST* p0, _GUID* p1, void** p2, _ITEMIDLIST** p3);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial char* _wcsdup(char* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial int SHGetDesktopFolder(IShellFolder** p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial int GetFileAttributesExW(char* p0, _GET_FILEEX_INFO_LEVELS p1, void* p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void** __current_exception_context();
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static partial void terminate();
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void** __current_exception();
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static unsafe partial void* _getFiberPtrId();
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static partial void _cexit();
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static partial void Sleep(uint p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static partial void abort();
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static partial void __security_init_cookie();
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static partial void _Init_thread_wait(uint p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static partial void _Init_thread_notify();
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static partial void _Init_thread_unlock();
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static partial void _Init_thread_lock();
 
 	internal static unsafe uint FormatMessage(uint dwFlags, void* lpSource, uint dwMessageId, uint dwLanguageId, char* lpBuffer, uint nSize, sbyte** Arguments)
 	{
