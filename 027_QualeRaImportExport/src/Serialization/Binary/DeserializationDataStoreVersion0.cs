@@ -269,7 +269,7 @@ namespace QualeRa.ImportExport.Serialization.Binary
 
             // The factory runs only when the resolver needs to build this collection; the items
             // are read later from the collection's own data container.
-            return this.objectDeserializer.GetCollectionReference(reference, () => new DeserializableCollection<TCollection, TCollectionItem>(stack => stack.GetReference<TCollectionItem>()));
+            return this.objectDeserializer.GetCollectionReference<TCollection>(reference, () => new DeserializableCollection<TCollection, TCollectionItem>(stack => stack.GetReference<TCollectionItem>()));
         }
 
         /// <summary>
@@ -279,7 +279,7 @@ namespace QualeRa.ImportExport.Serialization.Binary
         {
             uint reference = GetUInt32();
 
-            return this.objectDeserializer.GetCollectionReference(reference, () => new DeserializableCollection<TCollection, TCollectionItem>(stack => stack.GetValue<TCollectionItem>()));
+            return this.objectDeserializer.GetCollectionReference<TCollection>(reference, () => new DeserializableCollection<TCollection, TCollectionItem>(stack => stack.GetValue<TCollectionItem>()));
         }
 
         /// <summary>
@@ -289,7 +289,7 @@ namespace QualeRa.ImportExport.Serialization.Binary
         {
             uint reference = GetUInt32();
 
-            return this.objectDeserializer.GetCollectionReference(reference, () => new DeserializableCollection<TCollection, int>(stack => stack.GetInt32()));
+            return this.objectDeserializer.GetCollectionReference<TCollection>(reference, () => new DeserializableCollection<TCollection, int>(stack => stack.GetInt32()));
         }
 
         /// <summary>
@@ -299,7 +299,7 @@ namespace QualeRa.ImportExport.Serialization.Binary
         {
             uint reference = GetUInt32();
 
-            return this.objectDeserializer.GetCollectionReference(reference, () => new DeserializableCollection<TCollection, string>(stack => stack.GetString()));
+            return this.objectDeserializer.GetCollectionReference<TCollection>(reference, () => new DeserializableCollection<TCollection, string>(stack => stack.GetString()));
         }
 
         /// <summary>
