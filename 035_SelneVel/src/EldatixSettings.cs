@@ -21,6 +21,8 @@ namespace SelneVel
 
         public static string RegistrationAddress => ServerUrl + @"/Services/Gateway/AP/Registration";
 
+        public static string CuttingDataAddress => ServerUrl + @"/Services/Gateway/CGI/CuttingData";
+
         public static string EldatixRegistryKey => @"Software\Mitedor Digital\1.0";
 
         public static string CoroPlusBaseKey => @"Software\CoroPlus";

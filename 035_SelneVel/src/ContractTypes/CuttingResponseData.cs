@@ -1,3 +1,4 @@
+using SelneVel.CuttingDataService;
 namespace SelneVel.ContractTypes
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("MSBuild", "16.7.2+b60ddb6f443199b7ea23fb2e997af82e98514080")]

@@ -1,3 +1,4 @@
+using SelneVel.CuttingDataService;
 using System;
 using System.CodeDom.Compiler;
 using System.ComponentModel;

@@ -1,3 +1,4 @@
+using SelneVel.CuttingDataService;
 namespace SelneVel.ContractTypes {
     using System.Xml.Serialization;
 
