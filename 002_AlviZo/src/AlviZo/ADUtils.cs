@@ -11,7 +11,7 @@ using Newtonsoft.Json;
 
 namespace AlviZo
 {
-	public class ADUtils
+	public static class ADUtils
 	{
 		// lock for multithread singleton behaviour
 		private static readonly object s_lock = new Object();
@@ -246,12 +246,12 @@ namespace AlviZo
 			return String.Empty;
 		}
 
-		public static string WrapGuid(string id)
+		public static string WrapGuid(this string id)
 		{
 			return "<GUID=" + id + ">";
 		}
 
-		public static string WrapSid(string sid)
+		public static string WrapSid(this string sid)
 		{
 			return "<SID=" + sid + ">";
 		}
