@@ -176,12 +176,12 @@ namespace NetScripting.ViewModels
 			catch (IOException ex)
 			{
 				SingletonBehaviour<MessageBoxService>.Instance.ShowMessage(ex.Message, GetString("Title"), System.Windows.Forms.MessageBoxIcon.Error);
-				EventManager.LogEvent(MessageSeverityType.Info, scriptPath, ex.Message);
+				Mastercam.IO.EventManager.LogEvent(MessageSeverityType.Info, scriptPath, ex.Message);
 			}
 			catch (Exception ex)
 			{
 				SingletonBehaviour<MessageBoxService>.Instance.ShowMessage(ex.Message, GetString("Title"), System.Windows.Forms.MessageBoxIcon.Error);
-				EventManager.LogEvent(MessageSeverityType.Error, scriptPath, ex.Message);
+				Mastercam.IO.EventManager.LogEvent(MessageSeverityType.Error, scriptPath, ex.Message);
 			}
 		}
 
