@@ -4,7 +4,7 @@ using MD_CD_PST_Rename.Models;
 using MD_CD_PST_Rename.Services;
 using MD_CD_PST_Rename.ViewModels;
 using MD_CD_PST_Rename.Views;
-using Microsoft.Practices.Unity;
+using Unity; using Unity.Lifetime;
 using Prism.Modularity;
 using Prism.Unity;
 using ModelessDialogTabs;

@@ -3,7 +3,7 @@ using Mastercam.App.Types;
 using System;
 using System.Text;
 using MD_CD_PST_Rename.Interfaces;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Windows.Input;
 using System.Xml.Serialization;
 

@@ -23,6 +23,7 @@ namespace HostAddIns
 		{
 			new AddIn("NetScripting.dll", "NetScripting.Main", 999, "~RunNetScript~"),
 			new AddIn("ScriptDebugHost.dll", "ScriptDebugHost.Main", 999, "~DebugNetScript~"),
+			new AddIn("MD_CD_PST_Rename.dll", "MD_CD_PST_Rename.NetHook", 0, null),
 		};
 
 		private static int Main(string[] args)
@@ -58,6 +59,11 @@ namespace HostAddIns
 					Console.WriteLine($"Init  -> {hook.Init(0)}");
 					Console.WriteLine($"Run   -> {hook.Run(addIn.RunParam)}");
 					Console.WriteLine($"Close -> {hook.Close(0)}");
+				}
+				catch (FileNotFoundException ex) when (ex.FileName != null && ex.FileName.StartsWith("Presentation"))
+				{
+					// Mono has no WPF: an add-in whose Run opens a WPF window stops here.
+					Console.WriteLine($"Run   -> needs WPF, which this machine lacks ({ex.FileName.Split(',')[0]})");
 				}
 				catch (Exception ex)
 				{

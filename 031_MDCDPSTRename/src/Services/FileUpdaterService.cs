@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
-using Microsoft.Practices.Unity;
+using Unity; using Unity.Resolution;
 #region Version 14.3
 using MD_CD_PST_Rename.Models;
 using MD_CD_PST_Rename.Interfaces;

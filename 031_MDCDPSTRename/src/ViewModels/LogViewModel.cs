@@ -1,6 +1,6 @@
 using MD_CD_PST_Rename.Interfaces;
 using MD_CD_PST_Rename.Models;
-using Microsoft.Practices.Unity;
+using Unity;
 using Prism.Commands;
 using MD_CD_PST_Rename.Properties;
 using System;
