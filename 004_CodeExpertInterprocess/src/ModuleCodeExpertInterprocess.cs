@@ -5,10 +5,8 @@ using System.Linq;
 using System.ServiceModel;
 using System.Diagnostics;
 using QualeRa.Infrastructure;
-using QualeRa.Infrastructure.Exceptions;
-using QualeRa.Infrastructure.Extensions;
 using QualeRa.Infrastructure.Services;
-using Microsoft.Practices.Unity;
+using Unity;
 using Prism.Modularity;
 using CodeExpert.Shared.Resources.Strings;
 using System.Windows;
@@ -130,7 +128,7 @@ namespace CodeExpert.Interprocess
             string address = null;
             // Either the launch switch or a forced start gives an address; with neither, no
             // service is created.
-            if ((Environment.GetCommandLineArgs().FirstOrDefault(a => a.StartsWith("-MastercamIPCConnection")) != null)
+            if ((Environment.GetCommandLineArgs().FirstOrDefault(a => a.StartsWith("-DorririaIPCConnection")) != null)
                 || forceConnection)
             {
                 // The process id makes the pipe address unique per running instance, e.g. a

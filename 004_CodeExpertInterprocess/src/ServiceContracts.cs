@@ -1,8 +1,6 @@
-using CodeExpert.Shared.Extensions;
 using CodeExpert.Shared.Services;
 using Machine.Models;
 using Machine.Models.PostResources;
-using QualeRa.Infrastructure.Types;
 using PostEngine.Options;
 using SyncManager.Commands;
 using System.Collections.Generic;

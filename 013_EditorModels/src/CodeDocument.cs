@@ -111,7 +111,7 @@ namespace Editor.Models
             {
                 // Unlike Text and Encoding, null is not rejected here, so FilePath can become null
                 // after construction.
-                this.SetProperty(ref this.filePath, value);
+                this.SetProperty(ref this.filePath, value, false);
             }
         }
 
@@ -124,7 +124,7 @@ namespace Editor.Models
 
             set
             {
-                this.SetProperty(ref this.isReadOnly, value);
+                this.SetProperty(ref this.isReadOnly, value, false);
             }
         }
 
@@ -136,7 +136,7 @@ namespace Editor.Models
             }
             set
             {
-                this.SetProperty(ref this.languageKey, value);
+                this.SetProperty(ref this.languageKey, value, false);
             }
         }
 

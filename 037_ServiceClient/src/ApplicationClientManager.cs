@@ -251,7 +251,7 @@ namespace ServiceClient
                                 ApplicationClient _singleton = this.Create(context, process.Id, retryOnConnectionFailure: false);
                                 // Only an instance reporting no existing Dorriria connection is
                                 // adopted, and the search stops at the first one.
-                                if (_singleton != null && !_singleton.ConnectedToDorriria)
+                                if (_singleton != null && !_singleton.get_ConnectedToMastercam())
                                 {
                                     this.ServerProcess = process;
                                     this.Singleton = _singleton;
