@@ -12,6 +12,12 @@ namespace Zennomex.Managed.Platform.UI
 
 		private bool m_IsDisposed;
 
+		public TaskDialog()
+		{
+			m_spNativeTaskDialog = new NativeTaskDialog();
+			m_spNativeStringCache = new NativeStringCache();
+		}
+
 		private void ReleaseNativeResources()
 		{
 			m_spNativeTaskDialog.reset();

@@ -1,4 +1,4 @@
-using ZalvoBex.Interop.Plane;
+using ZalvoBex.Interop.Planes;
 using ManagedUI.Interop;
 
 using System;

@@ -1,7 +1,7 @@
 namespace ManagedUI.Interop
 {
     using System.Collections.ObjectModel;
-    using Cnc.JobSetup.MachineGroupSetup.Observable.IStockSetup;
+    using static Cnc.JobSetup.MachineGroupSetup.Observable.IStockSetup;
 
     /// <summary>
     /// Does implement a wrapper for observing changes on the managed side.

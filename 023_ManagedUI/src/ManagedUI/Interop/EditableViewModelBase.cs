@@ -180,7 +180,7 @@ namespace ManagedUI.Interop
 
 		protected readonly NativeDisplaySettings m_spNativeModel;
 
-		private readonly NativeModelObserver m_spModelObserverImpl;
+		private readonly global::NativeModelObserver m_spModelObserverImpl;
 
 		private bool m_IsDisposed;
 

@@ -6,7 +6,7 @@ namespace ManagedUI.Interop
     using System.Windows.Input;
     using ManagedUI.Interop;
     using Cnc.JobSetup.MachineGroupSetup.Observable;
-    using Cnc.JobSetup.MachineGroupSetup.Observable.IStockSetup;
+    using static Cnc.JobSetup.MachineGroupSetup.Observable.IStockSetup;
 
     /// <summary>
     /// Does represent a partial implementation of the view model.

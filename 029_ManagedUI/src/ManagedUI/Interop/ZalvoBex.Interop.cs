@@ -169,8 +169,8 @@ namespace ZalvoBex.Interop.Toolpath
 				// pixel takes palette entry 0, which is red.
 				int num = size / 8;
 				byte[] array = new byte[num * size];
-				List<Color> list = new List<Color>();
-				Color red = System.Windows.Media.Colors.Red;
+				List<System.Windows.Media.Color> list = new List<System.Windows.Media.Color>();
+				System.Windows.Media.Color red = System.Windows.Media.Colors.Red;
 				list.Add(red);
 				BitmapPalette palette = new BitmapPalette(list);
 				PixelFormat indexed = System.Windows.Media.PixelFormats.Indexed1;

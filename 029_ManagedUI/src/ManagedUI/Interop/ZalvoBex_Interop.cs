@@ -15,7 +15,7 @@ public sealed partial class NativeModelObserver : IDisposable
     /// </summary>
     private unsafe std.StageIndex* pPtr;
 
-    public unsafe void reset(ManagedUI.Interop.NativeModelPointer* ptr)
+    internal unsafe void reset(ManagedUI.Interop.NativeModelPointer* ptr)
     {
         Module1.guu(pPtr, ptr);
     }

@@ -15,7 +15,7 @@ public sealed partial class ModelObserverHandle : IDisposable
    /// <summary>
    /// Replaces the observed native target. Passing null releases the current one.
    /// </summary>
-   public unsafe void reset(ManagedUI.Interop.NativeModelObserver* ptr)
+   internal unsafe void reset(ManagedUI.Interop.NativeModelObserver* ptr)
    {
       Module1.hof(this.pPtr, ptr);
    }

@@ -4,7 +4,7 @@ using ManagedUI.Interop;
 
 namespace JobSetup.Interop.MachineGroupSetup
 {
-	public class StockReferenceViewModel : StockReferenceModelBase
+	public partial class StockReferenceViewModel : StockReferenceModelBase
 	{
 		public enum Source
 		{

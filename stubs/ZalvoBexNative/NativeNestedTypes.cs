@@ -1,0 +1,7 @@
+// Stands in for the host's native types nested in its model interfaces (opaque).
+public partial struct IToolpathToolPlaneWorkOffset
+{
+	public struct IEditableOffsetMethod
+	{
+	}
+}
