@@ -2,7 +2,7 @@ using System.Globalization;
 using System.Threading;
 using System.Windows;
 using System.Windows.Input;
-using Microsoft.Practices.Unity;
+using Unity;
 using QualeRa.Infrastructure.Services;
 using QualeRa.Infrastructure.Services.ApplicationOptions;
 using QualeRa.Infrastructure.Services.FindReplace;

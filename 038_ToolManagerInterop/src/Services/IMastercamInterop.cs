@@ -1,5 +1,6 @@
 using System;
 using ToolManager.Database;
+using ToolDatabase = ToolManager.Database.ToolDatabase;
 using ToolManager.Shared.Models;
 using ToolManager.ToolWizard.Models;
 

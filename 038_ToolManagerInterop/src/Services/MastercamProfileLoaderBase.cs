@@ -6,7 +6,6 @@ using QualeRa.Infrastructure.Services.FileSystem;
 using QualeRa.ImportExport;
 using QualeRa.Infrastructure;
 using QualeRa.Infrastructure.Services;
-using QualeRa.Shell.Licensing;
 using ToolManager.Database.ToolDatabase;
 using ToolManager.Database.ViewModels;
 using ToolManager.Shared.Models;

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.IO;
-using Microsoft.Practices.Unity;
+using Unity;
 using Prism.Events;
 using ToolManagerDSC = ToolManager.Shared.Models;
 using ToolManager.Shared.Models;
@@ -10,7 +10,6 @@ using QualeRa.Infrastructure.Services;
 using QualeRa.Infrastructure.Services.ApplicationOptions;
 using QualeRa.Infrastructure.Services.FileSystem;
 using QualeRa.Infrastructure.Services.Help;
-using QualeRa.Infrastructure.Services.ToolManager;
 using ResourcesDatabase = ToolManager.Database.Resources;
 using ToolManager.Database;
 using ToolManager.Database.Services;

@@ -23,7 +23,6 @@ namespace ToolManager.Search.ViewModels
     using System.Windows.Input;
     using System.Windows.Media.Imaging;
 
-    using ActiproSoftware.Shared.Input;
     using ActiproSoftware.Windows;
     using ActiproSoftware.Windows.Controls.Ribbon.Controls;
     using ActiproSoftware.Windows.DocumentManagement;
@@ -37,7 +36,7 @@ namespace ToolManager.Search.ViewModels
     using QualeRa.Infrastructure.Services.Help;
     using QualeRa.Infrastructure.ViewModels;
 
-    using Microsoft.Practices.Unity;
+    using Unity;
 
     using Prism.Events;
 
@@ -63,8 +62,9 @@ namespace ToolManager.Search.ViewModels
     using Binding = System.Windows.Data.Binding;
     using Button = ActiproSoftware.Windows.Controls.Ribbon.Controls.Button;
     using Separator = ActiproSoftware.Windows.Controls.Ribbon.Controls.Separator;
+    using ViewModelBase = QualeRa.Infrastructure.ViewModels.ViewModelBase;
 
-    public class SearchViewModel : ViewModelBase
+    public partial class SearchViewModel : ViewModelBase
     {
         #region Fields
 

@@ -5,6 +5,7 @@ namespace QualeRa.Infrastructure.Commands
 {
 	/// <summary>
 	/// A command whose Execute and CanExecute call the given delegates; the parameter is ignored.
+	/// CanExecuteChanged is raised only by RaiseCanExecuteChanged.
 	/// </summary>
 	public class DelegateCommand : ICommand
 	{
