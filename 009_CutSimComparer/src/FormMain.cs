@@ -158,6 +158,8 @@ namespace CutSimComparer
 				// position.
 				if (interpreter.StartX >= 0 && interpreter.StartY >= 0)
 				{
+					// Mono centres a CenterScreen form after OnLoad, which would undo the position.
+					this.StartPosition = FormStartPosition.Manual;
 					this.Location = new System.Drawing.Point(interpreter.StartX, interpreter.StartY);
 				}
 				

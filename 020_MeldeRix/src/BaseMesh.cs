@@ -6,6 +6,7 @@ using MeldeRix.detail;
 
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of ReadonlyMeshfBase: the build takes it from BaseReadonlyMesh.gen.cs
   public partial class ReadonlyMeshfBase : BaseReadonlyMeshf, System.IDisposable
   {
     private protected readonly ReadonlyMeshfNative m_native;
@@ -41,7 +42,9 @@ namespace MeldeRix
       System.GC.SuppressFinalize(this);
     }
   }
+#endif
 
+#if MELDERIX_REPEAT // repeat of ReadonlyMeshdBase: the build takes it from BaseReadonlyMeshRenamed.gen.cs
   public partial class ReadonlyMeshdBase : BaseReadonlyMeshd, System.IDisposable
   {
     private protected readonly ReadonlyMeshdNative m_native;
@@ -74,6 +77,7 @@ namespace MeldeRix
       System.GC.SuppressFinalize(this);
     }
   }
+#endif
 
   public partial class MutableMeshf : ReadonlyMeshf
   {

@@ -6,7 +6,7 @@ using global::NativeLayouts;
 
 namespace MeldeRix
 {
-    public class ReadonlyMeshfBase : global::MeldeRix.BaseReadonlyMeshf, global::System.IDisposable
+    public partial class ReadonlyMeshfBase : global::MeldeRix.BaseReadonlyMeshf, global::System.IDisposable
     {
         private protected readonly global::MeldeRix.detail.NativeMeshHandle m_native;
 
@@ -43,6 +43,7 @@ namespace MeldeRix
         }
     }
 
+#if MELDERIX_REPEAT // repeat of ReadonlyMeshf: the build takes it from ReadonlyMeshf.2.cs
     public class ReadonlyMeshf : global::MeldeRix.ReadonlyMeshfBase
     {
         /// <summary>
@@ -56,4 +57,5 @@ namespace MeldeRix
         {
         }
     }
+#endif
 }

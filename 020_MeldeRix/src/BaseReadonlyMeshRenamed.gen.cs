@@ -6,7 +6,7 @@ using global::NativeLayouts;
 
 namespace MeldeRix
 {
-    public class ReadonlyMeshdBase : global::MeldeRix.BaseReadonlyMeshd, global::System.IDisposable
+    public partial class ReadonlyMeshdBase : global::MeldeRix.BaseReadonlyMeshd, global::System.IDisposable
     {
         private protected readonly global::MeldeRix.detail.NativeFrameHandle m_native;
 
@@ -43,6 +43,7 @@ namespace MeldeRix
         }
     }
 
+#if MELDERIX_REPEAT // repeat of ReadonlyMeshd: the build takes it from ReadonlyMeshd.2.cs
     public class ReadonlyMeshd : global::MeldeRix.ReadonlyMeshdBase
     {
         /// <summary>
@@ -56,4 +57,5 @@ namespace MeldeRix
         {
         }
     }
+#endif
 }

@@ -121,6 +121,14 @@ namespace MeldeRix.Util
         }
 
         /// <summary>
+        /// Determines whether the vectors <paramref name="a"/> and <paramref name="b"/> are approximately equal, each coordinate within <paramref name="tolerance"/>.
+        /// </summary>
+        public static bool IsEq(Vectorf a, Vectorf b, float tolerance)
+        {
+            return IsEq(a.X, b.X, tolerance) && IsEq(a.Y, b.Y, tolerance) && IsEq(a.Z, b.Z, tolerance);
+        }
+
+        /// <summary>
         /// Determines whether <paramref name="a"/> is different than <paramref name="b"/> within some <paramref name="tolerance"/>.
         /// </summary>
         /// <param name="a">The first value to compare.</param>
