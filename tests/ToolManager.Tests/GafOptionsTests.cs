@@ -12,7 +12,7 @@ namespace ToolManager.Tests
 		private static readonly Guid ShadowModeId = new Guid("932BB926-339E-421F-B814-5637EEDE8677");
 		private static readonly Guid ShowFloorId = new Guid("40B154F5-2D39-4BE0-A672-5FB048DF7C8B");
 
-		[WpfFact]
+		[Fact]
 		public void DisplayOptionSetByItsIdIsKeptOnTheOptionsAndShownByThePage()
 		{
 			var eventAggregator = new EventAggregator();

@@ -87,7 +87,7 @@ namespace ToolManager.Tests
 			}
 		}
 
-		[WpfFact]
+		[Fact]
 		public void ModalCutParamSearchFindsTheRecordForTheDiameterAndGroupAndReturnsIt()
 		{
 			var path = Path.Combine(Path.GetTempPath(), "toolmanager-search-" + Guid.NewGuid().ToString("N") + ".tooldb");
@@ -110,7 +110,7 @@ namespace ToolManager.Tests
 			Assert.Equal(0.08, result.FeedPerTooth);
 		}
 
-		[WpfFact]
+		[Fact]
 		public void ARepeatedSearchIsKeptOnceAndAChangedOneBecomesTheNewestRecentSearch()
 		{
 			var path = Path.Combine(Path.GetTempPath(), "toolmanager-search-" + Guid.NewGuid().ToString("N") + ".tooldb");

@@ -1,0 +1,2 @@
+// Stand-in for PresentationFramework's assembly identity (the version WPF code is compiled against).
+[assembly: System.Reflection.AssemblyVersion("4.0.0.0")]

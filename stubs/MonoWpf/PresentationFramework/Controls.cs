@@ -1,0 +1,46 @@
+// Stand-in for WPF's control bases (PresentationFramework): the members that view models set on the
+// controls they build (ribbon buttons, separators, the recent-document menu).
+using System.Collections;
+using System.Windows.Input;
+
+namespace System.Windows
+{
+	public class FrameworkElement : UIElement
+	{
+	}
+}
+
+namespace System.Windows.Controls
+{
+	public class Control : FrameworkElement
+	{
+	}
+
+	public class ContentControl : Control
+	{
+		public object Content { get; set; }
+	}
+
+	public class ItemsControl : Control
+	{
+		public IEnumerable ItemsSource { get; set; }
+	}
+
+	public class Button : Primitives.ButtonBase
+	{
+	}
+
+	public class Separator : Control
+	{
+	}
+}
+
+namespace System.Windows.Controls.Primitives
+{
+	public abstract class ButtonBase : ContentControl
+	{
+		public ICommand Command { get; set; }
+
+		public object CommandParameter { get; set; }
+	}
+}
