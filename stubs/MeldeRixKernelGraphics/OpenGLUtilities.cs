@@ -1,5 +1,9 @@
 // Stand-in for MeldeRix.Graphics.OpenGL.OpenGLUtilities of the kernel graphics library: picking a
-// scene point under a pixel from the depth buffer of the current context.
+// scene point under a pixel from the depth buffer of the current context, buffer and display-list
+// upkeep, and the picking colour of an id.
+using System;
+using System.Drawing;
+using System.Runtime.InteropServices;
 using OpenTK;
 using TK = OpenTK.Graphics.OpenGL;
 
@@ -45,6 +49,39 @@ namespace MeldeRix.Graphics.OpenGL
 			Vector4 world = Vector4.Transform(ndc, Matrix4.Invert(modelView * projection));
 			pickInfo = new PickingInfo { ScenePoint = new Vectorf(world.X / world.W, world.Y / world.W, world.Z / world.W), Depth = depth };
 			return true;
+		}
+
+		/// <summary>Deletes the vertex buffer object if there is one and sets the name to 0.</summary>
+		public static void SafeDeleteVertexBufferObject(ref int vbo)
+		{
+			if (vbo != 0 && OpenTK.Graphics.GraphicsContext.CurrentContext != null)
+				TK.GL.DeleteBuffer(vbo);
+			vbo = 0;
+		}
+
+		/// <summary>Deletes the display list if there is one and sets the name to 0.</summary>
+		public static void SafeDeleteDisplayList(ref int list)
+		{
+			if (list != 0 && OpenTK.Graphics.GraphicsContext.CurrentContext != null)
+				TK.GL.DeleteLists(list, 1);
+			list = 0;
+		}
+
+		/// <summary>
+		/// Creates the array buffer when the name is 0, binds it and fills it with the data (left bound).
+		/// </summary>
+		public static void SafeUpdateVertexBufferObjectArrayBuffer<T>(ref int vbo, T[] data) where T : struct
+		{
+			if (vbo == 0)
+				vbo = TK.GL.GenBuffer();
+			TK.GL.BindBuffer(TK.BufferTarget.ArrayBuffer, vbo);
+			TK.GL.BufferData(TK.BufferTarget.ArrayBuffer, (IntPtr)(data.Length * Marshal.SizeOf(typeof(T))), data, TK.BufferUsageHint.StaticDraw);
+		}
+
+		/// <summary>The picking colour of an id: its low three bytes as red, green and blue.</summary>
+		public static Color IdToColor(int id)
+		{
+			return Color.FromArgb(255, id & 0xFF, (id >> 8) & 0xFF, (id >> 16) & 0xFF);
 		}
 	}
 }

@@ -43,6 +43,14 @@ namespace MeldeRix.Util
 
         #region --- Public Functions ---
 
+        /// <summary>
+        /// Converts an angle in radians to degrees.
+        /// </summary>
+        public static double ToDegrees(double radians)
+        {
+            return radians * MW_R2D;
+        }
+
         #region Comparison with Tolerance
         /// <summary>
         /// Determines whether <paramref name="a"/> is approximately equal to <paramref name="b"/> within some <paramref name="tolerance"/>.
