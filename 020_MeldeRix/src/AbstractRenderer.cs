@@ -9,6 +9,7 @@ namespace MeldeRix
 	/// <summary>
 	/// Group visibility and deletion are left to subclasses. Disposal releases the wrapper.
 	/// </summary>
+#if MELDERIX_REPEAT // repeat of InteropAbstractRendererBase: the build takes it from AbstractRenderer.gen.cs
 	public abstract class InteropAbstractRendererBase : IDisposable
 	{
 		private protected readonly ToolpathWrapper m_native;
@@ -31,6 +32,7 @@ namespace MeldeRix
 			GC.SuppressFinalize(this);
 		}
 	}
+#endif
 	public abstract partial class InteropAbstractRenderer : InteropAbstractRendererBase
 	{
 		public abstract void DrawTriangles(int groupId, IntPtr pTriangles, int count);
@@ -70,6 +72,7 @@ namespace MeldeRix
 			VerifierInstanceId = id;
 		}
 	}
+#if MELDERIX_REPEAT // repeat of AbstractRenderer: the build takes it from AbstractRenderer.gen.cs
 	public abstract class AbstractRenderer : InteropAbstractRenderer
 	{
 		public abstract void DrawTriangles(int groupId, List<RenderedTriangle> triangles, VertexAttributes attributes);
@@ -85,4 +88,5 @@ namespace MeldeRix
 		{
 		}
 	}
+#endif
 }

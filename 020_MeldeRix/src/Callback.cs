@@ -74,10 +74,12 @@ namespace MeldeRix
         public unsafe delegate void Managed(NativeLayouts.NativeEventArgs* args);
     }
 
+#if MELDERIX_REPEAT // repeat of ResearchGeoEditCallback: the build takes it from Interop.cs
     internal class ResearchGeoEditCallback
     {
         public unsafe delegate void Managed(global::mwParamInteractor.ResearchGeoEditMode* editMode, global::mwParamInteractor.ResearchGeoInfo* geoInfo);
     }
+#endif
 
     internal class HandleCallbackB
     {

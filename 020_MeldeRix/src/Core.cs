@@ -1686,6 +1686,7 @@ namespace MeldeRix {
 
     namespace ToolpathParameters {
 
+#if MELDERIX_REPEAT // repeat of OrthesisBasedTpCalcParams: the build takes it from OrthesisBasedTpCalcParams.cs
         public partial class OrthesisBasedTpCalcParams: System.IDisposable {
 
             public void ValidateOrthesisCalc()
@@ -1704,6 +1705,7 @@ namespace MeldeRix {
             private protected readonly MeldeRix.detail.OrthesisBasedTpCalcNative m_native;
 
         }
+#endif
 
     }
 
@@ -1750,6 +1752,7 @@ namespace MeldeRix {
 
     namespace ToolpathParameters {
 
+#if MELDERIX_REPEAT // repeat of PlungeRoughParams: the build takes it from PlungeRoughParams.cs
         public partial class PlungeRoughParams: System.IDisposable {
 
             public void ValidatePlungeRough()
@@ -1768,6 +1771,7 @@ namespace MeldeRix {
             private protected readonly MeldeRix.detail.PlungeRoughNative m_native;
 
         }
+#endif
 
     }
 

@@ -8,6 +8,7 @@ namespace MeldeRix
     /// <summary>
     /// Base of the double precision extruded solid.
     /// </summary>
+#if MELDERIX_LEFT_OUT // ExtrudedSolidBase left out: The type or namespace name 'SolidDefinition' could not be found (are you missing a using directive or an assembly reference?)
     public partial class ExtrudedSolidBase : SolidDefinition
     {
         /// <summary>
@@ -28,10 +29,12 @@ namespace MeldeRix
         [Obsolete("Deprecated since Release 2017.08. Please use ContourExtrusionBase.BoundingBox instead.")]
         public BoundingBoxd2D GetPlanarBoundingBox() { return this.PlanarBoundingBox; }
     }
+#endif
 
     /// <summary>
     /// Extruded solid in double precision.
     /// </summary>
+#if MELDERIX_LEFT_OUT // ExtrudedSolid left out: 'ExtrudedSolidBase' does not contain a constructor that takes 1 arguments
     public class ExtrudedSolid : ExtrudedSolidBase
     {
         /// <summary>
@@ -75,10 +78,12 @@ namespace MeldeRix
         {
         }
     }
+#endif
 
     /// <summary>
     /// Base of the single precision extruded solid.
     /// </summary>
+#if MELDERIX_LEFT_OUT // ExtrudedSolidBasef left out: The type or namespace name 'SolidDefinitionf' could not be found (are you missing a using directive or an assembly reference?)
     public partial class ExtrudedSolidBasef : SolidDefinitionf
     {
         /// <summary>
@@ -99,10 +104,12 @@ namespace MeldeRix
         [Obsolete("Deprecated since Release 2017.08. Please use ContourExtrusionBase.BoundingBox instead.")]
         public BoundingBoxf2D GetPlanarBoundingBox() { return this.PlanarBoundingBox; }
     }
+#endif
 
     /// <summary>
     /// Extruded solid in single precision.
     /// </summary>
+#if MELDERIX_LEFT_OUT // ExtrudedSolidf left out: 'ExtrudedSolidBasef' does not contain a constructor that takes 1 arguments
     public class ExtrudedSolidf : ExtrudedSolidBasef
     {
         /// <summary>
@@ -136,4 +143,5 @@ namespace MeldeRix
         {
         }
     }
+#endif
 }

@@ -9,11 +9,11 @@ namespace MeldeRix
 	/// Each nested positioned part owns one native handle wrapper and releases it only through
 	/// Dispose(true).
 	/// </summary>
-	public class GenericTool : Tool
+	public partial class GenericTool : Tool
 	{
 		public override ToolType Type => ToolType.Generic;
 
-		public class HolderPositionedPart : IDisposable
+		public partial class HolderPositionedPart : IDisposable
 		{
 			private protected readonly MeldeRix.detail.NativeHandleE m_native;
 
@@ -48,7 +48,7 @@ namespace MeldeRix
 			}
 		}
 
-		public class ArborPositionedPart : IDisposable
+		public partial class ArborPositionedPart : IDisposable
 		{
 			private protected readonly MeldeRix.detail.NativeHandleF m_native;
 
@@ -79,7 +79,7 @@ namespace MeldeRix
 			}
 		}
 
-		public class NonCuttingPositionedPart : IDisposable
+		public partial class NonCuttingPositionedPart : IDisposable
 		{
 			private protected readonly MeldeRix.detail.NativeHandleOwnerOne m_native;
 
@@ -114,7 +114,7 @@ namespace MeldeRix
 			}
 		}
 
-		public class CuttingPositionedPart : IDisposable
+		public partial class CuttingPositionedPart : IDisposable
 		{
 			private protected readonly MeldeRix.detail.NativeHandleOwnerTwo m_native;
 

@@ -14,6 +14,7 @@ namespace MeldeRix
     } /* class Geometry2df */
 
     /// <summary>A list of 2D points</summary>
+#if MELDERIX_REPEAT // repeat of PolyLine2d: the build takes it from PolyLine2d.cs
     public class PolyLine2d
         : PolyLine2dBase
     {
@@ -30,8 +31,10 @@ namespace MeldeRix
         {
         }
     } /* class PolyLine2d */
+#endif
 
     /// <summary>A list of 2D points. Points are stored with single precision floating points.</summary>
+#if MELDERIX_REPEAT // repeat of Polyline2df: the build takes it from PolyLine2d.cs
     public class Polyline2df
         : Polyline2dfBase
     {
@@ -48,4 +51,5 @@ namespace MeldeRix
         {
         }
     } /* class Polyline2df */
+#endif
 } /* namespace MeldeRix */

@@ -7,6 +7,7 @@ using System.Runtime.ConstrainedExecution;
 using System.Security.Permissions;
 
 namespace MeldeRix {
+#if MELDERIX_REPEAT // repeat of OptionsLimiter: the build takes it from OptionsLimiter.cs
   public partial class OptionsLimiter : System.IDisposable {
   /// <summary>
   /// Readonly, so this is assigned only during construction.
@@ -163,6 +164,7 @@ ProbingBasedCalculation = (1ul << 31),
 AllToolPathCalcuation = unchecked((ulong) (0xffffffffuL))
     }
 }
+#endif
 }
 namespace MeldeRix {
 #region Synchronous and Asynchronous Delegates
@@ -333,6 +335,7 @@ public delegate void Managed([MarshalAs(UnmanagedType.U1)] bool A_0);
 }
 namespace MeldeRix.detail
 {
+#if MELDERIX_REPEAT // repeat of NativeHandleHolder: the build takes it from NativeHandleHolder.cs
     public partial class NativeHandleHolder : System.IDisposable
     {
 unsafe NativeLayouts.Block058* m_ppNative;
@@ -372,6 +375,7 @@ private unsafe void AssertNotDisposed() {
         System.GC.KeepAlive(this);
     }
 }
+#endif
 }
 namespace MeldeRix
 {
@@ -387,6 +391,7 @@ namespace MeldeRix
     /// be processed by the running instance of the ParamInteractor.
     /// </para>
     /// </remarks>
+#if MELDERIX_REPEAT // repeat of ParamInteractor: the build takes it from ParamInteractor.cs
     public abstract partial class ParamInteractor : System.IDisposable
     {
     ToolpathParameters.MachiningParams activeParams;
@@ -1579,9 +1584,11 @@ private protected readonly detail.NativeHandleHolder m_native;
             }
         };
     }
+#endif
 }
 namespace MeldeRix.detail
 {
+#if MELDERIX_REPEAT // repeat of NativeBufferHolder: the build takes it from NativeBufferHolder.cs
     public partial class NativeBufferHolder : System.IDisposable
     {
 unsafe NativeLayouts.StorageBlock25* m_ppNative;
@@ -1617,9 +1624,11 @@ private unsafe void AssertNotDisposed() {
         }
     }
 }
+#endif
 }
 namespace MeldeRix
 {
+#if MELDERIX_LEFT_OUT // FrameBase left out: The name 'Position' does not exist in the current context
     public partial class FrameBase : System.IDisposable
     {
 /// <summary>
@@ -1649,6 +1658,7 @@ private protected readonly detail.NativeBufferHolder m_native;
         GC.KeepAlive(this);
     }
 }
+#endif
 /// <summary>
 /// Represents a right-handed orthogonal frame defined with respect to an underlying (reference) frame.
 /// </summary>
@@ -1657,6 +1667,7 @@ private protected readonly detail.NativeBufferHolder m_native;
 /// A Frame is represented by a Vector "Position" and a <see cref="MeldeRix.Quaternion"/> "Orientation".
 /// </para>
 /// </remarks>
+#if MELDERIX_LEFT_OUT // Frame left out: 'FrameBase' does not contain a constructor that takes 1 arguments
 public class Frame: FrameBase
 {
     /// <summary>
@@ -1692,6 +1703,7 @@ public class Frame: FrameBase
     {
     }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -1733,6 +1745,7 @@ private unsafe void AssertNotDisposed() {
 }
 namespace MeldeRix
 {
+#if MELDERIX_LEFT_OUT // FramedBase left out: The name 'Position' does not exist in the current context
     public partial class FramedBase : System.IDisposable
     {
 /// <summary>
@@ -1761,6 +1774,7 @@ private protected readonly detail.NativeValueHolder m_native;
         GC.KeepAlive(this);
     }
 }
+#endif
 /// <summary>
 /// Represents a right-handed orthogonal frame defined with respect to an underlying (reference) frame.
 /// </summary>
@@ -1769,6 +1783,7 @@ private protected readonly detail.NativeValueHolder m_native;
 /// A Frame is represented by a Vector "Position" and a <see cref="MeldeRix.Quaternion"/> "Orientation".
 /// </para>
 /// </remarks>
+#if MELDERIX_LEFT_OUT // Framed left out: 'FramedBase' does not contain a constructor that takes 1 arguments
 public class Framed: FramedBase
 {
     /// <summary>
@@ -1805,6 +1820,7 @@ public class Framed: FramedBase
     {
     }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -1854,6 +1870,7 @@ namespace MeldeRix
     /// The mwStockManagerWorkpieceParams incapsulates the parameters of its workpieceinfo, that
     /// is needed to configure stockmanager work data
     /// </summary>
+#if MELDERIX_REPEAT // repeat of StockManagerWorkpieceParams: the build takes it from StockManagerWorkpieceParams.cs
     public partial class StockManagerWorkpieceParams : System.IDisposable
     {
 /// <summary>
@@ -1910,4 +1927,5 @@ Datamodel3x = 1,
 Datamodel5x = 2
     }
 }
+#endif
 }

@@ -15,6 +15,12 @@ namespace MeldeRix
 		/// Station used for mounting stock.
 		/// </summary>
 		StockMountStation = 1,
+
+		/// <summary>
+		/// The names the job setup UI uses for the two kinds.
+		/// </summary>
+		Tool = ToolMountStation,
+		Material = StockMountStation,
 	}
 	#endregion ENUMS
 }

@@ -3,6 +3,7 @@ namespace MeldeRix
     /// <summary>
     /// A line segment in 3-dimensional space in double precision.
     /// </summary>
+#if MELDERIX_LEFT_OUT // Line3d left out: The type or namespace name 'BaseLine3d' could not be found (are you missing a using directive or an assembly reference?)
     public class Line3d : BaseLine3d
     {
         /// <summary>
@@ -26,10 +27,12 @@ namespace MeldeRix
         /// </summary>
         public Line3d() : base() {}
     }
+#endif
 
     /// <summary>
     /// A line segment in 3-dimensional space in single precision.
     /// </summary>
+#if MELDERIX_LEFT_OUT // Line3df left out: The type or namespace name 'BaseLine3df' could not be found (are you missing a using directive or an assembly reference?)
     public class Line3df : BaseLine3df
     {
         /// <summary>
@@ -53,4 +56,5 @@ namespace MeldeRix
         /// </summary>
         public Line3df() : base() {}
     }
+#endif
 }

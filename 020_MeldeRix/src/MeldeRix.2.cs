@@ -7,6 +7,7 @@ namespace MeldeRix {
   using System.Drawing;
 
   /// <summary>Represents the machine dynamics including velocity, acceleration, and jerk of the CRC.</summary>
+#if MELDERIX_LEFT_OUT // MachineDynamics left out: 'MachineDynamics' does not implement interface member 'ISerializable.GetObjectData(SerializationInfo, StreamingContext)'
   [Serializable()]
   public partial class MachineDynamics: ISerializable, IDisposable {
     /// <summary>
@@ -18,7 +19,9 @@ namespace MeldeRix {
     /// <summary>Destruct the instance of this class.</summary>
     public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
   }
+#endif
   /// <summary>Represents the rotary angle limits for in the post</summary>
+#if MELDERIX_LEFT_OUT // PostAngleLimit left out: 'PostAngleLimit' does not implement interface member 'ISerializable.GetObjectData(SerializationInfo, StreamingContext)'
   [Serializable()]
   public partial class PostAngleLimit: ISerializable, IDisposable {
     readonly detail.exw m_native;
@@ -26,6 +29,8 @@ namespace MeldeRix {
     /// <summary>Destruct the instance of this class.</summary>
     public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
   }
+#endif
+#if MELDERIX_LEFT_OUT // PostParameters left out: 'PostParameters' does not implement interface member 'ISerializable.GetObjectData(SerializationInfo, StreamingContext)'
   [Serializable()]
   public partial class PostParameters: ISerializable, IDisposable {
     readonly detail.exx m_native;
@@ -33,7 +38,9 @@ namespace MeldeRix {
     /// <summary>Destruct the instance of this class.</summary>
     public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
   }
+#endif
   /// <summary>Read and write data in Stream from memory.</summary>
+#if MELDERIX_LEFT_OUT // MemoryIOStream left out: 'MemoryIOStream' does not implement inherited abstract member 'Stream.Position.get'
   [Obsolete("Deprecated since release 2017.08.")]
   public partial class MemoryIOStream: Stream {
     readonly detail.fgp m_native;
@@ -51,8 +58,10 @@ namespace MeldeRix {
     /// <summary>Destruct the instance of this class.</summary>
     public void Destroy() { }
   }
+#endif
   /// <summary>The JSValidator allows to validate JSON data read from a .json file.</summary>
 
+#if MELDERIX_REPEAT // repeat of JSValidator: the build takes it from JSValidator.cs
   public partial class JSValidator: IDisposable {
     readonly detail.ftl m_native;
     /// <summary>Destruct the instance of this class.</summary>
@@ -63,14 +72,17 @@ namespace MeldeRix {
     /// </summary>
     public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
   }
+#endif
   /// <summary>Tool thread is generated from a single 3D point and 3D direction. It is also associated with information such as feed rates and laser cutting or welding power values.</summary>
 
+#if MELDERIX_REPEAT // repeat of ThreadStep: the build takes it from ThreadStep.cs
   public partial class ThreadStep: IDisposable {
     readonly detail.fua m_native;
     /// <summary>Destruct the instance of this class.</summary>
     public void Destroy() { }
     public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
   }
+#endif
   /// <summary> The helper that sets up a robot kinematic.</summary>
 
   public partial class KinematicHelper: IDisposable {

@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of Frame: the build takes it from Interop.cs
 	public class Frame : ou
 	{
 		public Frame(TransformationMatrix matrix) : base(matrix)
@@ -26,7 +27,9 @@ namespace MeldeRix
 
 
 	}
+#endif
 
+#if MELDERIX_REPEAT // repeat of Framed: the build takes it from Interop.cs
 	public class Framed : ow
 	{
 		public Framed(TransformationMatrixd matrix) : base(matrix)
@@ -47,11 +50,13 @@ namespace MeldeRix
 
 
 	}
+#endif
 
 	/// <summary>
 	/// Owns a native workpiece parameter object. Callers must Dispose it, since only the disposing
 	/// path releases the native object.
 	/// </summary>
+#if MELDERIX_REPEAT // repeat of StockManagerWorkpieceParams: the build takes it from StockManagerWorkpieceParams.cs
 	public class StockManagerWorkpieceParams : IDisposable
 	{
 		public enum AccuracyLevel
@@ -111,7 +116,9 @@ namespace MeldeRix
 		}
 		#endregion
 	}
+#endif
 
+#if MELDERIX_REPEAT // repeat of CNCMove: the build takes it from CNCMove.cs
 	public class CNCMove : IDisposable
 	{
 		/// <summary>
@@ -165,6 +172,7 @@ namespace MeldeRix
 		}
 		#endregion
 	}
+#endif
 
 	public class MoveReport : IDisposable
 	{
@@ -230,6 +238,7 @@ namespace MeldeRix
 		#endregion
 	}
 
+#if MELDERIX_REPEAT // repeat of MoveGeodesicReport: the build takes it from MoveGeodesicReport.cs
 	public class MoveGeodesicReport : IDisposable
 	{
 		#region private
@@ -261,7 +270,9 @@ namespace MeldeRix
 		}
 		#endregion
 	}
+#endif
 
+#if MELDERIX_REPEAT // repeat of MoveAdaptiveRoughReport: the build takes it from MoveAdaptiveRoughReport.cs
 	public class MoveAdaptiveRoughReport : IDisposable
 	{
 		public enum DirectionType
@@ -299,7 +310,9 @@ namespace MeldeRix
 		}
 		#endregion
 	}
+#endif
 
+#if MELDERIX_REPEAT // repeat of MoveEngagementReport: the build takes it from MoveEngagementReport.cs
 	public class MoveEngagementReport : IDisposable
 	{
 		#region private
@@ -331,7 +344,9 @@ namespace MeldeRix
 		}
 		#endregion
 	}
+#endif
 
+#if MELDERIX_REPEAT // repeat of MoveLayerTimeReport: the build takes it from MoveLayerTimeReport.cs
 	public class MoveLayerTimeReport : IDisposable
 	{
 		#region private
@@ -363,7 +378,9 @@ namespace MeldeRix
 		}
 		#endregion
 	}
+#endif
 
+#if MELDERIX_REPEAT // repeat of MoveDrillingReport: the build takes it from MoveDrillingReport.cs
 	public class MoveDrillingReport : IDisposable
 	{
 		#region private
@@ -395,7 +412,9 @@ namespace MeldeRix
 		}
 		#endregion
 	}
+#endif
 
+#if MELDERIX_REPEAT // repeat of MoveWeldingReport: the build takes it from MoveWeldingReport.cs
 	public class MoveWeldingReport : IDisposable
 	{
 		#region private
@@ -427,7 +446,9 @@ namespace MeldeRix
 		}
 		#endregion
 	}
+#endif
 
+#if MELDERIX_REPEAT // repeat of MoveExtrusionReport: the build takes it from MoveExtrusionReport.cs
 	public class MoveExtrusionReport : IDisposable
 	{
 		#region private
@@ -459,7 +480,9 @@ namespace MeldeRix
 		}
 		#endregion
 	}
+#endif
 
+#if MELDERIX_REPEAT // repeat of MoveAdditiveFdmReport: the build takes it from MoveAdditiveFdmReport.cs
 	public class MoveAdditiveFdmReport : IDisposable
 	{
 		#region private
@@ -491,7 +514,9 @@ namespace MeldeRix
 		}
 		#endregion
 	}
+#endif
 
+#if MELDERIX_REPEAT // repeat of MoveHoleMakingReport: the build takes it from MoveHoleMakingReport.cs
 	public class MoveHoleMakingReport : IDisposable
 	{
 		#region private
@@ -523,7 +548,9 @@ namespace MeldeRix
 		}
 		#endregion
 	}
+#endif
 
+#if MELDERIX_REPEAT // repeat of TPPass: the build takes it from galtaRen.cs
 	public partial class TPPass : IDisposable
 	{
 		/// <summary>
@@ -594,6 +621,7 @@ namespace MeldeRix
 		}
 		#endregion
 	}
+#endif
 
 	public class TPAttributes : IDisposable
 	{
@@ -627,6 +655,7 @@ namespace MeldeRix
 		#endregion
 	}
 
+#if MELDERIX_REPEAT // repeat of TPSection: the build takes it from ToolPathCalculator.cs
 	public partial class TPSection : TPAttributes
 	{
 		/// <summary>
@@ -666,7 +695,9 @@ namespace MeldeRix
 
 		TPSlice parentSlice;
 	}
+#endif
 
+#if MELDERIX_REPEAT // repeat of CNCMoveCollection: the build takes it from TPSection.2.cs
 	[Obsolete("Deprecated since Release 2017.08.")]
 	public partial class CNCMoveCollection : IEnumerable<CNCMove>
 	{
@@ -698,7 +729,9 @@ namespace MeldeRix
 
 		TPSectionFit sectionFit;
 	}
+#endif
 
+#if MELDERIX_LEFT_OUT // TPSectionFit left out: The name 'GetMovesCount' does not exist in the current context
 	public partial class TPSectionFit : IDisposable
 	{
 		/// <summary>
@@ -767,7 +800,9 @@ namespace MeldeRix
 		}
 		#endregion
 	}
+#endif
 
+#if MELDERIX_LEFT_OUT // TPSlice left out: The name 'GetSectionsCount' does not exist in the current context
 	public partial class TPSlice : IDisposable
 	{
 		/// <summary>
@@ -836,7 +871,9 @@ namespace MeldeRix
 		}
 		#endregion
 	}
+#endif
 
+#if MELDERIX_REPEAT // repeat of GenericTool: the build takes it from GenericTool.cs
 	public class GenericTool : Tool {
 		/// <summary>
 		/// Always reports the generic kind, whatever parts the tool contains.
@@ -984,7 +1021,9 @@ namespace MeldeRix
 		}
 
 	}
+#endif
 
+#if MELDERIX_REPEAT // repeat of CachedOperationInfo: the build takes it from CachedOperationInfo.cs
 	public class CachedOperationInfo : IDisposable
 	{
 		#region private
@@ -1016,11 +1055,13 @@ namespace MeldeRix
 		}
 		#endregion
 	}
+#endif
 
 	/// <summary>
 	/// Holds native five-axis data. Release it with Dispose, because it is not released on
 	/// collection.
 	/// </summary>
+#if MELDERIX_REPEAT // repeat of OnTheFly5AxData: the build takes it from OnTheFly5AxData.cs
 	public class OnTheFly5AxData : IDisposable
 	{
 		#region private
@@ -1052,11 +1093,13 @@ namespace MeldeRix
 		}
 		#endregion
 	}
+#endif
 
 	/// <summary>
 	/// Implementers supply the two exchange methods. The private On… methods adapt native pointer
 	/// callbacks to them.
 	/// </summary>
+#if MELDERIX_LEFT_OUT // OnTheFly5AxDataHandler left out: The type or namespace name 'ImpellerRoughingTiltPositions' could not be found (are you missing a using directive or an assembly reference?)
 	public abstract class OnTheFly5AxDataHandler : IDisposable
 	{
 		/// <summary>
@@ -1141,7 +1184,9 @@ namespace MeldeRix
 		}
 		#endregion
 	}
+#endif
 
+#if MELDERIX_REPEAT // repeat of OpticToolPathInfo: the build takes it from OpticToolPathInfo.cs
 	public class OpticToolPathInfo : IDisposable
 	{
 		#region private
@@ -1173,6 +1218,7 @@ namespace MeldeRix
 		}
 		#endregion
 	}
+#endif
 
 	public class AdditiveOnTheFlyData : IDisposable
 	{
@@ -1206,6 +1252,7 @@ namespace MeldeRix
 		#endregion
 	}
 
+#if MELDERIX_REPEAT // repeat of TrimmedMoveInfo: the build takes it from TrimmedMoveInfo.cs
 	public class TrimmedMoveInfo : IDisposable
 	{
 		#region private
@@ -1237,6 +1284,7 @@ namespace MeldeRix
 		}
 		#endregion
 	}
+#endif
 
 	public class CalculatedToolpathHostInfo : IDisposable
 	{
@@ -1337,6 +1385,7 @@ namespace MeldeRix
 		#endregion
 	}
 
+#if MELDERIX_REPEAT // repeat of Quaternion: the build takes it from Quaternion.cs
 	public class Quaternion : qe
 	{
 		/// <summary>
@@ -1378,7 +1427,9 @@ namespace MeldeRix
 		}
 		#endregion
 	}
+#endif
 
+#if MELDERIX_REPEAT // repeat of Quaterniond: the build takes it from Quaternion.cs
 	public class Quaterniond : qg
 	{
 		/// <summary>
@@ -1419,6 +1470,7 @@ namespace MeldeRix
 		}
 		#endregion
 	}
+#endif
 
 	public class EngagementTransformations : IDisposable
 	{

@@ -51,6 +51,7 @@ namespace MeldeRix
         }
     }
 
+#if MELDERIX_REPEAT // repeat of Meshf: the build takes it from Meshf.2.cs
     public class Meshf : global::MeldeRix.WritableMeshf
     {
         public Meshf(global::System.Collections.Generic.List<MeldeRix.Trianglef> triangles, global::System.Collections.Generic.List<MeldeRix.Vectorf> vertices, global::MeldeRix.Unit unit) : base(triangles, vertices, unit)
@@ -65,4 +66,5 @@ namespace MeldeRix
         {
         }
     }
+#endif
 }

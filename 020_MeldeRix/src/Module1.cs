@@ -549,7 +549,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe MeldeRix.ReadonlyMeshf CreateReadonlyMeshOrNull(NativeLayouts.NativeBlock16Slot50* source)
 	{
-		return (!cnhv(source, 0L)) ? new MeldeRix.ReadonlyMeshf(source) : null;
+		return (!cnhv(source, 0L)) ? new MeldeRix.ReadonlyMeshf((NativeBlock066*)source) : null;
 	}
 
 	/// <summary>

@@ -5,6 +5,7 @@ using MeldeRix.detail;
 
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of TPSection: the build takes it from ToolPathCalculator.cs
     public partial class TPSection : TPAttributes
     {
         /// <summary>
@@ -45,6 +46,7 @@ namespace MeldeRix
         #endregion
         private TPSlice parentSlice;
     }
+#endif
 
     [Obsolete("Deprecated since Release 2017.08.", false)]
     public partial class CNCMoveCollection : IEnumerable<CNCMove>

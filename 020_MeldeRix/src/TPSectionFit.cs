@@ -4,6 +4,7 @@ using MeldeRix.detail;
 
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of TPSectionFit: the build takes it from MeldeRix.cs
     public partial class TPSectionFit : IDisposable
     {
         /// <summary>
@@ -51,6 +52,7 @@ namespace MeldeRix
         /// </summary>
         private protected readonly SectionFitNative m_native;
     }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -391,6 +393,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of TPSectionFit: the build takes it from MeldeRix.cs
     public partial class TPSectionFit
     {
         /// <summary>
@@ -415,4 +418,5 @@ namespace MeldeRix
             System.GC.SuppressFinalize( this ) ;
         }
     }
+#endif
 }

@@ -4,6 +4,7 @@ using MeldeRix.detail;
 
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of TPSlice: the build takes it from MeldeRix.cs
     public partial class TPSlice : IDisposable
     {
         /// <summary>
@@ -73,6 +74,7 @@ namespace MeldeRix
             System.GC.SuppressFinalize( this ) ;
         }
     }
+#endif
 }
 namespace MeldeRix.detail
 {

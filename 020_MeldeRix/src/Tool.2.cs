@@ -5,7 +5,7 @@ namespace MeldeRix
     /// <summary>
     /// A class that wraps the native PoToolpathToolNew structure.
     /// </summary>
-    public class Tool : System.IDisposable
+    public partial class Tool : System.IDisposable
     {
         /// <summary>
         /// The native underlying data that represents a Tool.

@@ -8,7 +8,8 @@ namespace MeldeRix
 	/// <summary>
 	/// Owns one native block handle; disposing the tool disposes that handle.
 	/// </summary>
-	public class Tool : IDisposable
+#if MELDERIX_REPEAT // repeat of Tool: the build takes it from Tool.2.cs
+	public partial class Tool : IDisposable
 	{
 		private protected readonly detail.NativeBlockHandle m_native;
 
@@ -99,6 +100,7 @@ namespace MeldeRix
 			GC.KeepAlive(this);
 		}
 	}
+#endif
 
 	public class ToolTypeQuestioner
 	{

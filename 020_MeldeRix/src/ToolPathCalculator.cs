@@ -7,6 +7,7 @@ using MeldeRix.detail;
 #pragma warning disable 1591
 namespace MeldeRix
 { 
+#if MELDERIX_LEFT_OUT // ToolPathCalculator left out: 'ToolPathCalculator' does not implement interface member 'ISerializable.GetObjectData(SerializationInfo, StreamingContext)'
     [Serializable]
     /// <summary>
     /// <see cref="ToolPathCalculator"/> class generates the toolpath for use in machining operations.
@@ -164,6 +165,7 @@ namespace MeldeRix
         /// </summary>
         private bool m_canceled;
     }
+#endif
 }
 
 namespace MeldeRix
@@ -229,6 +231,7 @@ namespace MeldeRix
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of CNCMove: the build takes it from CNCMove.cs
 	public partial class CNCMove : System.IDisposable
 	{
 		/// <summary>
@@ -271,6 +274,7 @@ namespace MeldeRix
         	System.GC.SuppressFinalize(this);
         }
 	}
+#endif
 }
 namespace MeldeRix
 {
@@ -318,6 +322,7 @@ namespace MeldeRix
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveReport: the build takes it from MeldeRix.cs
 	public partial class MoveReport : System.IDisposable
 	{
         /// <summary>
@@ -335,6 +340,7 @@ namespace MeldeRix
         	System.GC.SuppressFinalize(this);
         }
 	}
+#endif
 }
 namespace MeldeRix
 {
@@ -381,6 +387,7 @@ namespace MeldeRix
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveSwarfReport: the build takes it from MeldeRix.cs
 	public partial class MoveSwarfReport : System.IDisposable
 	{
         private protected readonly global::MeldeRix.detail.MoveSwarfReportNative m_native;
@@ -395,6 +402,7 @@ namespace MeldeRix
         	System.GC.SuppressFinalize(this);
         }
 	}
+#endif
 }
 namespace MeldeRix
 {
@@ -441,6 +449,7 @@ namespace MeldeRix
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveGeodesicReport: the build takes it from MoveGeodesicReport.cs
 	public partial class MoveGeodesicReport : System.IDisposable
 	{
         private protected readonly global::MeldeRix.detail.MoveGeodesicReportNative m_native;
@@ -455,6 +464,7 @@ namespace MeldeRix
         	System.GC.SuppressFinalize(this);
         }
 	}
+#endif
 }
 namespace MeldeRix
 {
@@ -501,6 +511,7 @@ namespace MeldeRix
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveAdaptiveRoughReport: the build takes it from MoveAdaptiveRoughReport.cs
 	public partial class MoveAdaptiveRoughReport : System.IDisposable
 	{
 		/// <summary>
@@ -526,6 +537,7 @@ namespace MeldeRix
         	System.GC.SuppressFinalize(this);
         }
 	}
+#endif
 }
 namespace MeldeRix
 {
@@ -572,6 +584,7 @@ namespace MeldeRix
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveEngagementReport: the build takes it from MoveEngagementReport.cs
 	public partial class MoveEngagementReport : System.IDisposable
 	{
         private protected readonly global::MeldeRix.detail.MoveEngagementReportNative m_native;
@@ -586,6 +599,7 @@ namespace MeldeRix
         	System.GC.SuppressFinalize(this);
         }
 	}
+#endif
 }
 namespace MeldeRix
 {
@@ -632,6 +646,7 @@ namespace MeldeRix
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveLayerTimeReport: the build takes it from MoveLayerTimeReport.cs
 	public partial class MoveLayerTimeReport : System.IDisposable
 	{
         private protected readonly global::MeldeRix.detail.MoveLayerTimeReportNative m_native;
@@ -646,6 +661,7 @@ namespace MeldeRix
         	System.GC.SuppressFinalize(this);
         }
 	}
+#endif
 }
 namespace MeldeRix
 {
@@ -692,6 +708,7 @@ namespace MeldeRix
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveDrillingReport: the build takes it from MoveDrillingReport.cs
 	public partial class MoveDrillingReport : System.IDisposable
 	{
         private protected readonly global::MeldeRix.detail.MoveDrillingReportNative m_native;
@@ -706,6 +723,7 @@ namespace MeldeRix
         	System.GC.SuppressFinalize(this);
         }
 	}
+#endif
 }
 namespace MeldeRix
 {
@@ -752,6 +770,7 @@ namespace MeldeRix
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveWeldingReport: the build takes it from MoveWeldingReport.cs
 	public partial class MoveWeldingReport : System.IDisposable
 	{
         private protected readonly global::MeldeRix.detail.MoveWeldingReportNative m_native;
@@ -766,6 +785,7 @@ namespace MeldeRix
         	System.GC.SuppressFinalize(this);
         }
 	}
+#endif
 }
 namespace MeldeRix
 {
@@ -812,6 +832,7 @@ namespace MeldeRix
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveExtrusionReport: the build takes it from MoveExtrusionReport.cs
 	public partial class MoveExtrusionReport : System.IDisposable
 	{
         private protected readonly global::MeldeRix.detail.MoveExtrusionReportNative m_native;
@@ -826,6 +847,7 @@ namespace MeldeRix
         	System.GC.SuppressFinalize(this);
         }
 	}
+#endif
 }
 namespace MeldeRix
 {
@@ -872,6 +894,7 @@ namespace MeldeRix
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveAdditiveFdmReport: the build takes it from MoveAdditiveFdmReport.cs
 	public partial class MoveAdditiveFdmReport : System.IDisposable
 	{
         private protected readonly global::MeldeRix.detail.MoveAdditiveFdmReportNative m_native;
@@ -886,6 +909,7 @@ namespace MeldeRix
         	System.GC.SuppressFinalize(this);
         }
 	}
+#endif
 }
 namespace MeldeRix
 {
@@ -932,6 +956,7 @@ namespace MeldeRix
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveHoleMakingReport: the build takes it from MoveHoleMakingReport.cs
 	public partial class MoveHoleMakingReport : System.IDisposable
 	{
         private protected readonly global::MeldeRix.detail.MoveHoleMakingReportNative m_native;
@@ -946,6 +971,7 @@ namespace MeldeRix
         	System.GC.SuppressFinalize(this);
         }
 	}
+#endif
 }
 namespace MeldeRix
 {
@@ -992,6 +1018,7 @@ namespace MeldeRix
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveCutterRadiusCompensationReport: the build takes it from MoveCutterRadiusCompensationReport.cs
 	public partial class MoveCutterRadiusCompensationReport : System.IDisposable
 	{
         private protected readonly global::MeldeRix.detail.MoveCutterRadiusCompensationReportNative m_native;
@@ -1006,6 +1033,7 @@ namespace MeldeRix
         	System.GC.SuppressFinalize(this);
         }
 	}
+#endif
 }
 namespace MeldeRix
 {
@@ -1052,6 +1080,7 @@ namespace MeldeRix
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveLinkInterpolationReport: the build takes it from MoveLinkInterpolationReport.cs
 	public partial class MoveLinkInterpolationReport : System.IDisposable
 	{
         private protected readonly global::MeldeRix.detail.MoveLinkInterpolationReportNative m_native;
@@ -1066,6 +1095,7 @@ namespace MeldeRix
         	System.GC.SuppressFinalize(this);
         }
 	}
+#endif
 }
 namespace MeldeRix
 {
@@ -1112,6 +1142,7 @@ namespace MeldeRix
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveGrindingReport: the build takes it from MoveGrindingReport.cs
 	public partial class MoveGrindingReport : System.IDisposable
 	{
         private protected readonly global::MeldeRix.detail.MoveGrindingReportNative m_native;
@@ -1126,6 +1157,7 @@ namespace MeldeRix
         	System.GC.SuppressFinalize(this);
         }
 	}
+#endif
 }
 namespace MeldeRix
 {
@@ -1172,6 +1204,7 @@ namespace MeldeRix
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveProbingReport: the build takes it from ProbingReportNative.cs
 	public partial class MoveProbingReport : System.IDisposable
 	{
         private protected readonly global::MeldeRix.detail.MoveProbingReportNative m_native;
@@ -1186,6 +1219,7 @@ namespace MeldeRix
         	System.GC.SuppressFinalize(this);
         }
 	}
+#endif
 }
 namespace MeldeRix
 {
@@ -1232,6 +1266,7 @@ namespace MeldeRix
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveTurnMillingReport: the build takes it from TurnMillingReportNative.cs
 	public partial class MoveTurnMillingReport : System.IDisposable
 	{
 		/// <summary>
@@ -1280,6 +1315,7 @@ namespace MeldeRix
         	System.GC.SuppressFinalize(this);
         }
 	}
+#endif
 }
 namespace MeldeRix
 {
@@ -1340,6 +1376,7 @@ namespace MeldeRix
         	System.GC.SuppressFinalize(this);
         }
 	}
+#if MELDERIX_LEFT_OUT // TPSection left out: The name 'GetSectionsFitCount' does not exist in the current context
     public partial class TPSection : TPAttributes
     {
         /// <summary>
@@ -1390,6 +1427,7 @@ namespace MeldeRix
             return fits;
         }
     }
+#endif
 }
 namespace MeldeRix
 {

@@ -85,6 +85,7 @@ namespace MeldeRix
 		}
 	}
 
+#if MELDERIX_LEFT_OUT // PostedMoveList left out: 'PostedMoveList' does not implement interface member 'IEnumerable<PostedMove>.GetEnumerator()'
 	public partial class PostedMoveList : IEnumerable<PostedMove>, System.IDisposable
 	{
 		readonly MeldeRix.detail.NativeBuffer m_memoryMultiAllocator;
@@ -177,6 +178,7 @@ namespace MeldeRix
 			GC.SuppressFinalize(this);
 		}
 	}
+#endif
 
 	public partial class TransformationMatrixBase : System.IDisposable
 	{
@@ -205,6 +207,7 @@ namespace MeldeRix
 	/// <summary>
 	/// This names Item as the default member for the indexer.
 	/// </summary>
+#if MELDERIX_REPEAT // repeat of TransformationMatrix: the build takes it from TransformationMatrix.cs
 	[DefaultMember("Item")]
 	public class TransformationMatrix : TransformationMatrixBase
 	{
@@ -281,6 +284,7 @@ namespace MeldeRix
 			return TransformationMatrixBase.Create3dTranslation(origin);
 		}
 	}
+#endif
 
 	public partial class TransformationMatrixdBase : System.IDisposable
 	{
@@ -306,6 +310,7 @@ namespace MeldeRix
 		}
 	}
 
+#if MELDERIX_LEFT_OUT // TransformationMatrixd left out: 'TransformationMatrixdBase' does not contain a constructor that takes 1 arguments
 	[DefaultMember("Item")]
 	public class TransformationMatrixd : TransformationMatrixdBase
 	{
@@ -371,6 +376,7 @@ namespace MeldeRix
 			return TransformationMatrixdBase.Create3dTranslation(origin);
 		}
 	}
+#endif
 
 	public class DynParamSelector : System.IDisposable
 	{

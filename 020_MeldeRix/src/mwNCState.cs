@@ -1,5 +1,6 @@
 namespace MeldeRix
 {
+#if MELDERIX_LEFT_OUT // Arc2d2 left out: 'Arc2d2.ToString()': no suitable method found to override
   public class Arc2d2 : Geometry2d
   {
     public override string ToString()
@@ -8,7 +9,9 @@ namespace MeldeRix
       return "arc from " + this.StartPoint + " to " + this.EndPoint + " [center " + this.Center + "]";
     }
   }
+#endif
 
+#if MELDERIX_LEFT_OUT // Arc2dFloat left out: 'Arc2dFloat' does not contain a definition for 'StartPoint' and no accessible extension method 'StartPoint' accepting a first argument of type 'Arc2dF
   public class Arc2dFloat : Geometry2df
   {
     public override string ToString()
@@ -16,4 +19,5 @@ namespace MeldeRix
       return "arc from " + this.StartPoint + " to " + this.EndPoint + " [center " + this.Center + "]";
     }
   }
+#endif
 }

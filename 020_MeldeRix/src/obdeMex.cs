@@ -10,6 +10,7 @@ namespace MeldeRix {
     /// Double-precision line. Every constructor, including the stream one, forwards its arguments
     /// unchanged to Line3dBase.
     /// </summary>
+#if MELDERIX_REPEAT // repeat of Line3d: the build takes it from Line3d.cs
     public class Line3d : Line3dBase {
         public Line3d(double x0, double y0, double z0, double x1, double y1, double z1) : base(x0, y0, z0, x1, y1, z1) {
         }
@@ -20,11 +21,13 @@ namespace MeldeRix {
         public Line3d(Stream stream) : base(stream) {
         }
     }
+#endif
 }
 namespace MeldeRix {
     /// <summary>
     /// Single-precision counterpart of Line3d, built on Line3dfBase.
     /// </summary>
+#if MELDERIX_REPEAT // repeat of Line3df: the build takes it from Line3d.cs
     public class Line3df : Line3dfBase {
         public Line3df(float x0, float y0, float z0, float x1, float y1, float z1) : base(x0, y0, z0, x1, y1, z1) {
         }
@@ -35,25 +38,30 @@ namespace MeldeRix {
         public Line3df(Stream stream) : base(stream) {
         }
     }
+#endif
     /// <summary>
     /// Polyline of doubles. Only empty construction and construction from a stream are exposed
     /// here.
     /// </summary>
+#if MELDERIX_LEFT_OUT // Polyline3dd left out: The type or namespace name 'Polyline3ddBase' could not be found (are you missing a using directive or an assembly reference?)
     public class Polyline3dd : Polyline3ddBase {
         public Polyline3dd() {
         }
         public Polyline3dd(Stream stream) : base(stream) {
         }
     }
+#endif
     /// <summary>
     /// Float counterpart of Polyline3dd.
     /// </summary>
+#if MELDERIX_LEFT_OUT // Polyline3df left out: The type or namespace name 'Polyline3dfBase' could not be found (are you missing a using directive or an assembly reference?)
     public class Polyline3df : Polyline3dfBase {
         public Polyline3df() {
         }
         public Polyline3df(Stream stream) : base(stream) {
         }
     }
+#endif
 }
 namespace MeldeRix.detail {
     /// <summary>
@@ -154,6 +162,7 @@ namespace MeldeRix.detail {
     }
 }
 namespace MeldeRix {
+#if MELDERIX_REPEAT // repeat of Curve: the build takes it from Curve.cs
     [Serializable]
     public partial class Curve : ISerializable, IDisposable {
         /// <summary>
@@ -210,6 +219,7 @@ namespace MeldeRix {
             GC.SuppressFinalize(this);
         }
     }
+#endif
 }
 namespace MeldeRix.detail {
     /// <summary>
@@ -310,6 +320,7 @@ namespace MeldeRix.detail {
     }
 }
 namespace MeldeRix {
+#if MELDERIX_REPEAT // repeat of DynParamStore: the build takes it from DynParamStore.cs
     public class DynParamStore : IDisposable {
         /// <summary>
         /// Owned by the store and released only through an explicit Dispose.
@@ -327,4 +338,5 @@ namespace MeldeRix {
             GC.SuppressFinalize(this);
         }
     }
+#endif
 }

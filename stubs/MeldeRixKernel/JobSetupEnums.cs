@@ -1,6 +1,7 @@
 // Stand-in for enums of the kernel's .NET library that the job setup UI (024) names: the kinds and options of
 // tool and holder solids (turning inserts, holders, shanks, grooving, chain saw, optic diamond, corner radius),
-// the parts of a tool mesh, how a barrel profile and a flute height are given. Members are the ones the callers name.
+// the parts of a tool mesh, how a barrel profile and a flute height are given,
+// coordinate axes and the 2D-to-3D mapping of extruded contours. Members are the ones the callers name.
 namespace MeldeRix
 {
 	public enum CornerRadiusType
@@ -157,5 +158,19 @@ namespace MeldeRix
 	{
 		UpperDiameter,
 		Length
+	}
+
+	/// <summary>A coordinate axis (the axis a contour is revolved about).</summary>
+	public enum Axis
+	{
+		X,
+		Y,
+		Z
+	}
+
+	/// <summary>How 2D contour coordinates are placed in 3D when a contour is extruded.</summary>
+	public enum Map2Dto3D
+	{
+		XYToXZ
 	}
 }

@@ -7,7 +7,8 @@ namespace MeldeRix.Util
 	{
 		Visible,
 		Hidden,
-		Transparent
+		Transparent,
+		Hide
 	}
 }
 

@@ -70,6 +70,36 @@ namespace MeldeRix
 			Z *= f;
 		}
 
+		/// <summary>Adds v to this vector in place.</summary>
+		public void AddThis(Vectorf v)
+		{
+			X += v.X;
+			Y += v.Y;
+			Z += v.Z;
+		}
+
+		public float LengthSq { get { return X * X + Y * Y + Z * Z; } }
+
+		/// <summary>Moves this point by the matrix (rotation and translation), in place.</summary>
+		public void TransformPoint(TransformationMatrixManaged m)
+		{
+			float x = m[0, 0] * X + m[0, 1] * Y + m[0, 2] * Z + m[0, 3];
+			float y = m[1, 0] * X + m[1, 1] * Y + m[1, 2] * Z + m[1, 3];
+			float z = m[2, 0] * X + m[2, 1] * Y + m[2, 2] * Z + m[2, 3];
+			X = x;
+			Y = y;
+			Z = z;
+		}
+
+		/// <summary>This direction turned by the matrix's rotation (no translation), as a new vector.</summary>
+		public Vectorf TransformedVector(TransformationMatrixManaged m)
+		{
+			return new Vectorf(
+				m[0, 0] * X + m[0, 1] * Y + m[0, 2] * Z,
+				m[1, 0] * X + m[1, 1] * Y + m[1, 2] * Z,
+				m[2, 0] * X + m[2, 1] * Y + m[2, 2] * Z);
+		}
+
 		public static float DotProduct(Vectorf a, Vectorf b)
 		{
 			return a.X * b.X + a.Y * b.Y + a.Z * b.Z;

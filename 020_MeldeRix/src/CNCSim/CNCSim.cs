@@ -6,6 +6,7 @@ using MeldeRix.CNCSim;
 
 namespace MeldeRix.CNCSim
 {
+#if MELDERIX_LEFT_OUT // MachineGeometryDisplayInfo left out: 'GeometryDisplayInfo' does not contain a constructor that takes 2 arguments
     public class MachineGeometryDisplayInfo : GeometryDisplayInfo
     {
         #region Construction
@@ -18,6 +19,7 @@ namespace MeldeRix.CNCSim
             : base(owner, (mwIGeometryDisplayInfo*)native) {}
         #endregion // Construction
     }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -121,6 +123,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix.CNCSimVisualization
 {
+#if MELDERIX_REPEAT // repeat of SectionPlaneConfiguration: the build takes it from SectionPlaneConfiguration.ml.cs
     public partial class SectionPlaneConfiguration : IDisposable
     {
         private protected readonly detail.SectionPlaneNativeHandle m_native;
@@ -132,6 +135,7 @@ namespace MeldeRix.CNCSimVisualization
             GC.KeepAlive(this);
         }
     }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -172,6 +176,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix.CNCSimVisualization
 {
+#if MELDERIX_REPEAT // repeat of SectionPlanesOptions: the build takes it from SectionPlanesOptions.ml.cs
     public partial class SectionPlanesOptions : IDisposable
     {
         private protected readonly detail.SectionPlanesNativeHandle m_native;
@@ -183,6 +188,7 @@ namespace MeldeRix.CNCSimVisualization
             GC.KeepAlive(this);
         }
     }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -295,6 +301,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix.CNCSim
 {
+#if MELDERIX_REPEAT // repeat of AxisSynchronization: the build takes it from AxisSynchronization.cs
     public partial class AxisSynchronization : IDisposable
     {
         private protected readonly detail.AxisSyncNativeHandle m_native;
@@ -306,6 +313,7 @@ namespace MeldeRix.CNCSim
             GC.KeepAlive(this);
         }
     }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -399,6 +407,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix.CNCSimVisualization
 {
+#if MELDERIX_REPEAT // repeat of BackplotInteractor: the build takes it from BackplotInteractor.cs
     public partial class BackplotInteractor : IDisposable
     {
         /// <summary>
@@ -442,6 +451,7 @@ namespace MeldeRix.CNCSimVisualization
             GC.KeepAlive(this);
         }
     }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -477,6 +487,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix.CNCSim
 {
+#if MELDERIX_REPEAT // repeat of CollisionReport: the build takes it from _Simulator.cs
     public partial class CollisionReport : IDisposable
     {
         private protected readonly detail.CollisionNativeHandle m_native;
@@ -488,6 +499,7 @@ namespace MeldeRix.CNCSim
             GC.KeepAlive(this);
         }
     }
+#endif
     //! A pair of tool and stock nodes.
     public class ToolStockPair : Pair<ToolNode, StockNode>
     {
@@ -531,6 +543,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix.CNCSim
 {
+#if MELDERIX_REPEAT // repeat of TouchingInfo: the build takes it from _Simulator.cs
     public partial class TouchingInfo : IDisposable
     {
         private protected readonly detail.TouchingNativeHandle m_native;
@@ -542,6 +555,7 @@ namespace MeldeRix.CNCSim
             GC.KeepAlive(this);
         }
     }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -577,6 +591,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix.CNCSim.Experimental
 {
+#if MELDERIX_REPEAT // repeat of ExperimentalFeatures: the build takes it from ExperimentalFeatures.cs
     public partial class ExperimentalFeatures : IDisposable
     {
         private protected readonly detail.ExperimentalNativeHandle m_native;
@@ -588,6 +603,7 @@ namespace MeldeRix.CNCSim.Experimental
             GC.KeepAlive(this);
         }
     }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -623,6 +639,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix.CNCSim
 {
+#if MELDERIX_REPEAT // repeat of ChannelOptions: the build takes it from ChannelOptions.cs
     public partial class ChannelOptions : IDisposable
     {
         private protected readonly detail.ChannelOptionsNativeHandle m_native;
@@ -634,12 +651,18 @@ namespace MeldeRix.CNCSim
             GC.KeepAlive(this);
         }
     }
+#endif
     public class ChannelOptionsChangedEventArgs : EventArgs
     {
         private Int32 m_channelId;
 
         //! The channel identifier.
         public Int32 ChannelId => m_channelId;
+
+        internal ChannelOptionsChangedEventArgs(Int32 channelId)
+        {
+            m_channelId = channelId;
+        }
     }
 }
 namespace MeldeRix.detail
@@ -676,6 +699,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix.CNCSim
 {
+#if MELDERIX_REPEAT // repeat of KinematicTreeValidationIssue: the build takes it from KinematicTreeValidationIssue.cs
     public partial class KinematicTreeValidationIssue : IDisposable
     {
         private protected readonly detail.KinematicNativeHandle m_native;
@@ -687,6 +711,7 @@ namespace MeldeRix.CNCSim
             GC.KeepAlive(this);
         }
     }
+#endif
 }
 namespace MeldeRix
 {
@@ -842,6 +867,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix.CNCSim
 {
+#if MELDERIX_REPEAT // repeat of NodeFactory: the build takes it from NodeFactory.cs
     public partial class NodeFactory : IDisposable
     {
         private protected readonly detail.NodeFactoryNativeHandle m_native;
@@ -853,6 +879,7 @@ namespace MeldeRix.CNCSim
             GC.KeepAlive(this);
         }
     }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -888,6 +915,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix.CNCSim
 {
+#if MELDERIX_REPEAT // repeat of SafetyDistances: the build takes it from _Simulator.cs
     public partial class SafetyDistances : IDisposable
     {
         private protected readonly detail.SafetyNativeHandle m_native;
@@ -899,6 +927,7 @@ namespace MeldeRix.CNCSim
             GC.KeepAlive(this);
         }
     }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -934,6 +963,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix.CNCSim
 {
+#if MELDERIX_REPEAT // repeat of SetAxesCalledEventArgs: the build takes it from SetAxesCalledEventArgs.cs
     public partial class SetAxesCalledEventArgs : EventArgs, IDisposable
     {
         /// <summary>
@@ -949,6 +979,7 @@ namespace MeldeRix.CNCSim
             GC.KeepAlive(this);
         }
     }
+#endif
 }
 namespace MeldeRix.CNCSim
 {

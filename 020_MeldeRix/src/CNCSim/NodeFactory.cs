@@ -9,7 +9,7 @@ namespace MeldeRix.CNCSim
     /// Disposing releases the pooled owner. Dispose(false) does nothing here because the owner has
     /// its own finalizer.
     /// </summary>
-    public class NodeFactory : IDisposable
+    public partial class NodeFactory : IDisposable
     {
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using MeldeRix.detail;
 namespace MeldeRix.CNCSim
 {
-	public class SimulationTool : IDisposable
+	public partial class SimulationTool : IDisposable
 	{
 		public enum UsageType
 		{

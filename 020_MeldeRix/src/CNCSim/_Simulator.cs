@@ -7,6 +7,7 @@ namespace MeldeRix.CNCSim
     /// Owns one native handle. Dispose releases it, and the handle's own finalizer covers the case
     /// where this wrapper is never disposed.
     /// </summary>
+#if MELDERIX_LEFT_OUT // SafetyDistances left out: The type or namespace name 'NativeHandle5' does not exist in the namespace 'MeldeRix.detail' (are you missing an assembly reference?)
     public class SafetyDistances : IDisposable
     {
         private protected readonly detail.NativeHandle5 m_native;
@@ -33,7 +34,9 @@ namespace MeldeRix.CNCSim
             GC.SuppressFinalize(this);
         }
     }
+#endif
 
+#if MELDERIX_LEFT_OUT // CollisionReport left out: The type or namespace name 'NativeBuffer3' does not exist in the namespace 'MeldeRix.detail' (are you missing an assembly reference?)
     public class CollisionReport : IDisposable
     {
         private protected readonly detail.NativeBuffer3 m_native;
@@ -56,10 +59,12 @@ namespace MeldeRix.CNCSim
             GC.SuppressFinalize(this);
         }
     }
+#endif
 
     /// <summary>
     /// Pairs a tool node with a stock node; all state lives in the base pair.
     /// </summary>
+#if MELDERIX_REPEAT // repeat of ToolStockPair: the build takes it from CNCSim.cs
     public class ToolStockPair : Pair<ToolNode, StockNode>
     {
         public ToolStockPair(ToolNode tool, StockNode stock)
@@ -67,7 +72,9 @@ namespace MeldeRix.CNCSim
         {
         }
     } // ToolStockPair
+#endif
 
+#if MELDERIX_LEFT_OUT // TouchingInfo left out: The type or namespace name 'NativeSession2' does not exist in the namespace 'MeldeRix.detail' (are you missing an assembly reference?)
     public class TouchingInfo : IDisposable
     {
         private protected readonly detail.NativeSession2 m_native;
@@ -90,10 +97,12 @@ namespace MeldeRix.CNCSim
             GC.SuppressFinalize(this);
         }
     }
+#endif
 
     /// <summary>
     /// Keeps the simulator it was created from; only this assembly can create one.
     /// </summary>
+#if MELDERIX_REPEAT // repeat of SimulatorOptions: the build takes it from CNCSim.cs
     public class SimulatorOptions
     {
         private Simulator m_simulator;
@@ -103,7 +112,9 @@ namespace MeldeRix.CNCSim
             m_simulator = simulator;
         }
     }
+#endif
 
+#if MELDERIX_REPEAT // repeat of ToleranceOptions: the build takes it from CNCSim.cs
     public class ToleranceOptions
     {
         private Simulator m_simulator;
@@ -113,6 +124,7 @@ namespace MeldeRix.CNCSim
             m_simulator = simulator;
         }
     }
+#endif
 
     /// <summary>
     /// Adds a progress value to the base event's integer value.

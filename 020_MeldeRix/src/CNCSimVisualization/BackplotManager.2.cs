@@ -6,6 +6,7 @@ using MeldeRix.CNCSim;
 
 namespace MeldeRix.CNCSimVisualization
 {
+#if MELDERIX_REPEAT // repeat of BackplotManager: the build takes it from BackplotManager.cs
   public partial class BackplotManager : IDisposable
   {
     private Simulator m_engine;
@@ -47,6 +48,7 @@ namespace MeldeRix.CNCSimVisualization
       public Int32 PointSize;
     }
   }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -96,6 +98,7 @@ namespace MeldeRix.detail
 
 namespace MeldeRix.CNCSimVisualization
 {
+#if MELDERIX_LEFT_OUT // BackplotUpdater left out: 'BackplotUpdater' does not contain a definition for 'Manager' and no accessible extension method 'Manager' accepting a first argument of type 'Backplo
   public abstract partial class BackplotUpdater : IDisposable
   {
     private BackplotManager m_manager;
@@ -137,6 +140,7 @@ namespace MeldeRix.CNCSimVisualization
       GC.SuppressFinalize(this);
     }
   }
+#endif
 }
 
 namespace MeldeRix.detail
@@ -224,6 +228,7 @@ namespace MeldeRix.CNCSim
   /// <summary>
   /// Handles verification results from the MeldeRix backplot and verification simulation.
   /// </summary>
+#if MELDERIX_REPEAT // repeat of NotificationHandlerBase: the build takes it from NotificationHandlerBase.cs
   public abstract class NotificationHandlerBase : IDisposable
   {
     internal readonly ForceDispose m_forceDispose;
@@ -276,6 +281,7 @@ namespace MeldeRix.CNCSim
       GC.SuppressFinalize(this);
     }
   }
+#endif
 }
 
 namespace MeldeRix.detail
@@ -320,6 +326,7 @@ namespace MeldeRix.detail
 
 namespace MeldeRix
 {
+#if MELDERIX_LEFT_OUT // SimulatorRegistration left out: The name 'SimulatorRegistry' does not exist in the current context
   class SimulatorRegistration : IDisposable
   {
     private unsafe cncsim.mwEngine *m_nativePtr = null;
@@ -353,6 +360,7 @@ namespace MeldeRix
       SimulatorRegistry.Instance().Add(handle, m_nativePtr);
     }
   }
+#endif
 }
 
 namespace MeldeRix.detail

@@ -30,6 +30,7 @@ namespace MeldeRix.CNCSimVisualization
         }
     }
 	
+#if MELDERIX_LEFT_OUT // MouseInteractorList left out: The type or namespace name 'CameraModeMouseInteractor' does not exist in the namespace 'MeldeRix.CNCSimVisualization' (are you missing an assembly ref
     public unsafe class MouseInteractorList : global::MeldeRix.CNCSimVisualization.MouseInteractorFilter
     {
 		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -43,4 +44,5 @@ namespace MeldeRix.CNCSimVisualization
 		    return allowed;
 		}
     }
+#endif
 }

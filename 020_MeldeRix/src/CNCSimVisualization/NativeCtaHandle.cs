@@ -3,6 +3,7 @@ using NativeLayouts;
 
 namespace MeldeRix.CNCSimVisualization
 {
+#if MELDERIX_REPEAT // repeat of PickingInfo: the build takes it from PickingInfo.cs
     public partial class PickingInfo : System.IDisposable
     {
         /// <summary>
@@ -25,6 +26,7 @@ namespace MeldeRix.CNCSimVisualization
             System.GC.KeepAlive(this);
         }
     }
+#endif
 }
 
 namespace MeldeRix.detail

@@ -3,6 +3,7 @@ using NativeLayouts;
 
 namespace MeldeRix.CNCSimVisualization
 {
+#if MELDERIX_REPEAT // repeat of PickingFramework: the build takes it from PickingFramework.cs
     public partial class PickingFramework : System.IDisposable
     {
         private protected readonly MeldeRix.detail.NativeCtbHandle m_native;
@@ -28,6 +29,7 @@ namespace MeldeRix.CNCSimVisualization
             System.GC.KeepAlive(this);
         }
     }
+#endif
 }
 
 namespace MeldeRix.detail

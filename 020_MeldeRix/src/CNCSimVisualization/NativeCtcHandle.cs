@@ -3,6 +3,7 @@ using NativeLayouts;
 
 namespace MeldeRix.CNCSimVisualization
 {
+#if MELDERIX_REPEAT // repeat of SpaceMouseInteractor: the build takes it from SpaceMouseInteractor.2.cs
     public partial class SpaceMouseInteractor : System.IDisposable
     {
         /// <summary>
@@ -21,6 +22,7 @@ namespace MeldeRix.CNCSimVisualization
             System.GC.KeepAlive(this);
         }
     }
+#endif
 }
 
 namespace MeldeRix.detail

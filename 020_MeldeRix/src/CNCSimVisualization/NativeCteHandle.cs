@@ -29,6 +29,7 @@ namespace MeldeRix.CNCSimVisualization
         }
     }
 
+#if MELDERIX_REPEAT // repeat of SpaceMouseInteractorList: the build takes it from SpaceMouseInteractorList.cs
     public partial class SpaceMouseInteractorList : InteractorListBase
     {
         /// <summary>
@@ -36,6 +37,7 @@ namespace MeldeRix.CNCSimVisualization
         /// </summary>
         unsafe internal SpaceMouseInteractorList(NativeLayouts.SizedBlock094* owner, mwCNCSimUtil.ctf* native) : base(owner, native) { }
     }
+#endif
 }
 
 namespace MeldeRix.detail

@@ -3,6 +3,7 @@ using NativeLayouts;
 
 namespace MeldeRix.CNCSimVisualization
 {
+#if MELDERIX_REPEAT // repeat of SpaceMouseMessageHandler: the build takes it from SpaceMouseInteractor.cs
     internal partial class SpaceMouseMessageHandler : System.IDisposable
     {
         /// <summary>
@@ -35,6 +36,7 @@ namespace MeldeRix.CNCSimVisualization
             System.GC.KeepAlive(this);
         }
     }
+#endif
 }
 
 namespace MeldeRix.detail

@@ -10,6 +10,7 @@ namespace MeldeRix.CNCSimVisualization
     /// <summary>
     /// SpaceMouseInteractor
     /// </summary>
+#if MELDERIX_REPEAT // repeat of SpaceMouseInteractor: the build takes it from SpaceMouseInteractor.2.cs
     public class SpaceMouseInteractor : IDisposable
     {
         private protected readonly MeldeRix.detail.NativeObjectWrapper m_native;
@@ -29,6 +30,7 @@ namespace MeldeRix.CNCSimVisualization
             GC.SuppressFinalize(this);
         }
     }
+#endif
 
     /// <summary>
     /// Contains methods concerning the 3Dconnexion SpaceMouse

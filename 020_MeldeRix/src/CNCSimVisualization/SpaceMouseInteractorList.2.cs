@@ -30,6 +30,7 @@ namespace MeldeRix.CNCSimVisualization
         }
     }
 	
+#if MELDERIX_REPEAT // repeat of SpaceMouseInteractorList: the build takes it from SpaceMouseInteractorList.cs
     public unsafe class SpaceMouseInteractorList : global::MeldeRix.CNCSimVisualization.SpaceMouseInteractorFilter
     {
 		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -43,4 +44,5 @@ namespace MeldeRix.CNCSimVisualization
 		    return allowed;
 		}
     }
+#endif
 }

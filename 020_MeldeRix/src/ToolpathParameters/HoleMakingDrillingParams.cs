@@ -5,28 +5,34 @@ namespace MeldeRix.ToolpathParameters
     /// Each hole-making variant casts its own native pointer to the shared base type, because the
     /// base constructor takes that type.
     /// </summary>
+#if MELDERIX_REPEAT // repeat of HoleMakingDrillingParams: the build takes it from z_pgc_mwHoleMakingSharedParams.cs
     public unsafe class HoleMakingDrillingParams : HoleMakingSharedParams
     {
         // Constructors
         internal HoleMakingDrillingParams(NativeLayouts.NativeRecord0173* owner, mwHoleMakingDrillingParams* native) : base(owner, (mwHoleMakingSharedParams*) native) {}
     }
+#endif
 
     /// <summary>
     /// Same pattern as drilling; the owner is a NativeRecord0173 pointer, as in
     /// HoleMakingSharedHandle.
     /// </summary>
+#if MELDERIX_LEFT_OUT // HoleMakingThreadTappingParams left out: 'HoleMakingSharedParams' does not contain a constructor that takes 2 arguments
     public unsafe class HoleMakingThreadTappingParams : HoleMakingSharedParams
     {
         // Constructors
         internal HoleMakingThreadTappingParams(NativeLayouts.NativeRecord0173* owner, mwHoleMakingThreadTappingParams* native) : base(owner, (mwHoleMakingSharedParams*) native) {}
     }
+#endif
 
     /// <summary>
     /// The cast to the shared type must match the base constructor's parameter.
     /// </summary>
+#if MELDERIX_LEFT_OUT // HoleMakingReamingParams left out: 'HoleMakingSharedParams' does not contain a constructor that takes 2 arguments
     public unsafe class HoleMakingReamingParams : HoleMakingSharedParams
     {
         // Constructors
         internal HoleMakingReamingParams(NativeLayouts.NativeRecord0173* owner, mwHoleMakingReamingParams* native) : base(owner, (mwHoleMakingSharedParams*) native) {}
     }
+#endif
 }

@@ -3,6 +3,7 @@ namespace MeldeRix.ToolpathParameters
 /// <summary>
 /// Link between consecutive passes, held through the shared InterlinkHandeler base.
 /// </summary>
+#if MELDERIX_LEFT_OUT // LinkBetweenPasses left out: 'InterlinkHandeler' does not contain a constructor that takes 2 arguments
 public class LinkBetweenPasses : InterlinkHandeler
 {
 /// <summary>
@@ -15,10 +16,12 @@ internal unsafe LinkBetweenPasses(global::NativeLayouts.NativeBlock1249 *owner, 
 {
 }
 }
+#endif
 
 /// <summary>
 /// Link between regions, held through the shared InterlinkHandeler base.
 /// </summary>
+#if MELDERIX_LEFT_OUT // LinkBetweenRegions left out: 'InterlinkHandeler' does not contain a constructor that takes 2 arguments
 public class LinkBetweenRegions : InterlinkHandeler
 {
 /// <summary>
@@ -30,10 +33,12 @@ internal unsafe LinkBetweenRegions(global::NativeLayouts.NativeBlock1249 *owner,
 {
 }
 }
+#endif
 
 /// <summary>
 /// Link between slices, held through the shared InterlinkHandeler base.
 /// </summary>
+#if MELDERIX_LEFT_OUT // LinkBetweenSlices left out: 'InterlinkHandeler' does not contain a constructor that takes 2 arguments
 public class LinkBetweenSlices : InterlinkHandeler
 {
 /// <summary>
@@ -45,6 +50,7 @@ internal unsafe LinkBetweenSlices(global::NativeLayouts.NativeBlock1249 *owner, 
 {
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -145,6 +151,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of TurningLinksParams: the build takes it from Core.cs
 public partial class TurningLinksParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.TurningLinksParamsHandle m_native;
@@ -161,6 +168,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -193,6 +201,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of ParamsMachineAwarenessTpCalcParams: the build takes it from ParamsMachineAwarenessTpCalcParams.cs
 public partial class ParamsMachineAwarenessTpCalcParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.MachineAwarenessHandle m_native;
@@ -209,6 +218,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -241,6 +251,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of ParamsMultiXPostParams: the build takes it from ParamsMultiXPostParams.cs
 public partial class ParamsMultiXPostParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.MultiXPostHandle m_native;
@@ -257,6 +268,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -289,6 +301,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of MachiningAreaBackupParams: the build takes it from Core.cs
 public partial class MachiningAreaBackupParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.BackupHandle m_native;
@@ -305,6 +318,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -337,6 +351,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of MachiningAreaHeightsParams: the build takes it from Core.cs
 public partial class MachiningAreaHeightsParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.HeightsHandle m_native;
@@ -353,6 +368,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -385,6 +401,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of MachiningAreaOverhangParams: the build takes it from Core.cs
 public partial class MachiningAreaOverhangParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.OverhangHandle m_native;
@@ -401,6 +418,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -433,6 +451,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of ProjectionPatternTriMeshBasedParams: the build takes it from Core.cs
 public partial class ProjectionPatternTriMeshBasedParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.TriMeshHandle m_native;
@@ -449,6 +468,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -481,6 +501,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of MachiningAreaRestFinishingParams: the build takes it from Core.cs
 public partial class MachiningAreaRestFinishingParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.RestFinishingHandle m_native;
@@ -497,6 +518,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -529,6 +551,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of MachiningAreaRoughingParams: the build takes it from Core.cs
 public partial class MachiningAreaRoughingParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.RoughingAreaHandle m_native;
@@ -545,6 +568,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -577,6 +601,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of IParamsMediator: the build takes it from Core.cs
 public partial class IParamsMediator : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.MediatorHandle m_native;
@@ -593,6 +618,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace misc.awp.__l5
 {
@@ -653,6 +679,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of MachiningAreaUndercutsParams: the build takes it from Core.cs
 public partial class MachiningAreaUndercutsParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.UndercutsHandle m_native;
@@ -669,6 +696,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -701,6 +729,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of ProjectCurvesParams: the build takes it from Core.cs
 public partial class ProjectCurvesParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.ProjectCurvesHandle m_native;
@@ -717,6 +746,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -749,6 +779,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of RoughingParams: the build takes it from Core.cs
 public partial class RoughingParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.RoughingHandle m_native;
@@ -765,6 +796,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -797,6 +829,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of ShallowAndSteepAreaParams: the build takes it from Core.cs
 public partial class ShallowAndSteepAreaParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.ShallowSteepHandle m_native;
@@ -813,6 +846,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 public partial class SpecialFeedRateForLinksParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.FeedRateForDirectSplineLinksHandle m_native;
@@ -861,6 +895,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of SurfEdgeHandlingParams: the build takes it from Core.cs
 public partial class SurfEdgeHandlingParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.SurfEdgeHandle m_native;
@@ -877,6 +912,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -909,6 +945,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of ToolAxisControlParams: the build takes it from Core.cs
 public partial class ToolAxisControlParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.ToolAxisHandle m_native;
@@ -925,6 +962,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -957,6 +995,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of ToolpathCornerMarkerParams: the build takes it from Core.cs
 public partial class ToolpathCornerMarkerParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.CornerMarkerHandle m_native;
@@ -973,6 +1012,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -1005,6 +1045,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of TpCalcMethodsParams: the build takes it from Core.cs
 public partial class TpCalcMethodsParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.TpCalcHandle m_native;
@@ -1021,6 +1062,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -1053,6 +1095,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of UserDefinedParams: the build takes it from UserDefinedParams.cs
 public partial class UserDefinedParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.UserDefinedHandle m_native;
@@ -1069,6 +1112,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -1101,6 +1145,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.UIParameters
 {
+#if MELDERIX_REPEAT // repeat of UIParams: the build takes it from UIParams.cs
 public partial class UIParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.UIHandle m_native;
@@ -1117,6 +1162,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -1149,6 +1195,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of MirrorTpRoughParams: the build takes it from Core.cs
 public partial class MirrorTpRoughParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.MirrorRoughHandle m_native;
@@ -1165,6 +1212,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -1197,6 +1245,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of MorphPocketRoughParams: the build takes it from Core.cs
 public partial class MorphPocketRoughParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.MorphPocketHandle m_native;
@@ -1213,6 +1262,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -1245,6 +1295,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of MultiAxisMoldAndDieBasedTpCalcParams: the build takes it from MultiAxisMoldAndDieBasedTpCalcParams.cs
 public partial class MultiAxisMoldAndDieBasedTpCalcParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.MoldDieHandle m_native;
@@ -1261,6 +1312,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -1293,6 +1345,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of MultiCutsRoughParams: the build takes it from Core.cs
 public partial class MultiCutsRoughParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.MultiCutsHandle m_native;
@@ -1309,6 +1362,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -1341,6 +1395,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of MultiaxisRoughingBasedTpCalcParams: the build takes it from Core.cs
 public partial class MultiaxisRoughingBasedTpCalcParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.MultiaxisRoughingHandle m_native;
@@ -1357,6 +1412,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -1389,6 +1445,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of SharedMiscParams: the build takes it from Core.cs
 public partial class SharedMiscParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.SharedMiscHandle m_native;
@@ -1405,6 +1462,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -1437,6 +1495,7 @@ global::System.GC.KeepAlive(this);
 }
 namespace MeldeRix.ToolpathParameters
 {
+#if MELDERIX_REPEAT // repeat of OpticParams: the build takes it from Core.cs
 public partial class OpticParams : global::System.IDisposable
 {
 private protected readonly global::MeldeRix.detail.OpticHandle m_native;
@@ -1453,6 +1512,7 @@ global::System.GC.SuppressFinalize(this);
 global::System.GC.KeepAlive(this);
 }
 }
+#endif
 }
 namespace MeldeRix.detail
 {

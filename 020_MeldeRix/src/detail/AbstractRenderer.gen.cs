@@ -15,6 +15,7 @@ namespace MeldeRix.detail
     /// Owns one heap NativeRendererBlock; release destroys it, frees 16 bytes and clears the field,
     /// after which Get throws.
     /// </summary>
+#if MELDERIX_REPEAT // repeat of NativeRendererHandle: the build takes it from SimulationEngine.Interop.cs
     public unsafe class NativeRendererHandle : global::System.IDisposable
     {
         private global::NativeLayouts.NativeRendererBlock* m_ppNative;
@@ -52,6 +53,7 @@ namespace MeldeRix.detail
             return ret;
         }
     }
+#endif
 }
 
 namespace MeldeRix
@@ -88,6 +90,7 @@ namespace MeldeRix
         }
     }
 
+#if MELDERIX_REPEAT // repeat of InteropAbstractRenderer: the build takes it from AbstractRenderer.cs
     public abstract unsafe class InteropAbstractRenderer : global::MeldeRix.InteropAbstractRendererBase
     {
         public abstract void DrawTriangles(int groupId, global::System.IntPtr pTriangles, int count);
@@ -120,7 +123,9 @@ namespace MeldeRix
             GC.KeepAlive(this);
         }
     }
+#endif
 
+#if MELDERIX_LEFT_OUT // RenderedLine left out: The type or namespace name 'RenderedVector' does not exist in the namespace 'MeldeRix' (are you missing an assembly reference?)
     public partial class RenderedLine
     {
         private global::MeldeRix.RenderedVector[] vertices;
@@ -187,7 +192,9 @@ namespace MeldeRix
             return data;
         }
     }
+#endif
 
+#if MELDERIX_LEFT_OUT // RenderedTriangle left out: The type or namespace name 'RenderedVector' does not exist in the namespace 'MeldeRix' (are you missing an assembly reference?)
     public partial class RenderedTriangle
     {
         private global::MeldeRix.RenderedVector[] vertices;
@@ -273,6 +280,7 @@ namespace MeldeRix
             return data;
         }
     }
+#endif
 }
 
 namespace MeldeRix
@@ -281,6 +289,7 @@ namespace MeldeRix
     /// Host renderer that takes managed lists; the list overload of DrawTriangles without
     /// attributes does nothing unless overridden.
     /// </summary>
+#if MELDERIX_LEFT_OUT // AbstractRenderer left out: The type or namespace name 'VertexAttributes' does not exist in the namespace 'MeldeRix' (are you missing an assembly reference?)
     public abstract class AbstractRenderer : global::MeldeRix.InteropAbstractRenderer
     {
         public AbstractRenderer()
@@ -295,4 +304,5 @@ namespace MeldeRix
 
         public abstract void DrawLines(int groupId, global::System.Collections.Generic.List<global::MeldeRix.RenderedLine> lines);
     }
+#endif
 }

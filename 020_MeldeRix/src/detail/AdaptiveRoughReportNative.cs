@@ -44,6 +44,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveAdaptiveRoughReport: the build takes it from MoveAdaptiveRoughReport.cs
     public partial class MoveAdaptiveRoughReport : global::System.IDisposable
     {
         private protected readonly MeldeRix.detail.AdaptiveRoughReportNative m_native;
@@ -74,4 +75,5 @@ namespace MeldeRix
             Conventional
         }
     }
+#endif
 }

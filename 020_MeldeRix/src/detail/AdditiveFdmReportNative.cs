@@ -43,6 +43,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveAdditiveFdmReport: the build takes it from MoveAdditiveFdmReport.cs
     public partial class MoveAdditiveFdmReport : global::System.IDisposable
     {
         private protected readonly global::MeldeRix.detail.AdditiveFdmReportNative m_native;
@@ -58,4 +59,5 @@ namespace MeldeRix
             global::System.GC.KeepAlive(this);
         }
     }
+#endif
 }

@@ -42,6 +42,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveCutterRadiusCompensationReport: the build takes it from MoveCutterRadiusCompensationReport.cs
     public partial class MoveCutterRadiusCompensationReport : global::System.IDisposable
     {
         /// <summary>
@@ -62,4 +63,5 @@ namespace MeldeRix
             global::System.GC.KeepAlive(this);
         }
     }
+#endif
 }

@@ -43,6 +43,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveDrillingReport: the build takes it from MoveDrillingReport.cs
     public partial class MoveDrillingReport : global::System.IDisposable
     {
         private protected readonly global::MeldeRix.detail.DrillingReportNative m_native;
@@ -58,4 +59,5 @@ namespace MeldeRix
             global::System.GC.KeepAlive(this);
         }
     }
+#endif
 }

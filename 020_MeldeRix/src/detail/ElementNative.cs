@@ -42,6 +42,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix.Sequence
 {
+#if MELDERIX_LEFT_OUT // Element left out: The type or namespace name 'Handle' does not exist in the namespace 'MeldeRix.Sequence' (are you missing an assembly reference?)
     [Obsolete("This API is experimental. It might be changed or removed.")]
     public partial class Element : global::System.IDisposable
     {
@@ -171,4 +172,5 @@ namespace MeldeRix.Sequence
             global::System.GC.KeepAlive(this);
         }
     }
+#endif
 }

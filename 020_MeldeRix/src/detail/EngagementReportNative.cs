@@ -43,6 +43,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveEngagementReport: the build takes it from MoveEngagementReport.cs
     public partial class MoveEngagementReport : global::System.IDisposable
     {
         private protected readonly MeldeRix.detail.EngagementReportNative m_native;
@@ -58,4 +59,5 @@ namespace MeldeRix
             global::System.GC.KeepAlive(this);
         }
     }
+#endif
 }

@@ -43,6 +43,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveExtrusionReport: the build takes it from MoveExtrusionReport.cs
     public partial class MoveExtrusionReport : global::System.IDisposable
     {
         private protected readonly global::MeldeRix.detail.ExtrusionReportNative m_native;
@@ -58,4 +59,5 @@ namespace MeldeRix
             global::System.GC.KeepAlive(this);
         }
     }
+#endif
 }

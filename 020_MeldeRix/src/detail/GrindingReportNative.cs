@@ -44,6 +44,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveGrindingReport: the build takes it from MoveGrindingReport.cs
     public partial class MoveGrindingReport : global::System.IDisposable
     {
         private protected readonly global::MeldeRix.detail.GrindingReportNative m_native;
@@ -59,4 +60,5 @@ namespace MeldeRix
             global::System.GC.KeepAlive(this);
         }
     }
+#endif
 }

@@ -43,6 +43,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveLayerTimeReport: the build takes it from MoveLayerTimeReport.cs
     public partial class MoveLayerTimeReport : global::System.IDisposable
     {
         private protected readonly global::MeldeRix.detail.LayerTimeReportNative m_native;
@@ -58,4 +59,5 @@ namespace MeldeRix
             global::System.GC.KeepAlive(this);
         }
     }
+#endif
 }

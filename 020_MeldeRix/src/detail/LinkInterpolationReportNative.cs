@@ -42,6 +42,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix
 {
+#if MELDERIX_REPEAT // repeat of MoveLinkInterpolationReport: the build takes it from MoveLinkInterpolationReport.cs
     public partial class MoveLinkInterpolationReport : global::System.IDisposable
     {
         /// <summary>
@@ -61,4 +62,5 @@ namespace MeldeRix
             global::System.GC.KeepAlive(this);
         }
     }
+#endif
 }

@@ -211,6 +211,7 @@ namespace MeldeRix.CNCSimVisualization
   /// <summary>
   /// Runs an InvokeAction once and disposes it afterwards.
   /// </summary>
+#if MELDERIX_LEFT_OUT // AutoDisposeInvokeAction left out: 'InvokeAction' does not contain a definition for 'Execute' and no accessible extension method 'Execute' accepting a first argument of type 'InvokeActi
   internal class AutoDisposeInvokeAction
   {
     private global::MeldeRix.CNCSimVisualization.InvokeAction m_action;
@@ -232,4 +233,5 @@ namespace MeldeRix.CNCSimVisualization
       }
     }
   }
+#endif
 }

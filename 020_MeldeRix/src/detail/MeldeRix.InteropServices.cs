@@ -159,7 +159,7 @@ namespace MeldeRix
 	/// Each tool class pins Type to one fixed ToolType member, and Type is the only member these
 	/// classes add. A mismatch would make the class report a different tool than its name.
 	/// </summary>
-	public class BarrelAdvancedMill : TypedRevolvedTool
+	public partial class BarrelAdvancedMill : TypedRevolvedTool
 	{
 		public override ToolType Type => ToolType.BarrelAdvancedMill;
 	}
@@ -191,7 +191,7 @@ namespace MeldeRix
 	/// This class derives from Tool directly rather than from TypedRevolvedTool, unlike the barrel
 	/// mills above.
 	/// </summary>
-	public class ChainSawTool : Tool
+	public partial class ChainSawTool : Tool
 	{
 		public override ToolType Type => ToolType.ChainSaw;
 	}
@@ -202,7 +202,7 @@ namespace MeldeRix
 	/// <summary>
 	/// This is the only tool shown that derives from TypedExtrudedTool.
 	/// </summary>
-	public class ContourTurningTool : TypedExtrudedTool
+	public partial class ContourTurningTool : TypedExtrudedTool
 	{
 		public override ToolType Type => ToolType.ContourTurning;
 	}
@@ -457,7 +457,7 @@ namespace MeldeRix
 	/// <summary>
 	/// This class derives from Tool directly, not from a revolved or extruded base.
 	/// </summary>
-	public class OpticDiamondTool : Tool
+	public partial class OpticDiamondTool : Tool
 	{
 		public override ToolType Type => ToolType.OpticDiamond;
 	}
@@ -493,6 +493,7 @@ namespace MeldeRix
 	/// <summary>
 	/// Any use raises a compiler warning, not an error, because the attribute sets no error flag.
 	/// </summary>
+#if MELDERIX_LEFT_OUT // TriangleVertexArray left out: The type or namespace name 'ArrayWrapper' could not be found (are you missing a using directive or an assembly reference?)
 	[Obsolete("Deprecated since release 2018.04. No alternative because the core API does not contain an equivalent!")]
 	public class TriangleVertexArray
 	{
@@ -510,6 +511,7 @@ namespace MeldeRix
 			arrayWrapper = new ArrayWrapper(pVertices, 40, count);
 		}
 	}
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -577,6 +579,7 @@ namespace MeldeRix
 }
 namespace MeldeRix.detail
 {
+#if MELDERIX_REPEAT // repeat of NativeMeshHandle: the build takes it from NativeMeshHandle.cs
 	public partial class NativeMeshHandle : IDisposable
 	{
 		/// <summary>
@@ -614,6 +617,7 @@ namespace MeldeRix.detail
 			GC.KeepAlive(this);
 		}
 	}
+#endif
 }
 namespace MeldeRix
 {

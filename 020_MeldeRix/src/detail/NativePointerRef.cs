@@ -3,7 +3,7 @@ using NativeLayouts;
 using MeldeRix;
 namespace MeldeRix.detail
 {
-    public class NativePointerRef : IDisposable
+    public partial class NativePointerRef : IDisposable
     {
         unsafe global::NativeLayouts.NativePointerCell* m_ppNative;
 

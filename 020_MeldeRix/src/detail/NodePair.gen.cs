@@ -62,6 +62,7 @@ namespace MeldeRix.detail
 
 namespace MeldeRix.CNCSim
 {
+#if MELDERIX_REPEAT // repeat of MachineItemNode: the build takes it from MachineItemNode.cs
     public partial class MachineItemNode : global::System.IDisposable
     {
         private protected readonly global::MeldeRix.detail.NativeNodeHandle m_native;
@@ -115,4 +116,5 @@ namespace MeldeRix.CNCSim
             GC.KeepAlive(this);
         }
     }
+#endif
 }

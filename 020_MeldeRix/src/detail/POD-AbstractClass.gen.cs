@@ -160,6 +160,7 @@ namespace MeldeRix
     /// Every constructor forwards unchanged to Contour2dBase: from serialization info, from a
     /// stream, from a sequence of contours, or empty.
     /// </summary>
+#if MELDERIX_REPEAT // repeat of Contour2d: the build takes it from Contour2d.cs
     [Serializable]
     public class Contour2d : global::Contour2dBase
     {
@@ -183,10 +184,12 @@ namespace MeldeRix
         {
         }
     }
+#endif
 
     /// <summary>
     /// Same constructor set as Contour2d, forwarded to Contour2dfBase.
     /// </summary>
+#if MELDERIX_REPEAT // repeat of Contour2df: the build takes it from Contour2df.cs
     [Serializable]
     public class Contour2df : global::Contour2dfBase
     {
@@ -210,4 +213,5 @@ namespace MeldeRix
         {
         }
     }
+#endif
 }

@@ -283,6 +283,7 @@ namespace MeldeRix.detail
 namespace MeldeRix
 {
 	/// @brief Base type of MeldeRix::Quaternion, using float
+#if MELDERIX_LEFT_OUT // QuaternionBase left out: The name 'X' does not exist in the current context
 	public partial class QuaternionBase : System.IDisposable
 	{
 		private protected readonly MeldeRix.detail.NativeBuffer2 m_native;
@@ -342,8 +343,10 @@ namespace MeldeRix
 			return Equals(other, 1e-06f);
 		}
 	}
+#endif
 
 	/// @brief A quaternion is a 4-dimensional vector that can encode a rotation around an arbitrary axis in 3D space
+#if MELDERIX_LEFT_OUT // Quaternion left out: 'QuaternionBase' does not contain a constructor that takes 2 arguments
 	public class Quaternion : global::MeldeRix.QuaternionBase
 	{
 		/// @brief Creates a quaternion out of angle and vector
@@ -390,6 +393,7 @@ namespace MeldeRix
 			global::MeldeRix.QuaternionBase.QuaternionToSO3(quaternion, out A0, out A1, out A2);
 		}
 	}
+#endif
 }
 namespace MeldeRix.detail
 {
@@ -513,6 +517,7 @@ namespace MeldeRix.detail
 namespace MeldeRix
 {
 	/// @brief Base type of MeldeRix::Quaterniond, using double precision
+#if MELDERIX_LEFT_OUT // QuaterniondBase left out: The name 'X' does not exist in the current context
 	public partial class QuaterniondBase : System.IDisposable
 	{
 		private protected readonly MeldeRix.detail.NativeCursor m_native;
@@ -567,8 +572,10 @@ namespace MeldeRix
 			return Equals(other, 1e-06);
 		}
 	}
+#endif
 
 	/// @brief A quaternion is a 4-dimensional vector that can encode a rotation around an arbitrary axis in 3D space
+#if MELDERIX_LEFT_OUT // Quaterniond left out: 'QuaterniondBase' does not contain a constructor that takes 2 arguments
 	public class Quaterniond : global::MeldeRix.QuaterniondBase
 	{
 		/// @brief Creates a quaternion out of angle and vector
@@ -614,6 +621,7 @@ namespace MeldeRix
 			global::MeldeRix.QuaterniondBase.QuaternionToSO3(quaternion, out A0, out A1, out A2);
 		}
 	}
+#endif
 }
 namespace MeldeRix.detail
 {

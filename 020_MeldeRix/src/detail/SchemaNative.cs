@@ -42,6 +42,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix.Sequence
 {
+#if MELDERIX_LEFT_OUT // Schema left out: The name 'ContainsBooleanKey' does not exist in the current context
     [Obsolete("This API is experimental. It might be changed or removed.")]
     public partial class Schema : global::System.IDisposable
     {
@@ -124,4 +125,5 @@ namespace MeldeRix.Sequence
             global::System.GC.KeepAlive(this);
         }
     }
+#endif
 }

@@ -62,6 +62,7 @@ namespace MeldeRix.detail
 
 namespace MeldeRix.CNCSim
 {
+#if MELDERIX_LEFT_OUT // NodePair left out: The name 'First' does not exist in the current context
     public partial class NodePair : global::System.IDisposable
     {
         private protected readonly global::MeldeRix.detail.NativePairHandle m_native;
@@ -146,4 +147,5 @@ namespace MeldeRix.CNCSim
             GC.KeepAlive(this);
         }
     }
+#endif
 }

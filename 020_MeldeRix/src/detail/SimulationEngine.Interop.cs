@@ -7,6 +7,7 @@ namespace MeldeRix.detail
     /// <summary>
     /// Wrapes a native object reference.
     /// </summary>
+#if MELDERIX_REPEAT // repeat of NativeObjectHandle: the build takes it from NativeObjectHandle.cs
     public partial class NativeObjectHandle : IDisposable
     {
         /// <summary>
@@ -54,6 +55,7 @@ namespace MeldeRix.detail
             GC.KeepAlive(this);
         }
     }
+#endif
 }
 
 namespace MeldeRix.CNCSim
@@ -61,6 +63,7 @@ namespace MeldeRix.CNCSim
     /// <summary>
     /// Wraps a native CollisionInfo.
     /// </summary>
+#if MELDERIX_REPEAT // repeat of CollisionInfo: the build takes it from CollisionInfo.cs
     public partial class CollisionInfo : IDisposable
     {
         /// <summary>
@@ -81,6 +84,7 @@ namespace MeldeRix.CNCSim
             GC.KeepAlive(this);
         }
     }
+#endif
 }
 
 namespace misc.NativeValues
@@ -144,6 +148,7 @@ namespace MeldeRix.detail
     /// <summary>
     /// Wrapes a native object reference.
     /// </summary>
+#if MELDERIX_REPEAT // repeat of NativeSceneHandle: the build takes it from NativeSceneHandle.cs
     public partial class NativeSceneHandle : IDisposable
     {
         private unsafe global::NativeLayouts.SizedBlock110* m_ppNative;
@@ -180,6 +185,7 @@ namespace MeldeRix.detail
             GC.KeepAlive(this);
         }
     }
+#endif
 }
 
 namespace MeldeRix.CNCSimVisualization
@@ -277,6 +283,7 @@ namespace MeldeRix.CNCSimVisualization
     /// <summary>
     /// Represents a graphics element that depends on the OpenGL rendering pipeline.
     /// </summary>
+#if MELDERIX_REPEAT // repeat of IRenderingPipelineDependent: the build takes it from IRenderingPipelineDependent.cs
     public abstract partial class IRenderingPipelineDependent : IDisposable
     {
         /// <summary>
@@ -317,10 +324,12 @@ namespace MeldeRix.CNCSimVisualization
             GC.KeepAlive(this);
         }
     }
+#endif
 
     /// <summary>
     /// Represents a graphics element that depends on the OpenGL rendering pipeline.
     /// </summary>
+#if MELDERIX_LEFT_OUT // RenderableBase left out: The type or namespace name 'BoundingBoxf' could not be found in the global namespace (are you missing an assembly reference?)
     public abstract partial class RenderableBase : IRenderingPipelineDependent
     {
         /// <summary>
@@ -461,6 +470,7 @@ namespace MeldeRix.CNCSimVisualization
         {
         }
     }
+#endif
 }
 
 namespace misc
@@ -798,6 +808,7 @@ namespace MeldeRix.CNCSim
     /// <summary>
     /// Wraps a native IDrawActionHandler.
     /// </summary>
+#if MELDERIX_LEFT_OUT // DrawActionHandler left out: The type or namespace name 'DrawLinesAction' could not be found (are you missing a using directive or an assembly reference?)
     public abstract partial class DrawActionHandler : IDisposable
     {
         /// <summary>
@@ -896,6 +907,7 @@ namespace MeldeRix.CNCSim
             GC.KeepAlive(this);
         }
     }
+#endif
 }
 
 namespace MeldeRix.detail
@@ -960,6 +972,7 @@ namespace MeldeRix.CNCSim
         }
     }
 
+#if MELDERIX_LEFT_OUT // DrawAction left out: 'RendererAction' does not contain a constructor that takes 2 arguments
     public abstract class DrawAction : RendererAction
     {
         /// <summary>
@@ -971,10 +984,12 @@ namespace MeldeRix.CNCSim
         {
         }
     }
+#endif
 }
 
 namespace MeldeRix.CNCSim
 {
+#if MELDERIX_LEFT_OUT // DeleteAction left out: 'RendererAction' does not contain a constructor that takes 2 arguments
     public sealed class DeleteAction : RendererAction
     {
         /// <summary>
@@ -986,10 +1001,12 @@ namespace MeldeRix.CNCSim
         {
         }
     }
+#endif
 }
 
 namespace MeldeRix.CNCSim
 {
+#if MELDERIX_LEFT_OUT // SetGroupVisibilityAction left out: 'RendererAction' does not contain a constructor that takes 2 arguments
     public sealed class SetGroupVisibilityAction : RendererAction
     {
         /// <summary>
@@ -1000,6 +1017,7 @@ namespace MeldeRix.CNCSim
         {
         }
     }
+#endif
 }
 
 namespace NativeLayouts
@@ -1391,6 +1409,7 @@ namespace MeldeRix.detail
     /// <summary>
     /// Wrapes a native object reference.
     /// </summary>
+#if MELDERIX_REPEAT // repeat of NativeValueHandle: the build takes it from AutoDisposable.cs
     public partial class NativeValueHandle : IDisposable
     {
         private unsafe global::NativeLayouts.NativeBlock1073* m_ppNative;
@@ -1426,6 +1445,7 @@ namespace MeldeRix.detail
             GC.KeepAlive(this);
         }
     }
+#endif
 }
 
 namespace MeldeRix.CNCSim
@@ -1454,6 +1474,7 @@ namespace MeldeRix.CNCSim
     /// <summary>
     /// Wraps a native GeometryDependentValuef.
     /// </summary>
+#if MELDERIX_LEFT_OUT // GeometryDependentValuef left out: 'GeometryDependentValueBase' does not contain a constructor that takes 2 arguments
     public class GeometryDependentValuef : GeometryDependentValueBase
     {
         /// <summary>
@@ -1488,6 +1509,7 @@ namespace MeldeRix.CNCSim
         {
         }
     }
+#endif
 }
 
 namespace MeldeRix.detail
@@ -1537,6 +1559,7 @@ namespace MeldeRix.CNCSim
     /// <summary>
     /// Wraps a native GeometryDescription.
     /// </summary>
+#if MELDERIX_REPEAT // repeat of GeometryDescription: the build takes it from GeometryDescription.cs
     public partial class GeometryDescription : IDisposable
     {
         /// <summary>
@@ -1554,6 +1577,7 @@ namespace MeldeRix.CNCSim
             GC.KeepAlive(this);
         }
     }
+#endif
 }
 
 namespace cncsim

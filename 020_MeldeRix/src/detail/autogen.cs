@@ -202,6 +202,7 @@ namespace MeldeRix {
   /// <summary>
   /// Same ownership rules as GnomonHandle, for a MouseInteractorList.
   /// </summary>
+#if MELDERIX_LEFT_OUT // MouseInteractorListHandle left out: The type or namespace name 'MouseInteractorList' does not exist in the namespace 'MeldeRix.CNCSimVisualization' (are you missing an assembly reference
   internal class MouseInteractorListHandle : IDisposable {
     private global::MeldeRix.CNCSimVisualization.MouseInteractorList m_realHandle;
 
@@ -240,12 +241,14 @@ namespace MeldeRix {
       return m_realHandle;
     }
   }
+#endif
 }
 
 namespace MeldeRix {
   /// <summary>
   /// Same ownership rules as GnomonHandle, for a SpaceMouseInteractorList.
   /// </summary>
+#if MELDERIX_LEFT_OUT // SpaceMouseInteractorListHandle left out: The type or namespace name 'SpaceMouseInteractorList' does not exist in the namespace 'MeldeRix.CNCSimVisualization' (are you missing an assembly refe
   internal class SpaceMouseInteractorListHandle : IDisposable {
     private global::MeldeRix.CNCSimVisualization.SpaceMouseInteractorList m_realHandle;
 
@@ -284,6 +287,7 @@ namespace MeldeRix {
       return m_realHandle;
     }
   }
+#endif
 }
 
 namespace MeldeRix {
@@ -334,6 +338,7 @@ namespace MeldeRix {
   /// <summary>
   /// Same ownership rules as GnomonHandle, for a PickingFramework.
   /// </summary>
+#if MELDERIX_LEFT_OUT // PickingFrameworkHandle left out: The type or namespace name 'PickingFramework' does not exist in the namespace 'MeldeRix.CNCSimVisualization' (are you missing an assembly reference?)
   internal class PickingFrameworkHandle : IDisposable {
     private global::MeldeRix.CNCSimVisualization.PickingFramework m_realHandle;
 
@@ -372,6 +377,7 @@ namespace MeldeRix {
       return m_realHandle;
     }
   }
+#endif
 }
 
 namespace MeldeRix.detail {
@@ -435,6 +441,7 @@ namespace MeldeRix.detail {
 }
 
 namespace MeldeRix.Visualization {
+#if MELDERIX_LEFT_OUT // SceneViewer left out: Argument 1: cannot convert from 'float' to 'int'
   public partial class SceneViewer : IDisposable {
     private EventHandler<SceneViewer.CameraChangedEventArgs> m_cameraChanged;
     private EventHandler<global::MeldeRix.CNCSimVisualization.DrawStagePrepareEventArgs> m_beforePrepareForDrawing;
@@ -731,9 +738,11 @@ namespace MeldeRix.Visualization {
       }
     }
   }
+#endif
 }
 
 namespace MeldeRix.CNCSimVisualization {
+#if MELDERIX_LEFT_OUT // SceneViewer left out: The type 'SceneViewer' already contains a definition for 'm_drawCustomOverlay'
   public partial class SceneViewer : global::MeldeRix.Visualization.SceneViewer {
     private SceneViewer.DrawCustomOverlayHandler m_drawCustomOverlay;
 
@@ -770,6 +779,7 @@ namespace MeldeRix.CNCSimVisualization {
       }
     }
   }
+#endif
 }
 
 namespace MeldeRix.detail {
@@ -777,6 +787,7 @@ namespace MeldeRix.detail {
   /// Follows the same allocation, release and Get rules as NativeCallbackHandle, for a
   /// NativeResourceState.
   /// </summary>
+#if MELDERIX_REPEAT // repeat of NativeResourceHandle: the build takes it from galtaRen.cs
   public class NativeResourceHandle : IDisposable {
     private unsafe NativeLayout.NativeResourceState* m_ppNative;
 
@@ -830,9 +841,11 @@ namespace MeldeRix.detail {
       GC.KeepAlive(this);
     }
   }
+#endif
 }
 
 namespace MeldeRix.CNCSimVisualization {
+#if MELDERIX_LEFT_OUT // SimulatorVisualizer left out: Argument 2: cannot convert from 'float' to 'int'
   public partial class SimulatorVisualizer : global::MeldeRix.CNCSimVisualization.SceneViewer {
     /// <summary>
     /// This is separate from the base class's private m_forceDispose. Each class disposes only its
@@ -877,6 +890,7 @@ namespace MeldeRix.CNCSimVisualization {
       base.Dispose(false);
     }
   }
+#endif
 }
 
 namespace NativeLayout {

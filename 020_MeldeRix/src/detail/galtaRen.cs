@@ -875,6 +875,7 @@ namespace MeldeRix.detail
 
 namespace MeldeRix
 {
+#if MELDERIX_LEFT_OUT // TPPass left out: The name 'GetSlicesCount' does not exist in the current context
     public partial class TPPass : IDisposable
     {
         /// <summary>
@@ -932,4 +933,5 @@ namespace MeldeRix
             GC.SuppressFinalize(this);
         }
     }
+#endif
 }

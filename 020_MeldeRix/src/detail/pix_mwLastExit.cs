@@ -11,6 +11,7 @@ namespace MeldeRix.detail
 	/// It provides a safe access by throwing <see cref="ObjectDisposedException"/>
 	/// when attempting to access the instance after <see cref="Dispose"/> was called.
 	/// </summary>
+#if MELDERIX_REPEAT // repeat of LastExitHandle: the build takes it from LastExitHandleA.cs
 	public unsafe partial class LastExitHandle : IDisposable
 	{
 		/// <summary>
@@ -52,6 +53,7 @@ namespace MeldeRix.detail
 			GC.KeepAlive(this);
 		}
 	}
+#endif
 }
 
 namespace MeldeRix.ToolpathParameters

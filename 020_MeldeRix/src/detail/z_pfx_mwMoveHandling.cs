@@ -11,6 +11,7 @@ namespace MeldeRix.detail
 	/// It provides a safe access by throwing <see cref="ObjectDisposedException"/>
 	/// when attempting to access the instance after <see cref="Dispose"/> was called.
 	/// </summary>
+#if MELDERIX_REPEAT // repeat of MoveHandlingHandle: the build takes it from MoveHandlingHandle.cs
 	public unsafe partial class MoveHandlingHandle : IDisposable
 	{
 		/// <summary>
@@ -53,6 +54,7 @@ namespace MeldeRix.detail
 			GC.KeepAlive(this);
 		}
 	}
+#endif
 }
 
 namespace MeldeRix.ToolpathParameters

@@ -702,6 +702,7 @@ namespace MeldeRix
                 throw new Exception(string.Format("GLenum: {0}", (object)num));
         }
     }
+#if MELDERIX_LEFT_OUT // ThreadTapSolid left out: The type or namespace name 'SolidThreadTapBase' could not be found (are you missing a using directive or an assembly reference?)
     public class ThreadTapSolid : SolidThreadTapBase
     {
         /// <summary>
@@ -713,6 +714,8 @@ namespace MeldeRix
         {
         }
     }
+#endif
+#if MELDERIX_LEFT_OUT // ThreadTapSolidf left out: The type or namespace name 'SolidThreadTapBaseF' could not be found (are you missing a using directive or an assembly reference?)
     public class ThreadTapSolidf : SolidThreadTapBaseF
     {
         public ThreadTapSolidf(ThreadTapSolidParameters<float> @params, Unit unit)
@@ -720,6 +723,7 @@ namespace MeldeRix
         {
         }
     }
+#endif
 }
 namespace misc.apj.__l5
 {
@@ -765,6 +769,7 @@ namespace misc.api.__l5
 }
 namespace MeldeRix.ToolApproximation
 {
+#if MELDERIX_LEFT_OUT // ToolApproximationHelper left out: The type or namespace name 'RevolvedSolid' could not be found (are you missing a using directive or an assembly reference?)
     public static class ToolApproximationHelper
     {
         /// <summary>
@@ -843,13 +848,14 @@ namespace MeldeRix.ToolApproximation
             return Module1.bzjd(solidMesh);
         }
     }
+#endif
 }
 namespace MeldeRix
 {
     /// <summary>
     /// Type is constant for each class and doesn't depend on instance state.
     /// </summary>
-    public class GenericRevolvedTool : RevolvedTool
+    public partial class GenericRevolvedTool : RevolvedTool
     {
         public override ToolType Type
         {
@@ -965,7 +971,7 @@ namespace MeldeRix
         {
         }
     }
-    public class BarrelMill : TypedRevolvedTool
+    public partial class BarrelMill : TypedRevolvedTool
     {
         public override ToolType Type
         {
@@ -985,7 +991,7 @@ namespace MeldeRix
             }
         }
     }
-    public class BullMill : TypedRevolvedTool
+    public partial class BullMill : TypedRevolvedTool
     {
         public override ToolType Type
         {
@@ -995,7 +1001,7 @@ namespace MeldeRix
             }
         }
     }
-    public class ChamferMill : TypedRevolvedTool
+    public partial class ChamferMill : TypedRevolvedTool
     {
         public override ToolType Type
         {
@@ -1025,7 +1031,7 @@ namespace MeldeRix
             }
         }
     }
-    public class ConvexTipMill : TypedRevolvedTool
+    public partial class ConvexTipMill : TypedRevolvedTool
     {
         public override ToolType Type
         {
@@ -1045,7 +1051,7 @@ namespace MeldeRix
             }
         }
     }
-    public class DoveMill : TypedRevolvedTool
+    public partial class DoveMill : TypedRevolvedTool
     {
         public override ToolType Type
         {
@@ -1055,7 +1061,7 @@ namespace MeldeRix
             }
         }
     }
-    public class Drill : TypedRevolvedTool
+    public partial class Drill : TypedRevolvedTool
     {
         public override ToolType Type
         {
@@ -1065,7 +1071,7 @@ namespace MeldeRix
             }
         }
     }
-    public class EndMill : TypedRevolvedTool
+    public partial class EndMill : TypedRevolvedTool
     {
         public override ToolType Type
         {
@@ -1110,7 +1116,7 @@ namespace MeldeRix
             }
         }
     }
-    public class LollipopMill : TypedRevolvedTool
+    public partial class LollipopMill : TypedRevolvedTool
     {
         public override ToolType Type
         {
@@ -1150,7 +1156,7 @@ namespace MeldeRix
             }
         }
     }
-    public class SlotMill : TypedRevolvedTool
+    public partial class SlotMill : TypedRevolvedTool
     {
         public override ToolType Type
         {
@@ -1160,7 +1166,7 @@ namespace MeldeRix
             }
         }
     }
-    public class SphereMill : TypedRevolvedTool
+    public partial class SphereMill : TypedRevolvedTool
     {
         public override ToolType Type
         {
@@ -1180,7 +1186,7 @@ namespace MeldeRix
             }
         }
     }
-    public class TaperMill : TypedRevolvedTool
+    public partial class TaperMill : TypedRevolvedTool
     {
         public override ToolType Type
         {
@@ -1204,7 +1210,7 @@ namespace MeldeRix
             }
         }
     }
-    public class DiamondTurningTool : TypedExtrudedTool
+    public partial class DiamondTurningTool : TypedExtrudedTool
     {
         public override ToolType Type
         {
@@ -1214,7 +1220,7 @@ namespace MeldeRix
             }
         }
     }
-    public class TriangleTurningTool : TypedExtrudedTool
+    public partial class TriangleTurningTool : TypedExtrudedTool
     {
         public override ToolType Type
         {
@@ -1224,7 +1230,7 @@ namespace MeldeRix
             }
         }
     }
-    public class SquareTurningTool : TypedExtrudedTool
+    public partial class SquareTurningTool : TypedExtrudedTool
     {
         public override ToolType Type
         {
@@ -1234,7 +1240,7 @@ namespace MeldeRix
             }
         }
     }
-    public class RoundTurningTool : TypedExtrudedTool
+    public partial class RoundTurningTool : TypedExtrudedTool
     {
         public override ToolType Type
         {
@@ -1244,7 +1250,7 @@ namespace MeldeRix
             }
         }
     }
-    public class GrooveTurningTool : TypedExtrudedTool
+    public partial class GrooveTurningTool : TypedExtrudedTool
     {
         public override ToolType Type
         {
@@ -1254,7 +1260,7 @@ namespace MeldeRix
             }
         }
     }
-    public class HexagonalTurningTool : TypedExtrudedTool
+    public partial class HexagonalTurningTool : TypedExtrudedTool
     {
         public override ToolType Type
         {
@@ -1264,7 +1270,7 @@ namespace MeldeRix
             }
         }
     }
-    public class OctagonalTurningTool : TypedExtrudedTool
+    public partial class OctagonalTurningTool : TypedExtrudedTool
     {
         public override ToolType Type
         {
@@ -1274,7 +1280,7 @@ namespace MeldeRix
             }
         }
     }
-    public class PentagonalTurningTool : TypedExtrudedTool
+    public partial class PentagonalTurningTool : TypedExtrudedTool
     {
         public override ToolType Type
         {
@@ -1284,7 +1290,7 @@ namespace MeldeRix
             }
         }
     }
-    public class ParallelogramTurningTool : TypedExtrudedTool
+    public partial class ParallelogramTurningTool : TypedExtrudedTool
     {
         public override ToolType Type
         {
@@ -1298,7 +1304,7 @@ namespace MeldeRix
     /// This derives from ExtrudedTool and not from TypedExtrudedTool, like GenericRevolvedTool on
     /// the revolved side.
     /// </summary>
-    public class GenericExtrudedTool : ExtrudedTool
+    public partial class GenericExtrudedTool : ExtrudedTool
     {
         public override ToolType Type
         {
@@ -1373,6 +1379,7 @@ namespace MeldeRix
             GC.SuppressFinalize(this);
         }
     }
+#if MELDERIX_LEFT_OUT // ToolPartList left out: The type or namespace name 'ToolBasePart' could not be found (are you missing a using directive or an assembly reference?)
     [Obsolete("Deprecated since Release 2017.08. Please use System::Collections::Generic::List<ToolBasePart> instead.")]
     [DefaultMember("Item")]
     public class ToolPartList : List<ToolBasePart>
@@ -1389,6 +1396,7 @@ namespace MeldeRix
         {
         }
     }
+#endif
 }
 namespace MeldeRix.detail
 {

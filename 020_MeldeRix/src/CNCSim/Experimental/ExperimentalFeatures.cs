@@ -9,7 +9,7 @@ namespace MeldeRix.CNCSim.Experimental
     /// This class has no finalizer. An undisposed instance leaves the not-disposed report to the
     /// owner's own finalizer.
     /// </summary>
-    public class ExperimentalFeatures : IDisposable
+    public partial class ExperimentalFeatures : IDisposable
     {
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -39,6 +39,7 @@ namespace MeldeRix.Visualization.TransactionData
         public float width;
         public float useVertexColoring;
     }
+#if MELDERIX_REPEAT // repeat of Light: the build takes it from Light.cs
     public class Light
     {
         public Vectorf position;
@@ -53,6 +54,7 @@ namespace MeldeRix.Visualization.TransactionData
         public System.Drawing.Color diffuseColor;
         public System.Drawing.Color specularColor;
     }
+#endif
     public class SectionPlanesData
     {
         /// <summary>
@@ -76,11 +78,13 @@ namespace MeldeRix.Visualization.TransactionData
         public int secondPlaneEnabled;
         public int fillUnion;
     }
+#if MELDERIX_REPEAT // repeat of SectionPlanesFillInstances: the build takes it from SectionPlanesFillInstances.cs
     public class SectionPlanesFillInstances
     {
         public Instance firstFillInstance;
         public Instance secondFillInstance;
     }
+#endif
     public class SectionPlanesFill
     {
         /// <summary>
@@ -449,6 +453,7 @@ namespace MeldeRix.detail
 
 namespace MeldeRix.Visualization
 {
+#if MELDERIX_REPEAT // repeat of Context: the build takes it from Context.cs
     public partial class Context : IDisposable
     {
         private protected readonly detail.ContextNativeHandle m_native;
@@ -471,6 +476,7 @@ namespace MeldeRix.Visualization
             GC.SuppressFinalize(this);
         }
     }
+#endif
 }
 
 namespace MeldeRix.detail
@@ -860,6 +866,7 @@ namespace MeldeRix.detail
 
 namespace MeldeRix.Visualization
 {
+#if MELDERIX_LEFT_OUT // RenderableBase left out: 'RenderableBase' does not contain a definition for 'GetVisualBoundingBox' and no accessible extension method 'GetVisualBoundingBox' accepting a first 
     public abstract partial class RenderableBase : IDisposable
     {
         private protected readonly detail.RenderableNativeHandle m_native;
@@ -981,6 +988,7 @@ namespace MeldeRix.Visualization
             GC.SuppressFinalize(this);
         }
     }
+#endif
 }
 
 namespace MeldeRix.detail
@@ -1024,6 +1032,7 @@ namespace MeldeRix.detail
 
 namespace MeldeRix.Visualization
 {
+#if MELDERIX_LEFT_OUT // BackgroundDrawerBase left out: The type or namespace name 'Context' could not be found (are you missing a using directive or an assembly reference?)
     public abstract class BackgroundDrawerBase : IDisposable
     {
         private protected readonly detail.BackgroundDrawerNativeHandle m_native;
@@ -1050,6 +1059,7 @@ namespace MeldeRix.Visualization
             GC.SuppressFinalize(this);
         }
     }
+#endif
 }
 
 namespace MeldeRix
