@@ -11,9 +11,6 @@ using std;
 
 internal partial class Module1
 {
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig, MethodCodeType = MethodCodeType.Native)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void delete(void* param_0, ulong param_1);
 	[DllImport("ucrtbase.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged, MethodCodeType = MethodCodeType.Native)]
 	[SuppressUnmanagedCodeSecurity]
@@ -391,6 +388,7 @@ internal partial class Module1
 	{
 		writer.Write("<{0:0.###},{1:0.###},{2:0.###}>", vector.X, vector.Y, vector.Z);
 	}
+#if MELDERIX_LEFT_OUT // MeldeRix.Contour2df is left out of 020's build (it cannot compile there); nothing calls this
 	internal static void WriteContour2dfSummary(TextWriter writer, string parameterName, Contour2df contour)
 	{
 		// An empty contour has no start, end or bounds to read, so only the item count is written.
@@ -417,6 +415,8 @@ internal partial class Module1
 			writer.Write(parameterName + ":[0 items] ");
 		}
 	}
+#endif
+#if MELDERIX_LEFT_OUT // MeldeRix.Contour2d is left out of 020's build (it cannot compile there); nothing calls this
 	internal static void WriteContour2dSummary(TextWriter writer, string parameterName, Contour2d contour)
 	{
 		if (contour.Count > 0)
@@ -439,6 +439,7 @@ internal partial class Module1
 			writer.Write(parameterName + ":[0 items] ");
 		}
 	}
+#endif
 	internal unsafe static cadcam.ToolReference* GetToolReference(ToolReferenceHolder* self)
 	{
 		return *(cadcam.ToolReference**)self;
@@ -459,6 +460,7 @@ internal partial class Module1
 		*(void**)self = value.ToPointer();
 		return self;
 	}
+#if MELDERIX_LEFT_OUT // MeldeRix.Polyline3df is left out of 020's build (it cannot compile there); nothing calls this
 	internal unsafe static PolylineHandle* AssignPolylineHandle(PolylineHandle* self, Polyline3df polyline)
 	{
 		// Allocates a normal (non-pinned) handle that keeps polyline alive until FreeGcHandle is
@@ -467,6 +469,7 @@ internal partial class Module1
 		*(void**)self = value.ToPointer();
 		return self;
 	}
+#endif
 	internal unsafe static void ResetDetailBlock(misc.detail.DetailBlock* self)
 	{
 	}

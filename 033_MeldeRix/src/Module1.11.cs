@@ -6,10 +6,6 @@ using MeldeRix.Util;
 
 internal unsafe partial class Module1
 {
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void delete(void* p0, ulong p1);
-
     /// <summary>
     /// SetLastError captures the thread's last error after the native call. sqrtf itself returns
     /// its result rather than reporting errors this way.

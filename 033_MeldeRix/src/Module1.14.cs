@@ -6,23 +6,11 @@ using System.Security;
 
 internal partial class Module1
 {
-    /// <summary>
-    /// This is a sized delete. The size passed must equal the size the block holds, as the deleting
-    /// destructors pass 8, 16 or 24 for their objects.
-    /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal static unsafe extern void delete(void* p0, ulong p1);
+    internal static unsafe partial void DestroyCriticalSection(misc.mwCriticalSection* p0);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    internal static unsafe extern void DestroyCriticalSection(misc.mwCriticalSection* p0);
-
-    [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    internal static unsafe extern void DestroyCpuTickTimer(misc.winCpuTickTimer* p0);
+    internal static unsafe partial void DestroyCpuTickTimer(misc.winCpuTickTimer* p0);
 
     internal static unsafe misc.NativeLayout16B.NativeBlockB* AssignNativeBlockB(misc.NativeLayout16B.NativeBlockB* a, misc.eyl* b)
     {
@@ -195,12 +183,14 @@ internal partial class Module1
         return v;
     }
 
+#if MELDERIX_LEFT_OUT // MeldeRix.Contour2df is left out of 020's build (it cannot compile there); nothing calls this
     internal static unsafe NativeBlockC* InitContour2dfHandle(NativeBlockC* p, MeldeRix.Contour2df t)
     {
         IntPtr hnd = (IntPtr)GCHandle.Alloc(t);
         *(long*)p = (long)hnd.ToPointer();
         return p;
     }
+#endif
 
     internal static unsafe cadcam.HkValue* GetHkPointerConst(std.NativeBlock8Part111* a)
     {
@@ -642,12 +632,6 @@ internal partial class Module1
     {
     }
 
-    internal static void LogBackupException1(Exception exp)
-    {
-        string trace = MeldeRix.Util.ExceptionUtils.GetExtendedStackTrace(exp);
-        MeldeRix.Util.DebugWin.WriteLine("Backup Exception: " + trace);
-    }
-
     internal static unsafe ushort* ForwardWideChars(ushort* _Arg)
     {
         return _Arg;
@@ -662,12 +646,6 @@ internal partial class Module1
     {
     }
 
-    internal static void LogBackupException2(Exception exp)
-    {
-        string trace = MeldeRix.Util.ExceptionUtils.GetExtendedStackTrace(exp);
-        MeldeRix.Util.DebugWin.WriteLine("Backup Exception: " + trace);
-    }
-
     internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, ay.__clr_placement_new_t __unnamed002)
     {
         return _Where;
@@ -675,12 +653,6 @@ internal partial class Module1
 
     internal static unsafe void delete(void* A_0, void* A_1, ay.__clr_placement_new_t A_2)
     {
-    }
-
-    internal static void LogBackupException3(Exception exp)
-    {
-        string trace = MeldeRix.Util.ExceptionUtils.GetExtendedStackTrace(exp);
-        MeldeRix.Util.DebugWin.WriteLine("Backup Exception: " + trace);
     }
 
     internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, du.__clr_placement_new_t __unnamed002)
@@ -692,12 +664,6 @@ internal partial class Module1
     {
     }
 
-    internal static void LogBackupException4(Exception exp)
-    {
-        string trace = MeldeRix.Util.ExceptionUtils.GetExtendedStackTrace(exp);
-        MeldeRix.Util.DebugWin.WriteLine("Backup Exception: " + trace);
-    }
-
     internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, cw.__clr_placement_new_t __unnamed002)
     {
         return _Where;
@@ -705,12 +671,6 @@ internal partial class Module1
 
     internal static unsafe void delete(void* A_0, void* A_1, cw.__clr_placement_new_t A_2)
     {
-    }
-
-    internal static void LogBackupException5(Exception exp)
-    {
-        string trace = MeldeRix.Util.ExceptionUtils.GetExtendedStackTrace(exp);
-        MeldeRix.Util.DebugWin.WriteLine("Backup Exception: " + trace);
     }
 
     internal static MeldeRix.Vectorf ComputeSideDirection(MeldeRix.Vectorf prevMoveDir, MeldeRix.Vectorf nextMoveDir, MeldeRix.Vectorf zAxis)
@@ -766,12 +726,6 @@ internal partial class Module1
     {
     }
 
-    internal static void LogBackupException6(Exception exp)
-    {
-        string trace = MeldeRix.Util.ExceptionUtils.GetExtendedStackTrace(exp);
-        MeldeRix.Util.DebugWin.WriteLine("Backup Exception: " + trace);
-    }
-
     internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, bo.__clr_placement_new_t __unnamed002)
     {
         return _Where;
@@ -783,12 +737,6 @@ internal partial class Module1
 
     internal static unsafe void DestroyBinOutputStream(misc.mwBinOutputStream* a)
     {
-    }
-
-    internal static void LogBackupException7(Exception exp)
-    {
-        string trace = MeldeRix.Util.ExceptionUtils.GetExtendedStackTrace(exp);
-        MeldeRix.Util.DebugWin.WriteLine("Backup Exception: " + trace);
     }
 
     internal static unsafe void DestroySetToolParameters(VerifierUtil.mwSetToolParameters* a)

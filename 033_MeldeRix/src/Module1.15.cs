@@ -139,6 +139,7 @@ internal partial class Module1
         return a;
     }
 
+#if MELDERIX_LEFT_OUT // MeldeRix.Frame is left out of 020's build (it cannot compile there); nothing calls this
     internal static unsafe fjd* AllocateGcHandle(fjd* a, MeldeRix.Frame t)
     {
         // The new handle is a normal (non-pinned) handle, so it keeps the Frame alive but does not
@@ -148,6 +149,7 @@ internal partial class Module1
         *(long*)a = intPtr.ToInt64();
         return a;
     }
+#endif
 
     internal static unsafe MATH.MathPoint* ReadHandleValue(std.fjc* a)
     {

@@ -4,12 +4,9 @@ using std;
 using misc;
 using cadcam;
 using mwTranslationAxisNode = cncsim.mwTranslationAxisNode;
-using mwStockNode = cncsim.mwStockNode;
 using mwAdvancedSmartMeasure = mwCNCSimVisualization.mwAdvancedSmartMeasure;
 using mwvAbstractRendererBase = VerifierUtil.mwvAbstractRendererBase;
 using mwvIndexedAbstractRenderer = VerifierUtil.mwvIndexedAbstractRenderer;
-using mwvAbstractRendererPrimitives = VerifierUtil.mwvAbstractRendererPrimitives;
-using AbstractRendererAttributes = VerifierUtil.AbstractRendererAttributes;
 using AbstractRendererCall = MeldeRix.CachingAbstractRenderer.AbstractRendererCall;
 
 internal partial class Module1
@@ -31,9 +28,9 @@ internal partial class Module1
 		return (mwTranslationAxisNode*)(*(long*)_It);
 	}
 
-	internal unsafe static mwStockNode* ReadStockNode(mwStockNode** _It)
+	internal unsafe static cncsim.mwStockNode* ReadStockNode(cncsim.mwStockNode** _It)
 	{
-		return (mwStockNode*)(*(long*)_It);
+		return (cncsim.mwStockNode*)(*(long*)_It);
 	}
 
 	internal unsafe static NativeRecord11* PassThroughAca(NativeRecord11* _Arg)
@@ -406,7 +403,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void DrawIndexedTriangles(mwvIndexedAbstractRenderer* self, int groupId, mwvAbstractRendererPrimitives.TriangleVertex* vertices, ulong numOfVertices, [MarshalAs(UnmanagedType.U1)] bool indicesValid, uint* indices, ulong numOfIndices, AbstractRendererAttributes.VertexAttributes* vertexAttributes)
+	internal unsafe static void DrawIndexedTriangles(mwvIndexedAbstractRenderer* self, int groupId, VerifierUtil.mwvAbstractRendererPrimitives.TriangleVertex* vertices, ulong numOfVertices, [MarshalAs(UnmanagedType.U1)] bool indicesValid, uint* indices, ulong numOfIndices, VerifierUtil.AbstractRendererAttributes.VertexAttributes* vertexAttributes)
 	{
 	}
 
@@ -414,7 +411,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void DrawIndexedTrianglesBasic(mwvIndexedAbstractRenderer* self, int groupId, mwvAbstractRendererPrimitives.TriangleVertex* vertices, ulong numOfVertices, [MarshalAs(UnmanagedType.U1)] bool indicesValid, uint* indices, ulong numOfIndices)
+	internal unsafe static void DrawIndexedTrianglesBasic(mwvIndexedAbstractRenderer* self, int groupId, VerifierUtil.mwvAbstractRendererPrimitives.TriangleVertex* vertices, ulong numOfVertices, [MarshalAs(UnmanagedType.U1)] bool indicesValid, uint* indices, ulong numOfIndices)
 	{
 	}
 

@@ -6,9 +6,8 @@ using MeldeRix.Util;
 
 internal partial class Module1
 {
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void delete(void* pointer, ulong size);
+	internal static unsafe partial void delete(void* pointer, ulong size);
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool AreIteratorsEqual(std.NativeBlock8Part79* iterator, std.NativeBlock8Part79* _Right)

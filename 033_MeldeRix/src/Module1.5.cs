@@ -11,20 +11,11 @@ using misc;
 
 internal unsafe partial class Module1
 {
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern void delete(void* p0, ulong p1);
+    internal static partial bool aisp(cncsim.mwSimulationOptions* p0, cncsim.mwSimulationOptions* p1);
 
-    [DllImport("generic.dll", CharSet = CharSet.None, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool aisp(mwSimulationOptions* p0, mwSimulationOptions* p1);
-
-    [DllImport("generic.dll", CharSet = CharSet.None, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true)]
-    [global::System.Security.SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    internal static extern ulong aiss(mwSafetyDistances* p0);
+    internal static partial ulong aiss(cncsim.mwSafetyDistances* p0);
 
     internal static std.bdt* AsBdt(std.bdl* a)
     {

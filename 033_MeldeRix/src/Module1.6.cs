@@ -1,18 +1,10 @@
 internal partial class Module1
 {
-	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
-	internal static unsafe extern void delete(void* p0, ulong p1);
+	internal static unsafe partial void DestroyEngineInterpolator(mwmel.EngineInterpolator* p0);
 
-	[global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
-	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
-	internal static unsafe extern void DestroyEngineInterpolator(mwmel.EngineInterpolator* p0);
-
-	[global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
-	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[global::System.Security.SuppressUnmanagedCodeSecurity]
-	internal static unsafe extern void DestroySimulationTool(global::cncsim.mwSimulationTool* p0);
+	internal static unsafe partial void DestroySimulationTool(global::cncsim.mwSimulationTool* p0);
 
 	/// <summary>
 	/// Moves the range [_First, _Last) to _Dest using self reinterpreted as a bsi.
@@ -474,11 +466,6 @@ internal partial class Module1
 	internal static unsafe global::std.WaAllocator* ForwardWaAllocator(global::std.WaAllocator* _Arg)
 	{
 		return _Arg;
-	}
-
-	internal static unsafe global::cncsim.mwMachineItemNode* MoveMachineItemRange(global::std.NativeRecord59* self, global::cncsim.mwMachineItemNode* _First, global::cncsim.mwMachineItemNode* _Last, global::cncsim.mwMachineItemNode* _Dest)
-	{
-		return (global::cncsim.mwMachineItemNode*)acex(_First, _Last, _Dest, (global::std.wf*)self);
 	}
 
 	internal static unsafe global::std.bor* ForwardBor(global::std.bor* _Arg)

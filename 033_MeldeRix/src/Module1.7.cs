@@ -20,11 +20,6 @@ internal partial class Module1
         xyd(_Ptr);
     }
 
-    internal static unsafe cncsim.mwGeometryNode* ForwardGeometryNode(cncsim.mwGeometryNode* _Ptr)
-    {
-        return _Ptr;
-    }
-
     internal static unsafe void AssignBslPointer(std.bsl** _Obj, std.bsl** source)
     {
         *_Obj = *source;
@@ -733,11 +728,6 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe float* ForwardFloatPointer(float* _Ptr)
-    {
-        return _Ptr;
-    }
-
     /// <summary>
     /// _Off counts elements, not bytes; each stock node is 32 bytes. For example, an offset of 3
     /// moves the pointer 96 bytes, and a negative offset moves it back.
@@ -1141,16 +1131,6 @@ internal partial class Module1
     internal static unsafe ulong ZeroBinStreamSize(mwBinStream* stream)
     {
         return 0ul;
-    }
-
-    /// <summary>
-    /// Only logs the extended stack trace to the debug window. The exception is neither rethrown
-    /// nor otherwise handled here.
-    /// </summary>
-    internal static void LogBackupException(System.Exception exp)
-    {
-        string stackTrace = MeldeRix.Util.ExceptionUtils.GetExtendedStackTrace(exp);
-        MeldeRix.Util.DebugWin.WriteLine("Backup Exception: " + stackTrace);
     }
 
     internal static unsafe void* IsolationAwareCreateActCtxW(tagACTCTXW* pActCtx)

@@ -22,13 +22,7 @@ using VerifierUtil;
 internal partial class Module1 {
 
 [SuppressUnmanagedCodeSecurity]
-[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
-unsafe static internal extern void delete(void* p0,UInt64 p1);
-
-[SuppressUnmanagedCodeSecurity]
-[DllImport( "" , EntryPoint = "" , SetLastError = true , CallingConvention = CallingConvention.Cdecl )]
-[MethodImpl(MethodImplOptions.Unmanaged)]
-unsafe static internal extern void aink(misc.mwException* p0);
+internal static unsafe partial void aink(misc.mwException* p0);
 
 /// <summary>
 /// Frees the GCHandle stored in the first 8 bytes of self, then zeroes the slot. Converting a zero
@@ -468,7 +462,7 @@ unsafe static internal std.NativeBlock8Part131* Assign(std.NativeBlock8Part131* 
 /// </summary>
 unsafe static internal void FreeBuffer(std.NativeBuffer* self) {
   UInt64 buffer;
-  buffer = (UInt64)*(Int64*)self;
+  buffer = (UInt64)(*(Int64*)self);
   if (buffer != 0UL) {
     addv(buffer);
   }

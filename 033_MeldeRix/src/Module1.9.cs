@@ -6,12 +6,8 @@ using ToolSetupExportNodes = cncsim.experimental.mwJobSetupExportNodes.ToolSetup
 
 unsafe partial class Module1
 {
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-	internal static extern void delete(void* p0, ulong p1);
-
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-	internal static extern void DeleteEngineInterpolator(mwmel.EngineInterpolator* p0);
+	[SuppressUnmanagedCodeSecurity]
+	internal static partial void DeleteEngineInterpolator(mwmel.EngineInterpolator* p0);
 
 	internal static void ForwardSetAxesResultCopy(std.SetAxesAllocatorBase* allocator, cncsim.mwSetAxesResult* ptr, cncsim.mwSetAxesResult* value)
 	{

@@ -7,14 +7,6 @@ using misc;
 internal partial class Module1
 {
     /// <summary>
-    /// Native sized delete. The byte count passed must equal the size the block was allocated with,
-    /// which is why each caller passes a fixed 16 or 24.
-    /// </summary>
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void delete(void* p0, ulong p1);
-
-    /// <summary>
     /// Duplicates a handle slot by allocating a fresh GCHandle to the same target. Source and copy
     /// then each own a separate handle, and each must be freed on its own. Freeing one leaves the
     /// target reachable through the other.

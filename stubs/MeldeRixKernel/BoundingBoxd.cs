@@ -4,7 +4,7 @@ using System;
 
 namespace MeldeRix
 {
-	public class BoundingBoxd
+	public partial class BoundingBoxd
 	{
 		public Vectord Min;
 		public Vectord Max;
@@ -39,7 +39,7 @@ namespace MeldeRix
 		}
 	}
 
-	public class BoundingBoxd2D
+	public partial class BoundingBoxd2D
 	{
 		public double MinX, MinY, MaxX, MaxY;
 

@@ -28,6 +28,13 @@ namespace MeldeRix
 			Z = other.Z;
 		}
 
+		public Vectord(Vectorf other)
+		{
+			X = other.X;
+			Y = other.Y;
+			Z = other.Z;
+		}
+
 		public static Vectord UnitX { get { return new Vectord(1, 0, 0); } }
 		public static Vectord UnitY { get { return new Vectord(0, 1, 0); } }
 		public static Vectord UnitZ { get { return new Vectord(0, 0, 1); } }

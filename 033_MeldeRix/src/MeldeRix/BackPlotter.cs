@@ -14,7 +14,7 @@ namespace MeldeRix
     /// belongs to operation i; an operation without a tool gets an EmptyToolpathRenderer to keep
     /// that index alignment.
     /// </summary>
-    public class BackPlotter : IDisposable
+    public partial class BackPlotter : IDisposable
     {
         public BackPlotter(IOperationList<IOperation<IMove>, IMove> operations,
                            SimulationSettingsProvider simulationSettings,

@@ -103,13 +103,14 @@ namespace MeldeRix
 			m_simulation.SimulationData.Settings.RedrawRequired -= SimulationSettings_RedrawRequired;
 		}
 
-		public override BoundingBoxf GetSimulationBoundingBox(SimulationBoundingBoxType bboxType)
+		protected override BoundingBoxf GetSimulationBoundingBox(SimulationBoundingBoxType bboxType)
 		{
 			return m_simulation.GetBoundingBox(bboxType);
 		}
 
 		public override IEnumerable<BackPlotter> BackPlotters => m_backplotters.Values;
 
+#if MELDERIX_LEFT_OUT // MeldeRix.Polyline3dd is left out of 020's build (it cannot compile there); without this override the base SimulationRendering.GetToolpath applies
 		/// <summary>
 		/// Returns each backplotter's polylines mapped into its export transform. When no transform
 		/// is registered for a pair, a default constructed matrix is used.
@@ -155,6 +156,7 @@ namespace MeldeRix
 			}
 			return list;
 		}
+#endif
 
 		private void SimulationSettings_RedrawRequired(object sender, EventArgs args)
 		{

@@ -12,6 +12,7 @@ namespace MeldeRix
 {
 	public partial class ToolWireframeGeometryExtractor
 	{
+#if MELDERIX_LEFT_OUT // MeldeRix.Contour2df is left out of 020's build (it cannot compile there); nothing calls this
 		/// <summary>
 		/// Null or empty profiles add nothing, so the list grows by at most one view per call. The
 		/// tool color is set on each view that is added.
@@ -25,6 +26,7 @@ namespace MeldeRix
 				geometryList.Add(geometry3dView);
 			}
 		}
+#endif
 	}
 	/// <summary>
 	/// On explicit disposal, asks verifier to remove every collision mesh whose id is a key in

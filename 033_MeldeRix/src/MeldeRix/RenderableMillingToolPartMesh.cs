@@ -50,7 +50,7 @@ namespace MeldeRix
     }
   }
 
-  class RenderableMillingToolHolderMesh : RenderableMillingToolPartMesh
+  partial class RenderableMillingToolHolderMesh : RenderableMillingToolPartMesh
   {
     public RenderableMillingToolHolderMesh(DataProvider dataProvider, IRendering rendering, ToolWithMetaData tool)
       : base (dataProvider, rendering, tool) {}

@@ -9,7 +9,7 @@ using MeldeRix.WrappingClasses;
 /// Keeps a pair of pickable section planes for each stock, the primary one first, and caches a
 /// plane size taken from the stock mesh.
 /// </summary>
-public class SectionPlaneRendering : RenderingComponent
+public partial class SectionPlaneRendering : RenderingComponent
 {
     /// <summary>
     /// Members.

@@ -4,7 +4,7 @@ using System.Reflection;
 
 namespace MeldeRix
 {
-    public class SimulationStreamTextWriter : SimulationStreamLogger, IDisposable
+    public partial class SimulationStreamTextWriter : SimulationStreamLogger, IDisposable
     {
         private TextWriter writer;
 

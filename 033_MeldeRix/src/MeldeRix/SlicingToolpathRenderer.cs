@@ -12,7 +12,7 @@ namespace MeldeRix
     /// move index; slices are added from task continuations, so every access to m_slices goes
     /// through m_slicesLock.
     /// </summary>
-    public class SlicingToolpathRenderer : Renderer, IToolpathRenderer
+    public partial class SlicingToolpathRenderer : Renderer, IToolpathRenderer
     {
         public SlicingToolpathRenderer(IOperation<IMove> operation, int opIdx, int toolColorIdx, int numMovesBeforeThis, ISimStreamParameterAdapter parameters, IPickingColorTable pickingColorTable, Optional<ArmOrTurretAxisGroup> armOrTurretAxisGroup)
         {

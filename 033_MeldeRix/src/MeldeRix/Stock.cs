@@ -9,7 +9,7 @@ namespace MeldeRix
     /// This abstract base class represents a stock in the simulation. Stocks can have targets that were defined for comparison.
     /// Also they return a mesh instance that contains the current state of the simulation.
     /// </summary>
-    public abstract class Stock
+    public abstract partial class Stock
     {
         /// <summary>
         /// Fixed at construction; subclasses read it through Id, so a stock keeps the same id for

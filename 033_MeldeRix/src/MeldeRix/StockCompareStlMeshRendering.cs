@@ -5,7 +5,7 @@ using MeldeRix.CNCSimVisualization;
 /// <summary>
 /// Renders a mesh for the stock comparison using the verifier that is passed in.
 /// </summary>
-public class StockCompareStlMeshRendering : RenderingComponent
+public partial class StockCompareStlMeshRendering : RenderingComponent
 {
     private MultiVerifier m_verify;
 

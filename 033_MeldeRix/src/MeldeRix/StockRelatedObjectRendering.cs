@@ -6,7 +6,7 @@ using MeldeRix.CNCSimVisualization;
 /// <summary>
 /// Rendering of the kinematic items that have no geometry.
 /// </summary>
-public class StockRelatedObjectRendering : RenderingComponent
+public partial class StockRelatedObjectRendering : RenderingComponent
 {
     /// <summary>
     /// Initializes a new instance of the <see cref="StockRelatedObjectRendering"/> class.

@@ -7,7 +7,7 @@ using MeldeRix.Util;
 /// <summary>
 /// Holds the renderable items and abstract renderers that draw the stocks of the verifier.
 /// </summary>
-public class StockRendering : RenderingComponent
+public partial class StockRendering : RenderingComponent
 {
     private MultiVerifier m_verify;
 

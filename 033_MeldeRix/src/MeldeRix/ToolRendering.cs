@@ -5,7 +5,7 @@ using MeldeRix.CNCSimVisualization;
 /// <summary>
 /// Rendering component for the tool; it holds no state of its own beyond the base.
 /// </summary>
-public class ToolRendering : RenderingComponent
+public partial class ToolRendering : RenderingComponent
 {
     #region Main implementation
 

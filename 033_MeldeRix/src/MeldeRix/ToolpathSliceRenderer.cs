@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Runtime.InteropServices;
+using GL = OpenTK.Graphics.OpenGL.GL;
 
 namespace MeldeRix
 {

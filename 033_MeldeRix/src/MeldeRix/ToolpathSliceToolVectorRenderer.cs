@@ -5,7 +5,7 @@ using MeldeRix.Util;
 
 namespace MeldeRix
 {
-    public class ToolpathSliceToolVectorRenderer : ToolpathSliceVectorRenderer
+    public partial class ToolpathSliceToolVectorRenderer : ToolpathSliceVectorRenderer
     {
         private IReadOnlyList<Optional<(Vectorf, Vectorf)>> m_pointsAndOrientations;
 

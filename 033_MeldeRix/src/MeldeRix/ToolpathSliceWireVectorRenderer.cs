@@ -4,7 +4,7 @@ using MeldeRix.Util;
 
 namespace MeldeRix
 {
-    public class ToolpathSliceWireVectorRenderer : ToolpathSliceVectorRenderer
+    public partial class ToolpathSliceWireVectorRenderer : ToolpathSliceVectorRenderer
     {
         public override void GenerateRenderData(int firstIndex, int lastIndex, IRenderDataHandler vertexData, IRenderDataHandler colorData)
         {

@@ -9,7 +9,7 @@ using MeldeRix.OpenGl;
 /// Keeps one renderer per wireframe geometry, with an initialization flag and a choice of whether a
 /// dynamic stock position is used.
 /// </summary>
-public class WireframeRendering : RenderingComponent
+public partial class WireframeRendering : RenderingComponent
 {
     /// <summary>
     /// Members

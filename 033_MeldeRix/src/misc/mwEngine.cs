@@ -29,7 +29,7 @@ namespace MeldeRix
     /// <summary>
     /// memory wrapper for C++ class `cncsim::mwEngine'
     /// </summary>
-    public unsafe class EngineHandle : IDisposable
+    public unsafe partial class EngineHandle : IDisposable
     {
         public unsafe cncsim.mwEngine* Reference { get; }
 

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace MeldeRix.WrappingClasses
 {
-    public class AutoCriticalSectionTry : IDisposable
+    public partial class AutoCriticalSectionTry : IDisposable
     {
         private readonly AutoCriticalSectionHandle2 m_native;
 
