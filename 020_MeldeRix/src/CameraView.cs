@@ -7,7 +7,7 @@ namespace MeldeRix {
     /// Deprecated since Release 2018.04. Please use the Camera class instead.
     /// </summary>
     [Obsolete("Deprecated since Release 2018.04. Please use the Camera class instead.")]
-    public class CameraView : IDisposable {
+    public partial class CameraView : IDisposable {
       /// <summary>
       /// This handle is released only through Dispose(true).
       /// </summary>

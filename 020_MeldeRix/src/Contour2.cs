@@ -66,7 +66,7 @@ namespace MeldeRix
     /// <summary>
     /// Contour extrusion base in double precision.
     /// </summary>
-    public class ContourExtrusionBased : NativeWrapperBase
+    public partial class ContourExtrusionBased : NativeWrapperBase
     {
         /// <summary>
         /// Creates an unattached ContourExtrusionBased with default properties.

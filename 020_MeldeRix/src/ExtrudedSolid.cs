@@ -8,7 +8,6 @@ namespace MeldeRix
     /// <summary>
     /// Base of the double precision extruded solid.
     /// </summary>
-#if MELDERIX_LEFT_OUT // ExtrudedSolidBase left out: The type or namespace name 'SolidDefinition' could not be found (are you missing a using directive or an assembly reference?)
     public partial class ExtrudedSolidBase : SolidDefinition
     {
         /// <summary>
@@ -29,12 +28,10 @@ namespace MeldeRix
         [Obsolete("Deprecated since Release 2017.08. Please use ContourExtrusionBase.BoundingBox instead.")]
         public BoundingBoxd2D GetPlanarBoundingBox() { return this.PlanarBoundingBox; }
     }
-#endif
 
     /// <summary>
     /// Extruded solid in double precision.
     /// </summary>
-#if MELDERIX_LEFT_OUT // ExtrudedSolid left out: 'ExtrudedSolidBase' does not contain a constructor that takes 1 arguments
     public class ExtrudedSolid : ExtrudedSolidBase
     {
         /// <summary>
@@ -78,7 +75,6 @@ namespace MeldeRix
         {
         }
     }
-#endif
 
     /// <summary>
     /// Base of the single precision extruded solid.

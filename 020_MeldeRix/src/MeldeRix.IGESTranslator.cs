@@ -10,7 +10,7 @@ namespace MeldeRix
     /// <summary>
     /// Only a parameterless constructor. It holds no state or native resources.
     /// </summary>
-    public unsafe class IGESTranslator
+    public unsafe partial class IGESTranslator
     {
         public IGESTranslator()
         {

@@ -8,7 +8,7 @@ namespace MeldeRix {
     /// Holds one 16-byte native block plus an optional report, thrown when Dispose(false) finds it
     /// still set.
     /// </summary>
-    public unsafe class NativeSolidHandle : IDisposable {
+    public unsafe partial class NativeSolidHandle : IDisposable {
       private unsafe NativeBlock76* m_ppNative = null;
       private unsafe NativeErrorMessage* m_notDisposedErrorMessage = null;
       public unsafe NativeSolidHandle(NativeBlock76* native, string managedTypeName) {

@@ -310,7 +310,7 @@ namespace MeldeRix
 		}
 	}
 
-#if MELDERIX_LEFT_OUT // TransformationMatrixd left out: 'TransformationMatrixdBase' does not contain a constructor that takes 1 arguments
+#if MELDERIX_REPEAT // repeat of TransformationMatrixd: the build takes it from TransformationMatrixd.cs
 	[DefaultMember("Item")]
 	public class TransformationMatrixd : TransformationMatrixdBase
 	{

@@ -1,7 +1,6 @@
 namespace MeldeRix
 {
-#if MELDERIX_LEFT_OUT // Arc2d2 left out: 'Arc2d2.ToString()': no suitable method found to override
-  public class Arc2d2 : Geometry2d
+  public partial class Arc2d2 : Geometry2d
   {
     public override string ToString()
     {
@@ -9,7 +8,6 @@ namespace MeldeRix
       return "arc from " + this.StartPoint + " to " + this.EndPoint + " [center " + this.Center + "]";
     }
   }
-#endif
 
 #if MELDERIX_LEFT_OUT // Arc2dFloat left out: 'Arc2dFloat' does not contain a definition for 'StartPoint' and no accessible extension method 'StartPoint' accepting a first argument of type 'Arc2dF
   public class Arc2dFloat : Geometry2df

@@ -19,7 +19,7 @@ namespace MeldeRix.CNCSimVisualization
 	{
 	}
 
-	public class CoordinateAxes : ViewerOverlayBase
+	public partial class CoordinateAxes : ViewerOverlayBase
 	{
 	}
 

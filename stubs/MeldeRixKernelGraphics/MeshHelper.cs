@@ -8,7 +8,7 @@ using System.Text;
 
 namespace MeldeRix
 {
-	public static class MeshHelper
+	public static partial class MeshHelper
 	{
 		public static Meshf ReadSTLf(string path, Unit unit)
 		{

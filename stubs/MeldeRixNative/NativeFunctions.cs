@@ -2195,7 +2195,7 @@ internal static partial class NativeModule
 	}
 	internal static unsafe void NativeBlock024_custom_release(global::NativeLayouts.NativeBlock024* a0)
 	{
-		NativeHeap.Free((void*)a0);
+		// Releases what the block holds (nothing here); the caller frees the block itself (CRTDelete).
 	}
 	internal static unsafe global::NativeLayouts.NativeBlock025* NativeBlock025_custom_deleter(global::NativeLayouts.NativeBlock025* a0, global::NativeLayouts.NativeBlock025* a1)
 	{
@@ -2203,7 +2203,7 @@ internal static partial class NativeModule
 	}
 	internal static unsafe void NativeBlock025_custom_release(global::NativeLayouts.NativeBlock025* a0)
 	{
-		NativeHeap.Free((void*)a0);
+		// Releases what the block holds (nothing here); the caller frees the block itself (CRTDelete).
 	}
 	internal static unsafe global::NativeLayouts.NativeBlock025* NativeBlock025_geometry_2d_deleter(global::NativeLayouts.NativeBlock025* a0, global::NativeLayouts.NativeBlock025* a1)
 	{

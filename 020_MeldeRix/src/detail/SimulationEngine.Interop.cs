@@ -329,7 +329,7 @@ namespace MeldeRix.CNCSimVisualization
     /// <summary>
     /// Represents a graphics element that depends on the OpenGL rendering pipeline.
     /// </summary>
-#if MELDERIX_LEFT_OUT // RenderableBase left out: The type or namespace name 'BoundingBoxf' could not be found in the global namespace (are you missing an assembly reference?)
+#if MELDERIX_REPEAT // repeat of RenderableBase: the build takes it from RenderableBase.cs
     public abstract partial class RenderableBase : IRenderingPipelineDependent
     {
         /// <summary>

@@ -769,7 +769,6 @@ namespace misc.api.__l5
 }
 namespace MeldeRix.ToolApproximation
 {
-#if MELDERIX_LEFT_OUT // ToolApproximationHelper left out: The type or namespace name 'RevolvedSolid' could not be found (are you missing a using directive or an assembly reference?)
     public static class ToolApproximationHelper
     {
         /// <summary>
@@ -848,7 +847,6 @@ namespace MeldeRix.ToolApproximation
             return Module1.bzjd(solidMesh);
         }
     }
-#endif
 }
 namespace MeldeRix
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Markup;
 using Unclassified.TxLib;
-using JobSetupUI.ViewModel.Geometry.ContourControlVM;
+using static JobSetupUI.ViewModel.Geometry.ContourControlVM;
 
 
 namespace JobSetupUI.Converter {

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Data;
 using System.Windows.Markup;
 
-using JobSetupUI.ViewModel.Geometry.ContourControlVM;
+using static JobSetupUI.ViewModel.Geometry.ContourControlVM;
 using Unclassified.TxLib;
 
 namespace JobSetupUI.Converter

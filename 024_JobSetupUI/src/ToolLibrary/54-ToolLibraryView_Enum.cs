@@ -18,6 +18,7 @@ namespace JobSetupUI.ToolLibrary
 
   // Profile view
 
+#if KERNEL_ENUM_REPEAT // repeats of the kernel API's MeldeRix.ProfilePositionByAxial/ByRadial (the tools' DefinedBy), used instead
   enum ProfilePositionByAxial
   {
     /// <summary>
@@ -34,7 +35,9 @@ namespace JobSetupUI.ToolLibrary
     MaximumDiameter
 
   }
+#endif
 
+#if KERNEL_ENUM_REPEAT // repeat of the kernel API's MeldeRix.CornerRadiusType, which is used instead
   /// <summary>
   /// None means no corner radius.
   /// </summary>
@@ -45,14 +48,17 @@ namespace JobSetupUI.ToolLibrary
     Full
 
   }
+#endif
 
   //---------------------------------
 
   // 2D tools Tab
 
+#if KERNEL_ENUM_REPEAT // repeat of the kernel API's MeldeRix.FluteHeightBy (ToolFluteHeight.DefinedBy), used instead
   enum FluteHeightBy
   {
     UpperDiameter,
     Length
   }
+#endif
 }

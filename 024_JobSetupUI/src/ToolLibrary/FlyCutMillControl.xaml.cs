@@ -11,6 +11,7 @@ using Unclassified.TxLib;
 
 namespace JobSetupUI.ToolLibrary
 {
+#if FLYCUT_VIEWMODEL_REPEAT // repeat of FlyCutMillControlViewModel.cs, which is built instead
    /// <summary>
    /// Fly cutter editor with no editable dimensions; it inherits directly from ToolControlBasis.
    /// </summary>
@@ -44,6 +45,8 @@ namespace JobSetupUI.ToolLibrary
       {
       }
    }
+
+#endif
 
    /// <summary>
    /// Interaction logic for FlyCutMillControl.xaml

@@ -3,12 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using JobSetupUI.Configuration;
 using JobSetupUI.View.Control.Geometry;
 using JobSetupUI.ViewModel;
 using JobSetupUI.ViewModel.ModelTree;
 using MeldeRix;
-using MeldeRix.GenericTool;
+using static MeldeRix.GenericTool;
 
 
 namespace JobSetupUI.ToolLibrary

@@ -26,7 +26,7 @@ namespace JobSetupUI.ToolLibrary
 
         protected abstract void SetHolderSolidInternal(SolidDefinition solid);
 
-        protected void OnHolderParameterPropertyChanged(string name)
+        protected void OnHolderParameterPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string name = null)
         {
             // We need to notify OnPropertyChanged which takes care of updating the
             // surface of the holder and OnHolderParametersChanged, which informs the

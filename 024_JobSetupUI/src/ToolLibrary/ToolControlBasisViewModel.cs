@@ -118,7 +118,7 @@ namespace JobSetupUI.ToolLibrary
         /// <summary>
         /// Use for parameters that affect the tool; plain OnPropertyChanged only updates bindings.
         /// </summary>
-        protected void OnToolParameterPropertyChanged(string name)
+        protected void OnToolParameterPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string name = null)
         {
             OnPropertyChanged(name);
             OnToolParametersChanged();

@@ -18,7 +18,7 @@ namespace JobSetupUI.ViewModel
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        protected void OnPropertyChanged(string propertyName)
+        protected void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
         {
             // Off the interface thread the caller blocks until the event has been raised there.
             if (context.IsSynchronized)

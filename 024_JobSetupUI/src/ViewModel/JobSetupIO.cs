@@ -587,7 +587,7 @@ namespace JobSetupUI.ViewModel
 
         private static void WriteTools(ref ViewModel.ModelTree.TreeItemToolManager toolManager, ref Dictionary<ViewModel.ModelTree.TreeItemTool, JSTool> tools, JSJobSetup jsJobSetup)
         {
-            foreach (var tool in toolManager.TreeItemTools.Children)
+            foreach (ViewModel.ModelTree.TreeItemTool tool in toolManager.TreeItemTools.Children)
                 try
                 {
                     var jsTool = new JSTool(tool.Name);
@@ -607,7 +607,7 @@ namespace JobSetupUI.ViewModel
 
         private static void WriteArbors(ref ViewModel.ModelTree.TreeItemToolManager toolManager, ref Dictionary<ViewModel.ModelTree.TreeItemArbor, JSArbor> arbors, JSJobSetup jsJobSetup)
         {
-            foreach (var arbor in toolManager.TreeItemArbors.GetAllChildren())
+            foreach (var arbor in toolManager.TreeItemArbors.GetAllChildren<ViewModel.ModelTree.TreeItemArbor>())
                 try
                 {
                     var jsArbor = new JSArbor(arbor.Name);
@@ -632,7 +632,7 @@ namespace JobSetupUI.ViewModel
 
         private static void WriteHolders(ref ViewModel.ModelTree.TreeItemToolManager toolManager, ref Dictionary<ViewModel.ModelTree.TreeItemHolder, JSHolder> holders, JSJobSetup jsJobSetup)
         {
-            foreach (var holder in toolManager.TreeItemHolders.GetAllChildren())
+            foreach (var holder in toolManager.TreeItemHolders.GetAllChildren<ViewModel.ModelTree.TreeItemHolder>())
                 try
                 {
                     var jsHolder = new JSHolder(holder.Name);
@@ -653,7 +653,7 @@ namespace JobSetupUI.ViewModel
         private static void WriteToolAssemblies(ViewModel.ModelTree.TreeItemToolManager toolManager, Dictionary<ViewModel.ModelTree.TreeItemTool, JSTool> tools,
             Dictionary<ViewModel.ModelTree.TreeItemArbor, JSArbor> arbors, Dictionary<ViewModel.ModelTree.TreeItemHolder, JSHolder> holders, JSJobSetup jsJobSetup, ref Dictionary<ViewModel.ModelTree.TreeItemToolAssembly, JSToolAssembly> toolAssemblies)
         {
-            foreach (var toolAssembly in toolManager.TreeItemToolAssemblies.Children)
+            foreach (ViewModel.ModelTree.TreeItemToolAssembly toolAssembly in toolManager.TreeItemToolAssemblies.Children)
                 try
                 {
                     var jsToolAssembly = new JSToolAssembly(toolAssembly.Name);
@@ -684,7 +684,7 @@ namespace JobSetupUI.ViewModel
 
         private static void WriteToolAdapters(ViewModel.ModelTree.TreeItemToolManager toolManager, JSJobSetup jsJobSetup, ref Dictionary<ViewModel.ModelTree.TreeItemAdapter, JSToolAdapter> adapters)
         {
-            foreach (var toolAdapter in toolManager.TreeItemAdapters.GetAllChildren())
+            foreach (var toolAdapter in toolManager.TreeItemAdapters.GetAllChildren<ViewModel.ModelTree.TreeItemAdapter>())
                 try
                 {
                     var jsToolAdapter = new JSToolAdapter(toolAdapter.Name);
@@ -729,7 +729,7 @@ namespace JobSetupUI.ViewModel
 
         private static void WriteStocks(ViewModel.ModelTree.TreeItemJobSetup jobSetup, JSJobSetup jsJobSetup, ref Dictionary<ViewModel.ModelTree.TreeItemStock, JSStock> stocks)
         {
-            foreach (var stock in jobSetup.TreeItemSetup.TreeItemStocks.GetAllChildren())
+            foreach (var stock in jobSetup.TreeItemSetup.TreeItemStocks.GetAllChildren<ViewModel.ModelTree.TreeItemStock>())
                 try
                 {
                     var jsStock = new JSStock(stock.Name);
@@ -772,7 +772,7 @@ namespace JobSetupUI.ViewModel
 
         private static void WriteFixtures(ViewModel.ModelTree.TreeItemJobSetup jobSetup, JSJobSetup jsJobSetup, ref Dictionary<ViewModel.ModelTree.TreeItemFixture, JSStockAdapter> fixtures)
         {
-            foreach (var fixture in jobSetup.TreeItemSetup.TreeItemFixtures.GetAllChildren())
+            foreach (var fixture in jobSetup.TreeItemSetup.TreeItemFixtures.GetAllChildren<ViewModel.ModelTree.TreeItemFixture>())
                 try
                 {
                     var jsStockAdapter = new JSStockAdapter(fixture.Name);

@@ -98,6 +98,16 @@ namespace MeldeRix.CNCSim
 	/// <summary>A machine part's geometry.</summary>
 	public class MachineGeometryNode : GeometryNode
 	{
+		readonly MachineGeometryDisplayInfo displayInfo = new MachineGeometryDisplayInfo();
+
+		/// <summary>How the node's meshes are shown (the renderer reads the colour).</summary>
+		public MachineGeometryDisplayInfo DisplayInfo { get { return displayInfo; } }
+	}
+
+	/// <summary>The display settings of a machine geometry node.</summary>
+	public class MachineGeometryDisplayInfo
+	{
+		public System.Drawing.Color Color { get; set; } = System.Drawing.Color.LightGray;
 	}
 
 	public partial class ToolNode : GeometryNode

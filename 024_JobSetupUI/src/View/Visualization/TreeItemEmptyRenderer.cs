@@ -17,7 +17,7 @@ namespace JobSetupUI.View.Visualization
         {
         }
 
-        public override void Draw(CNCSimVisualization.CameraView cameraView)
+        public override void Draw(MeldeRix.CNCSimVisualization.CameraView cameraView)
         {
         }
     }

@@ -122,7 +122,7 @@ namespace JobSetupUI.View.Visualization
         /// Locks on meshRenderer1 like SetData, so a draw never runs while that mesh is being
         /// cleared. PushAttrib/PopAttrib keep the blend and offset changes out of later drawing.
         /// </summary>
-        public override void Draw(CNCSimVisualization.CameraView cameraView)
+        public override void Draw(MeldeRix.CNCSimVisualization.CameraView cameraView)
         {
             lock (meshRenderer1)
             {
@@ -151,7 +151,7 @@ namespace JobSetupUI.View.Visualization
             }
         }
 
-        void DrawDockingFrames(CNCSimVisualization.CameraView cameraView)
+        void DrawDockingFrames(MeldeRix.CNCSimVisualization.CameraView cameraView)
         {
             //DockingFrame 渲染
             foreach (var dockingFrame in dockingFrameItems)
@@ -179,7 +179,7 @@ namespace JobSetupUI.View.Visualization
 
         private const float GnomonScale = 1000.0f;
 
-        void DrawGnomonsForDockingFrames(CNCSimVisualization.CameraView cameraView)
+        void DrawGnomonsForDockingFrames(MeldeRix.CNCSimVisualization.CameraView cameraView)
         {
             foreach (var dockingFrame in dockingFrameItems)
             {

@@ -1,5 +1,4 @@
 using JobSetupUI.Model.Geometry;
-using JobSetupUI.Model.VectorLib;
 using JobSetupUI.View.Control.Geometry;
 using System;
 

@@ -1,7 +1,6 @@
 using JobSetupUI.Model.Geometry;
 using JobSetupUI.View.Control.Geometry;
 using JobSetupUI.View.Control.Utility;
-using JobSetupUI.View.UnitSelector;
 using MeldeRix;
 using System;
 using System.IO;
@@ -39,7 +38,7 @@ namespace JobSetupUI.ViewModel.Geometry
             {
                 // The mesh is read and approximated in millimetres, whatever unit the job uses.
                 var mesh = MeshHelper.ReadSTL(fileInfo.FullName, Unit.MILLIMETER);
-                var profile = ToolApproximation.ToolApproximationHelper.CreateRevolvedSolidDefinition(mesh, Unit.MILLIMETER);
+                var profile = MeldeRix.ToolApproximation.ToolApproximationHelper.CreateRevolvedSolidDefinition(mesh, Unit.MILLIMETER);
                 var contour = profile.GetProfileAsContour();
 
                 return contour;

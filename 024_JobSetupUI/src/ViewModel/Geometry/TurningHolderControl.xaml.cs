@@ -1,7 +1,6 @@
 namespace JobSetupUI.ViewModel.Geometry
 {
 	using JobSetupUI.Model.Geometry;
-	using JobSetupUI.ViewModel.Controls.Geometry;
 	using MeldeRix;
 	using System;
 	using System.Collections.ObjectModel;

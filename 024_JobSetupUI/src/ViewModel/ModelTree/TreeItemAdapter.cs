@@ -9,7 +9,6 @@ using JobSetupUI.API.Config;
 using JobSetupUI.Model;
 using JobSetupUI.Model.Geometry;
 using JobSetupUI.View.Visualization;
-using JobSetupUI.ViewModel.Commands;
 
 namespace JobSetupUI.ViewModel.ModelTree
 {

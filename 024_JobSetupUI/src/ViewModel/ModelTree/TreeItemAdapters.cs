@@ -2,9 +2,7 @@ using System.Linq;
 using Unclassified.TxLib;
 
 using JobSetupUI.API.Config;
-using JobSetupUI.Controller;
 using JobSetupUI.View.Visualization;
-using JobSetupUI.ViewModel.Commands;
 
 namespace JobSetupUI.ViewModel.ModelTree
 {

@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 
 using JobSetupUI.Model;
-using JobSetupUI.Model.FileManagement;
 using JobSetupUI.Model.Geometry;
-using JobSetupUI.View.Library;
 using JobSetupUI.View.Visualization;
 
-using MeldeRix.Basic;
 
 using Unclassified.TxLib;
 

@@ -575,6 +575,14 @@ namespace JobSetupUI.ViewModel.ModelTree
         }
 
         /// <summary>
+        /// The leaves below this node (as GetAllChildren) that are of type T.
+        /// </summary>
+        public List<T> GetAllChildren<T>() where T : TreeItemBase
+        {
+            return GetAllChildren(this).OfType<T>().ToList();
+        }
+
+        /// <summary>
         /// Lists every node that can be a parent, at any depth. Recursion only goes through such
         /// nodes.
         /// </summary>

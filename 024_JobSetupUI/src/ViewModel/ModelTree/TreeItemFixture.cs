@@ -7,12 +7,9 @@ using System.Windows;
 using System.Windows.Media.Media3D;
 
 using JobSetupUI.Model;
-using JobSetupUI.Model.FileManagement;
 using JobSetupUI.Model.Geometry;
-using JobSetupUI.View.Library;
 using JobSetupUI.View.Visualization;
 
-using MeldeRix.Basic;
 
 using Unclassified.TxLib;
 

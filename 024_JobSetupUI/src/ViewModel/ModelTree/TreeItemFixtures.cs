@@ -1,5 +1,4 @@
 using JobSetupUI.Model;
-using JobSetupUI.Model.FileManagement;
 using JobSetupUI.View.Visualization;
 
 using Unclassified.TxLib;

@@ -1,14 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
 using MeldeRix;
-using Solid = MeldeRix.Solid;
 
 using Unclassified.TxLib;
 
 using JobSetupUI.API.Config;
 using JobSetupUI.Model.Geometry;
 using JobSetupUI.View.Visualization;
-using JobSetupUI.ViewModel.Commands;
 
 namespace JobSetupUI.ViewModel.ModelTree
 {

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
-using JobSetupUI.Config;
 using JobSetupUI.Model;
 using JobSetupUI.View.Visualization;
 using MeldeRix.CNCSim;
-using MeldeRix.MWVector;
 using Unclassified.TxLib;
 
 namespace JobSetupUI.ViewModel.ModelTree

@@ -1,7 +1,6 @@
 using JobSetupUI.Model;
 using JobSetupUI.View;
 using JobSetupUI.View.Visualization;
-using mw.Proxies;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

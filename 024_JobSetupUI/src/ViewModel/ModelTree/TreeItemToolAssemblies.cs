@@ -5,10 +5,7 @@ using Unclassified.TxLib;
 
 using JobSetupUI.API.Config;
 using JobSetupUI.Model;
-using JobSetupUI.Resources;
-using JobSetupUI.View.Resources_Converters.Converters;
 using JobSetupUI.View.Visualization;
-using JobSetupUI.ViewModel.Commands;
 
 namespace JobSetupUI.ViewModel.ModelTree
 {

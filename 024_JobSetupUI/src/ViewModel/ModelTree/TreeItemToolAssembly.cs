@@ -5,10 +5,8 @@ using MeldeRix;
 using Unclassified.TxLib;
 
 using JobSetupUI.API.Config;
-using JobSetupUI.Controller;
 using JobSetupUI.Model;
 using JobSetupUI.View.Visualization;
-using JobSetupUI.ViewModel.Commands;
 
 using Tool = MeldeRix.Tool;
 

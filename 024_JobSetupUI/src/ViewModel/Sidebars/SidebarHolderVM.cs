@@ -173,7 +173,7 @@ namespace JobSetupUI.ViewModel.Sidebars
           foreach (var turnType in insertShape.Items)
             foreach (var holderType in turnType.Items)
             {
-              HolderTypeControl control = holderType.holderControl;
+              var control = holderType.holderControl;
               control.VM.HolderParametersChanged += (a, b) => TrySaveGeometry();
             }
 

@@ -2,7 +2,6 @@ using System.Windows;
 using JobSetupUI.API.Config;
 using JobSetupUI.ViewModel.ModelTree;
 using JobSetupUI.ViewModel.Sidebars;
-using mw.mwObjects;
 
 namespace JobSetupUI.View.Control.Sidebars
 {

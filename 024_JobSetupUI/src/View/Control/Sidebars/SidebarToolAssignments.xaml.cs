@@ -1,7 +1,6 @@
 using System.Windows;
 using JobSetupUI.ViewModel.ModelTree;
 using JobSetupUI.ViewModel.Sidebars;
-using mw.mwObjects;
 
 namespace JobSetupUI.View.Control.Sidebars
 {

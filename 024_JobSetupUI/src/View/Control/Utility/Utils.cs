@@ -42,7 +42,7 @@ namespace JobSetupUI.View.Control.Utility {
         /// Includes current itself in the match. It returns null when no ancestor of type T exists,
         /// and it only walks the visual tree.
         /// </summary>
-        internal static T FindAnchestor<T>(DependencyObject current) where T : DependencyObject {
+        internal static T FindAnchestor<T>(this DependencyObject current) where T : DependencyObject {
             do {
                 if (current is T) {
                     return (T)current;

@@ -1,0 +1,39 @@
+using System;
+using System.IO;
+using System.Reflection;
+using MeldeRix;
+using Xunit;
+
+namespace JobSetupUI.Tests
+{
+	public class DefaultValuesTests
+	{
+		[Fact]
+		public void DefaultsComeFromTheShippedFileByUnit()
+		{
+			// DefaultValues.txt beside the program: "EndMillDiameter;0.3937;10".
+			Assert.Equal(10.0, DefaultValues.Get(Unit.mm, DefaultValues.EndMillDiameter));
+			Assert.Equal(0.3937, DefaultValues.Get(Unit.inch, DefaultValues.EndMillDiameter));
+		}
+
+		[Fact]
+		public void RowWithoutAllThreeFieldsIsRejected()
+		{
+			var file = Path.GetTempFileName();
+			try
+			{
+				File.WriteAllText(file, "EndMillDiameter;0.5;12\nEndMillFluteLength;1\n");
+				var read = typeof(DefaultValues).GetMethod("Read", BindingFlags.NonPublic | BindingFlags.Static);
+				var error = Assert.Throws<TargetInvocationException>(() => read.Invoke(null, new object[] { file }));
+				Assert.IsType<IndexOutOfRangeException>(error.InnerException);
+			}
+			finally
+			{
+				File.Delete(file);
+				// Reload the shipped defaults for the other tests.
+				typeof(DefaultValues).GetMethod("Read", BindingFlags.NonPublic | BindingFlags.Static)
+					.Invoke(null, new object[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DefaultValues.txt") });
+			}
+		}
+	}
+}

@@ -1,0 +1,51 @@
+using System;
+using JobSetupUI.Model;
+using JobSetupUI.Model.Geometry;
+using MeldeRix;
+using Xunit;
+
+namespace JobSetupUI.Tests
+{
+	public class GeometryTests
+	{
+		[Theory]
+		[InlineData(60.0)]
+		[InlineData(300.0)]
+		public void DockingFrameTransformationSurvivesTheKernelMatrix(double roll)
+		{
+			// JobSetupIO writes a frame as GetMatrix() and reads it back with new Transformation(matrix);
+			// a roll past 180 degrees is told apart by the side of the turn.
+			var frame = new Transformation { X = 10, Y = -5, Z = 2.5, DirectionX = 1, DirectionY = 0, DirectionZ = 0, Roll = roll };
+
+			var read = new Transformation(frame.GetMatrix());
+
+			Assert.Equal(10, read.X, 6);
+			Assert.Equal(-5, read.Y, 6);
+			Assert.Equal(2.5, read.Z, 6);
+			Assert.Equal(1, read.DirectionX, 3);
+			Assert.Equal(0, read.DirectionY, 3);
+			Assert.Equal(0, read.DirectionZ, 3);
+			Assert.Equal(roll, read.Roll, 3);
+		}
+
+		[Fact]
+		public void CylinderAndBoxComeBackFromTheirStoredSolids()
+		{
+			// A fixture or stock is stored as the kernel solid (getSolid) and rebuilt from it on load.
+			var cylinder = new CylinderGeometry { Diameter = 12, Height = 30 };
+			var box = new BoxGeometry { MinCorner = new Vectord(-2, -3, 0), MaxCorner = new Vectord(8, 4, 5) };
+
+			var cylinderRead = (CylinderGeometry)GeometryBase.FromSolid(cylinder.getSolid(), false);
+			var boxRead = (BoxGeometry)GeometryBase.FromSolid(box.getSolid(), false);
+
+			Assert.Equal(12, cylinderRead.Diameter, 9);
+			Assert.Equal(30, cylinderRead.Height, 9);
+			Assert.Equal(new Vectord(-2, -3, 0), boxRead.MinCorner);
+			Assert.Equal(new Vectord(8, 4, 5), boxRead.MaxCorner);
+			// The preview mesh of the cylinder spans its diameter and height.
+			BoundingBoxf bounds = MeshHelper.Convert(cylinder.getMesh()).BoundingBox;
+			Assert.Equal(12, bounds.DeltaX, 3);
+			Assert.Equal(30, bounds.DeltaZ, 3);
+		}
+	}
+}
