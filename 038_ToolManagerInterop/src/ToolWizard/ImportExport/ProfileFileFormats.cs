@@ -38,8 +38,8 @@ namespace ToolManager.ToolWizard.ImportExport
 	{
 		public MastercamFileFormat()
 		{
-			Name = "Mastercam";
-			Description = "Mastercam file";
+			Name = "Host";
+			Description = "Host file";
 			Extensions.Add("mcam");
 			DefaultFilePath = "*.mcam";
 		}
