@@ -45,17 +45,15 @@ namespace ManagedUIHostExample
 
 				Console.WriteLine("030 align-solid view models: their native manager comes through a constructor the first commit lacks");
 
-				Console.WriteLine("ManagedUI.Shared EditableDoubleViewModel over the host's safety zone feed rate (0..5000, now 100)");
+				Console.WriteLine("ManagedUI.Shared EditableDoubleViewModel over the host's safety zone feed rate (now 100)");
 				EditableDoubleViewModel feedRate = new EditableDoubleViewModel(
 					() => host.Get<double>("SafetyZone.FeedRate"),
 					value => host.Set("SafetyZone.FeedRate", value));
-				feedRate.Minimum = 0.0;
-				feedRate.Maximum = 5000.0;
 				feedRate.Value = 250.0;
-				feedRate.Value = -5.0;
+				feedRate.Value = double.NaN;
 				foreach (object error in feedRate.GetErrors("Value"))
 				{
-					Console.WriteLine("  rejected -5: {0}", error);
+					Console.WriteLine("  rejected NaN: {0}", error);
 				}
 				Console.WriteLine("  feed rate = {0}", feedRate.Value);
 			}

@@ -31,19 +31,17 @@ namespace ManagedUI.Tests
 		}
 
 		[Fact]
-		public void OutOfRangeOrNonFiniteValueStaysOutOfTheModelAndShowsAsTheError()
+		public void NonFiniteValueStaysOutOfTheModelAndShowsAsTheError()
 		{
 			double model = 100.0;
 			EditableDoubleViewModel cell = new EditableDoubleViewModel(() => model, value => model = value);
-			cell.Minimum = 0.0;
-			cell.Maximum = 5000.0;
 			List<string> errorsChanged = new List<string>();
 			cell.ErrorsChanged += (sender, e) => errorsChanged.Add(e.PropertyName);
 
-			cell.Value = -5.0;
+			cell.Value = double.NaN;
 			Assert.True(cell.HasErrors);
 			Assert.Single(cell.GetErrors("Value").Cast<object>());
-			cell.Value = double.NaN;
+			cell.Value = double.PositiveInfinity;
 			Assert.True(cell.HasErrors);
 			Assert.Equal(100.0, model);
 
@@ -51,7 +49,7 @@ namespace ManagedUI.Tests
 			Assert.False(cell.HasErrors);
 			Assert.Empty(cell.GetErrors("Value").Cast<object>());
 			Assert.Equal(250.0, model);
-			Assert.Equal(new[] { "Value", "Value", "Value" }, errorsChanged);
+			Assert.Equal(new[] { "Value", "Value" }, errorsChanged);
 		}
 
 		[Fact]

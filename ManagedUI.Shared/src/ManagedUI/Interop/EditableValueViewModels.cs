@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using ManagedUI.Shared;
 
 namespace ManagedUI.Interop
@@ -21,20 +20,14 @@ namespace ManagedUI.Interop
 	}
 
 	/// <summary>
-	/// A number cell: takes finite values inside [Minimum, Maximum].
+	/// A number cell: takes finite values only.
 	/// </summary>
 	public class EditableDoubleViewModel : EditableViewModel<double>
 	{
 		public EditableDoubleViewModel(Func<double> getValue, Action<double> setValue)
 			: base(getValue, setValue)
 		{
-			Minimum = double.MinValue;
-			Maximum = double.MaxValue;
 		}
-
-		public double Minimum { get; set; }
-
-		public double Maximum { get; set; }
 
 		protected override string Validate(double value)
 		{
@@ -42,37 +35,15 @@ namespace ManagedUI.Interop
 			{
 				return "Enter a number.";
 			}
-			if (value < Minimum || value > Maximum)
-			{
-				return string.Format(CultureInfo.CurrentCulture, "Enter a value from {0} to {1}.", Minimum, Maximum);
-			}
 			return null;
 		}
 	}
 
-	/// <summary>
-	/// A whole-number cell: takes values inside [Minimum, Maximum].
-	/// </summary>
 	public class EditableIntViewModel : EditableViewModel<int>
 	{
 		public EditableIntViewModel(Func<int> getValue, Action<int> setValue)
 			: base(getValue, setValue)
 		{
-			Minimum = int.MinValue;
-			Maximum = int.MaxValue;
-		}
-
-		public int Minimum { get; set; }
-
-		public int Maximum { get; set; }
-
-		protected override string Validate(int value)
-		{
-			if (value < Minimum || value > Maximum)
-			{
-				return string.Format(CultureInfo.CurrentCulture, "Enter a value from {0} to {1}.", Minimum, Maximum);
-			}
-			return null;
 		}
 	}
 
