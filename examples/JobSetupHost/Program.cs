@@ -11,7 +11,7 @@ namespace JobSetupHost
 	static class Program
 	{
 		[STAThread]
-		static int Main()
+		static void Main()
 		{
 			var machines = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Machines");
 			Console.WriteLine("Host: machines folder " + machines);
@@ -23,32 +23,7 @@ namespace JobSetupHost
 			input.AddMillingToolOffset(new JSMillingToolOffset("D1") { Diameter = 10, Length = 50 });
 			Console.WriteLine("Host: job setup with 1 stock, 1 milling tool offset");
 
-			try
-			{
-				Run(input, machines);
-				return 0;
-			}
-			catch (Exception e) when (MissingWpfAssembly(e) != null)
-			{
-				// Mono has no WPF: the tree items and view models can't load.
-				Console.WriteLine("Stopped: the job setup's view models need WPF (" + MissingWpfAssembly(e) + "), which this runtime does not have.");
-				return 2;
-			}
-		}
-
-		/// <summary>The WPF assembly that could not be loaded somewhere in the exception chain, or null.</summary>
-		static string MissingWpfAssembly(Exception e)
-		{
-			for (; e != null; e = e.InnerException)
-			{
-				var file = (e as FileNotFoundException)?.FileName ?? "";
-				if (file.StartsWith("Presentation"))
-					return file.Split(',')[0];
-				foreach (var name in new[] { "PresentationFramework", "PresentationCore" })
-					if (e is TypeLoadException && e.Message.Contains(name))
-						return name;
-			}
-			return null;
+			Run(input, machines);
 		}
 
 		static void Run(JSJobSetup input, string machines)

@@ -11,7 +11,7 @@ namespace JobSetupUI.Tests
 	{
 		static readonly string MachinesFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Machines");
 
-		[WpfFact]
+		[Fact]
 		public void JobSetupSurvivesReadAndWrite()
 		{
 			var input = new JSJobSetup(Unit.Imperial) { DisplayName = "Bracket", MachineXMLFile = @".\Machines\mill3\mill3.xml" };
@@ -41,7 +41,7 @@ namespace JobSetupUI.Tests
 			Assert.Equal(("T1", 0.4, 3), (turn.Name, turn.ToolTipRadius, turn.ToolTipDirection));
 		}
 
-		[WpfFact]
+		[Fact]
 		public void MissingMachineFileFallsBackToTheFirstMachineOfTheFolder()
 		{
 			var input = new JSJobSetup(Unit.Metric) { MachineXMLFile = @"C:\m\gone.xml" };

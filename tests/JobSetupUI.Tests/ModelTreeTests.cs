@@ -8,7 +8,7 @@ namespace JobSetupUI.Tests
 {
 	public class ModelTreeTests
 	{
-		[WpfFact]
+		[Fact]
 		public void AddGroupCopyPasteUngroupAndRemoveStocks()
 		{
 			var tree = new ModelTreeVM();

@@ -8,7 +8,7 @@ namespace JobSetupUI.Tests
 {
 	public class SidebarTests
 	{
-		[WpfFact]
+		[Fact]
 		public void MachineSidebarDropsAMachineThatIsNotInTheFolder()
 		{
 			var folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Machines");

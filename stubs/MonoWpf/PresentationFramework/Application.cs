@@ -1,5 +1,8 @@
 // Stand-in for WPF's System.Windows.Application (PresentationFramework): the one application of the
 // AppDomain, bound to the dispatcher of the thread that creates it, with its resources.
+using System.Linq;
+using System.Windows.Markup;
+
 namespace System.Windows
 {
 	public class Application : Threading.DispatcherObject
@@ -27,6 +30,33 @@ namespace System.Windows
 		{
 			get => resources ?? (resources = new ResourceDictionary());
 			set => resources = value;
+		}
+
+		// The stand-in reads no compiled XAML: it gives each named element that the component's generated
+		// Connect method stores (castclass T; stfld field) a new element of the field's type, so the code-behind
+		// finds its named elements; their content and the markup's property values and events are not set.
+		public static void LoadComponent(object component, Uri resourceLocator)
+		{
+			var type = component.GetType();
+			if (!typeof(IComponentConnector).IsAssignableFrom(type))
+			{
+				return;
+			}
+
+			var connect = type.GetInterfaceMap(typeof(IComponentConnector)).TargetMethods
+				.First(m => m.Name.EndsWith(nameof(IComponentConnector.Connect)));
+			var il = connect.GetMethodBody().GetILAsByteArray();
+			for (var i = 5; i + 4 < il.Length; i++)
+			{
+				if (il[i] == 0x7D && il[i - 5] == 0x74)
+				{
+					var field = type.Module.ResolveField(BitConverter.ToInt32(il, i + 1));
+					if (field.GetValue(component) == null && !field.FieldType.IsAbstract)
+					{
+						field.SetValue(component, Activator.CreateInstance(field.FieldType, true));
+					}
+				}
+			}
 		}
 	}
 

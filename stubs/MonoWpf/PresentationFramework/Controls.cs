@@ -7,6 +7,7 @@ namespace System.Windows
 {
 	public class FrameworkElement : UIElement
 	{
+		public object DataContext { get; set; }
 	}
 }
 
@@ -19,6 +20,18 @@ namespace System.Windows.Controls
 	public class ContentControl : Control
 	{
 		public object Content { get; set; }
+	}
+
+	public class UserControl : ContentControl
+	{
+	}
+
+	public class Panel : FrameworkElement
+	{
+	}
+
+	public class StackPanel : Panel
+	{
 	}
 
 	public class ItemsControl : Control

@@ -1,0 +1,13 @@
+// Stand-in for WPF's data binding contracts (PresentationFramework): the interfaces that the controls'
+// converters implement.
+using System.Globalization;
+
+namespace System.Windows.Data
+{
+	public interface IValueConverter
+	{
+		object Convert(object value, Type targetType, object parameter, CultureInfo culture);
+
+		object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture);
+	}
+}
