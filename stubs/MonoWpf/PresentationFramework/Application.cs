@@ -38,11 +38,6 @@ namespace System.Windows
 		public static void LoadComponent(object component, Uri resourceLocator)
 		{
 			var type = component.GetType();
-			if (!typeof(IComponentConnector).IsAssignableFrom(type))
-			{
-				return;
-			}
-
 			var connect = type.GetInterfaceMap(typeof(IComponentConnector)).TargetMethods
 				.First(m => m.Name.EndsWith(nameof(IComponentConnector.Connect)));
 			var il = connect.GetMethodBody().GetILAsByteArray();
@@ -51,10 +46,7 @@ namespace System.Windows
 				if (il[i] == 0x7D && il[i - 5] == 0x74)
 				{
 					var field = type.Module.ResolveField(BitConverter.ToInt32(il, i + 1));
-					if (field.GetValue(component) == null && !field.FieldType.IsAbstract)
-					{
-						field.SetValue(component, Activator.CreateInstance(field.FieldType, true));
-					}
+					field.SetValue(component, Activator.CreateInstance(field.FieldType, true));
 				}
 			}
 		}

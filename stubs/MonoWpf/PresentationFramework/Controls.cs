@@ -1,5 +1,5 @@
 // Stand-in for WPF's control bases (PresentationFramework): the members that view models set on the
-// controls they build (ribbon buttons, separators, the recent-document menu).
+// controls they build (ribbon buttons, separators, the recent-document menu, the job setup's tool editors).
 using System.Collections;
 using System.Windows.Input;
 
