@@ -2,11 +2,6 @@ using System;
 using System.Threading;
 using System.Windows;
 using System.Windows.Threading;
-using Xunit;
-
-// The tests share one dispatcher and run one at a time: Mono's type loader crashed now and then
-// while the search thread of one test and another test's view models loaded types side by side.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace ToolManager.Tests
 {
