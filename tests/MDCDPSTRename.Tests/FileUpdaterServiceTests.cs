@@ -17,9 +17,9 @@ using Strings = MD_CD_PST_Rename.Resources.Strings.Strings;
 namespace MDCDPSTRename.Tests
 {
     /// <summary>
-    /// A machine file that names its control and active post, a control file that names two posts,
-    /// both as UTF-16 "%MCAMDIR%..." entries in 520-byte slots (the stand-in interop library maps
-    /// %MCAMDIR% to the file system root).
+    /// The file updater's refusals and its revert, on files that name each other by UTF-16
+    /// "%MCAMDIR%..." entries in 520-byte slots (the stand-in interop library maps %MCAMDIR% to the
+    /// file system root). Open, Apply and Revert run through the view model (RenameViewModelTests).
     /// </summary>
     public class FileUpdaterServiceTests : IDisposable
     {
@@ -68,47 +68,8 @@ namespace MDCDPSTRename.Tests
             File.WriteAllBytes(PathOf(name), data.ToArray());
         }
 
-        private string ReadEntry(string name, int index)
-        {
-            var bytes = File.ReadAllBytes(PathOf(name)).Skip((int)EntryPos(index)).Take(Slot).ToArray();
-            return Encoding.Unicode.GetString(bytes).TrimEnd('\0');
-        }
-
         private FileData Entry(string file, string updatedFile, int index) =>
             new FileData { File = PathOf(file), UpdatedFile = PathOf(updatedFile), FilePos = EntryPos(index), EntryLength = Slot };
-
-        [Fact]
-        public void ApplyFileUpdates_RenamesTheFilesAndPatchesTheNamesInside()
-        {
-            File.WriteAllText(PathOf("post1.pst"), "[CTRL_MILL|control]\n");
-            File.WriteAllText(PathOf("post1.psb"), "related");
-            File.WriteAllText(PathOf("post2.pst"), "[CTRL_MILL|control]\n");
-            WriteReferringFile("control.welrivik-control", PathOf("post1.pst"), PathOf("post2.pst"));
-            WriteReferringFile("machine.mmd", PathOf("control.welrivik-control"), PathOf("post1.pst"));
-            File.WriteAllText(PathOf("MD_CD_PST Extensions.xml"),
-                "<Extensions><PostRelatedFiles><Extension>psb</Extension></PostRelatedFiles></Extensions>");
-            var post1 = new PostFileEntry { PostFileData = Entry("post1.pst", "mill.pst", 0), IsActivePost = true, TypeNameCd = "CTRL_MILL" };
-            var post2 = new PostFileEntry { PostFileData = Entry("post2.pst", "post2.pst", 1), TypeNameCd = "CTRL_MILL" };
-            posts.AddRange(new[] { post1, post2 });
-            var changeFiles = new ChangeFiles
-            {
-                MachineFile = new FileData { File = PathOf("machine.mmd"), UpdatedFile = PathOf("mill.mmd") },
-                ControlFile = Entry("control.welrivik-control", "mill.welrivik-control", 0),
-                PostFile = Entry("post1.pst", "mill.pst", 1),
-                PostFilesList = new List<PostFileEntry> { post1 }
-            };
-
-            Assert.True(Service.ApplyFileUpdates(changeFiles));
-
-            Assert.Equal(new[] { "MD_CD_PST Extensions.xml", "MD_CD_PST_Rename Utility.log", "mill.mmd", "mill.psb", "mill.pst", "mill.welrivik-control", "post2.pst" },
-                Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
-            Assert.Equal("%MCAMDIR%" + PathOf("mill.pst"), ReadEntry("mill.welrivik-control", 0));
-            Assert.Equal("%MCAMDIR%" + PathOf("post2.pst"), ReadEntry("mill.welrivik-control", 1));
-            Assert.Equal("%MCAMDIR%" + PathOf("mill.welrivik-control"), ReadEntry("mill.mmd", 0));
-            Assert.Equal("%MCAMDIR%" + PathOf("mill.pst"), ReadEntry("mill.mmd", 1));
-            Assert.Equal("[CTRL_MILL|mill]\n", File.ReadAllText(PathOf("post2.pst")));
-            Assert.Empty(messageBox.Messages);
-        }
 
         [Fact]
         public void UpdateFileEntry_RefusesAnEntryThatNamesAnotherFile()
@@ -189,7 +150,7 @@ namespace MDCDPSTRename.Tests
             }
         }
 
-        private class RecordingMessageBox : IMessageBoxService
+        internal class RecordingMessageBox : IMessageBoxService
         {
             public List<(string Message, string Caption)> Messages { get; } = new List<(string, string)>();
             public MessageBoxResult Answer { get; set; } = MessageBoxResult.No;

@@ -23,8 +23,8 @@ namespace MD_CD_PST_Rename.ViewModels
     public class MD_CD_PST_RenameViewModel : ViewModelBase, ICloseable
     {
         private readonly IMessageBoxService messageBoxService;
-        private readonly IFileUpdaterService fileUpdaterService;
-        private readonly IZippingService zippingService;
+        private IFileUpdaterService fileUpdaterService;
+        private IZippingService zippingService;
         private readonly IFileValidationService fileValidationService;
         private readonly IFolderBrowserService folderBrowserService;
         private readonly IAppConfigService appConfigService;
@@ -34,22 +34,26 @@ namespace MD_CD_PST_Rename.ViewModels
         private FileData controlFile;
         private FileData activePostFile;
 
+        // The machine file as it was opened before the last Apply, and the files that Apply created.
+        private string appliedMachineFile;
+        private List<string> appliedNewFiles = new List<string>();
+
         public MD_CD_PST_RenameViewModel(IUnityContainer unity, IMessageBoxService messageBoxService,
-            IZippingService zippingService, IFileValidationService fileValidationService,
+            IFileValidationService fileValidationService,
             IFolderBrowserService folderBrowserService, IAppConfigService appConfigService, IHelpBrowser helpBrowser)
         {
             Unity = unity;
             this.messageBoxService = messageBoxService;
-            this.zippingService = zippingService;
             this.fileValidationService = fileValidationService;
             this.folderBrowserService = folderBrowserService;
             this.appConfigService = appConfigService;
             this.helpBrowser = helpBrowser;
 
             // The file updater fixes up every post of the control after a control rename: it is
-            // given this (live) list.
+            // given this (live) list. It and the zipping service (built over it) are taken at first
+            // use: the add-in builds this view model before NetHook sets ChookFolder, which the
+            // updater reads when it is built.
             unity.RegisterInstance<IEnumerable<PostFileEntry>>(PostFiles);
-            fileUpdaterService = unity.Resolve<IFileUpdaterService>();
             appConfigService.Load();
 
             OpenMachineCommand = new DelegateCommand(OpenMachineCommandHandler);
@@ -69,6 +73,9 @@ namespace MD_CD_PST_Rename.ViewModels
         public ICommand LogCommand { get; }
         public ICommand HelpCommand { get; }
         public ICommand CloseCommand { get; }
+
+        private IFileUpdaterService FileUpdater => fileUpdaterService ?? (fileUpdaterService = Unity.Resolve<IFileUpdaterService>());
+        private IZippingService Zipping => zippingService ?? (zippingService = Unity.Resolve<IZippingService>());
 
         public FileData MachineFile { get => machineFile; private set => SetProperty(ref machineFile, value); }
         public FileData ControlFile { get => controlFile; private set => SetProperty(ref controlFile, value); }
@@ -145,17 +152,36 @@ namespace MD_CD_PST_Rename.ViewModels
                 }
             }
 
+            // What Apply writes under a new name: the renamed files and, beside each renamed post, the
+            // files that share its name (its related files, which the updater renames with it).
+            var renames = new List<(string Old, string New)>();
+            foreach (var file in renamed)
+            {
+                renames.Add((file.File, file.UpdatedFile));
+                string dir = Path.GetDirectoryName(file.File);
+                if (changeFiles.PostFilesList.Any(p => p.PostFileData == file))
+                    foreach (var related in Directory.GetFiles(dir, Path.GetFileNameWithoutExtension(file.File) + ".*"))
+                        renames.Add((related, Path.Combine(dir, Path.GetFileNameWithoutExtension(file.UpdatedFile) + Path.GetExtension(related))));
+            }
+            var newFiles = renames.Select(r => r.New).Where(f => !File.Exists(f)).Distinct().ToList();
+
             if (ConfigData.BackupFiles)
             {
-                string zipFileName = Path.Combine(ConfigData.BackupFileLocation,
-                    $"MD_CD_PST_Rename {DateTime.Now:yyyyMMdd_HHmmss}.zip");
-                var files = new[] { MachineFile.File, ControlFile.File }.Concat(PostFiles.Select(p => p.PostFileData.File));
-                zippingService.ZipFiles(zipFileName, files.Where(File.Exists));
+                string stamp = Path.Combine(ConfigData.BackupFileLocation, $"MD_CD_PST_Rename {DateTime.Now:yyyyMMdd_HHmmss}");
+                string zipFileName = stamp + ".zip";
+                // A second Apply within the same second gets a zip of its own.
+                for (int i = 2; File.Exists(zipFileName); i++)
+                    zipFileName = $"{stamp} ({i}).zip";
+                var files = new[] { MachineFile.File, ControlFile.File }.Concat(PostFiles.Select(p => p.PostFileData.File))
+                    .Concat(renames.Select(r => r.Old)).Distinct(StringComparer.OrdinalIgnoreCase);
+                Zipping.ZipFiles(zipFileName, files.Where(File.Exists));
                 ConfigData.LastBackupFile = zipFileName;
                 appConfigService.Save();
             }
 
-            bool result = fileUpdaterService.ApplyFileUpdates(changeFiles);
+            appliedMachineFile = MachineFile.File;
+            appliedNewFiles = newFiles;
+            bool result = FileUpdater.ApplyFileUpdates(changeFiles);
             LoadMachineFile(MachineFile.HasNameChange ? MachineFile.UpdatedFile : MachineFile.File);
             return result;
         }
@@ -164,9 +190,15 @@ namespace MD_CD_PST_Rename.ViewModels
         {
             if (string.IsNullOrEmpty(ConfigData.LastBackupFile))
                 return false;
-            bool result = fileUpdaterService.RevertAllFiles(ConfigData.LastBackupFile);
-            if (result && MachineFile != null)
-                LoadMachineFile(MachineFile.File);
+            bool result = FileUpdater.RevertAllFiles(ConfigData.LastBackupFile);
+            if (!result)
+                return false;
+            // The originals are back: the renamed copies go, and the view shows the original machine file.
+            foreach (var file in appliedNewFiles)
+                result &= FileUpdater.DeleteFile(file);
+            appliedNewFiles = new List<string>();
+            if (appliedMachineFile != null || MachineFile != null)
+                LoadMachineFile(appliedMachineFile ?? MachineFile.File);
             return result;
         }
 
