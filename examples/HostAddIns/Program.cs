@@ -41,6 +41,10 @@ namespace HostAddIns
 			var script = Path.Combine(workDirectory, "hello.csx");
 			File.Copy(args.Length > 0 ? args[0] : Path.Combine(baseDirectory, "hello.csx"), script);
 
+			// The host's process has its WPF application: the add-ins' windows take it as their owner
+			// and main window (under Mono, the WPF run-time stand-in's).
+			var application = new System.Windows.Application();
+
 			int failures = 0;
 			foreach (var addIn in AddIns)
 			{
@@ -58,12 +62,11 @@ namespace HostAddIns
 					hook.Version(HostVersion);
 					Console.WriteLine($"Init  -> {hook.Init(0)}");
 					Console.WriteLine($"Run   -> {hook.Run(addIn.RunParam)}");
+					if (application.MainWindow != null)
+					{
+						Console.WriteLine($"Window   {application.MainWindow.GetType().FullName}, view model {application.MainWindow.DataContext?.GetType().FullName}");
+					}
 					Console.WriteLine($"Close -> {hook.Close(0)}");
-				}
-				catch (FileNotFoundException ex) when (ex.FileName != null && ex.FileName.StartsWith("Presentation"))
-				{
-					// Mono has no WPF: an add-in whose Run opens a WPF window stops here.
-					Console.WriteLine($"Run   -> needs WPF, which this machine lacks ({ex.FileName.Split(',')[0]})");
 				}
 				catch (Exception ex)
 				{

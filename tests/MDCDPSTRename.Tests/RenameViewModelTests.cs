@@ -38,14 +38,15 @@ namespace MDCDPSTRename.Tests
             WriteReferringFile("Generic.welrivik-control", PathOf("post1.pst"), PathOf("post2.pst"));
             WriteReferringFile("machine.mmd", PathOf("Generic.welrivik-control"), PathOf("post1.pst"));
 
-            // In NetHook.Run's order: bootstrapper (which builds the view model), then the support
-            // file check, which sets ChookFolder.
+            // In NetHook.Run's order: bootstrapper (which builds the main window and binds its view
+            // model), then the support file check, which sets ChookFolder. The host has the process's
+            // WPF application (here the stand-in's).
             NetHook.ChookFolder = null;
-            var bootstrapper = new Bootstrapper(messageBox, PathOf("machine.mmd"));
-            bootstrapper.Run();
+            var application = Application.Current ?? new Application();
+            new Bootstrapper(messageBox, PathOf("machine.mmd")).Run();
             NetHook.ChookFolder = root;
             ConfigData.BackupFileLocation = ConfigData.LogFileLocation = Path.Combine(root, "backup");
-            viewModel = bootstrapper.ViewModel;
+            viewModel = (MD_CD_PST_RenameViewModel)application.MainWindow.DataContext;
         }
 
         public void Dispose()
@@ -133,8 +134,7 @@ namespace MDCDPSTRename.Tests
 
         /// <summary>
         /// The add-in's bootstrapper, with the user's answers and file pick in place of the dialogs and
-        /// no configuration file in the user's profile. Mono has no WPF window: the view model is
-        /// resolved where the bootstrapper binds it to the main window.
+        /// no configuration file in the user's profile.
         /// </summary>
         private class Bootstrapper : MD_CD_PST_RenameBootstrapper, IFolderBrowserService, IAppConfigService
         {
@@ -147,21 +147,12 @@ namespace MDCDPSTRename.Tests
                 this.machineFile = machineFile;
             }
 
-            public MD_CD_PST_RenameViewModel ViewModel { get; private set; }
-
             protected override void ConfigureContainer()
             {
                 base.ConfigureContainer();
                 Container.RegisterInstance(messageBox);
                 Container.RegisterInstance<IFolderBrowserService>(this);
                 Container.RegisterInstance<IAppConfigService>(this);
-            }
-
-            protected override DependencyObject CreateShell() => null;
-
-            protected override void DoPostModuleInitializationSetup()
-            {
-                ViewModel = Container.Resolve<MD_CD_PST_RenameViewModel>();
             }
 
             public string BrowseFolder(string description, string selectedPath) => null;

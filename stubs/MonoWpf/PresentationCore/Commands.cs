@@ -17,6 +17,8 @@ namespace System.Windows.Input
 
 		public Type OwnerType { get; }
 
+		public InputGestureCollection InputGestures { get; } = new InputGestureCollection();
+
 		public event EventHandler CanExecuteChanged
 		{
 			add { CommandManager.RequerySuggested += value; }
@@ -49,6 +51,8 @@ namespace System.Windows.Input
 	public static class ApplicationCommands
 	{
 		public static RoutedUICommand Open { get; } = new RoutedUICommand("Open", "Open", typeof(ApplicationCommands));
+
+		public static RoutedUICommand Help { get; } = new RoutedUICommand("Help", "Help", typeof(ApplicationCommands));
 	}
 
 	public class CommandBinding

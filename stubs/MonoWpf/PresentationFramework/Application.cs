@@ -26,6 +26,8 @@ namespace System.Windows
 
 		public ShutdownMode ShutdownMode { get; set; }
 
+		public Window MainWindow { get; set; }
+
 		public ResourceDictionary Resources
 		{
 			get => resources ?? (resources = new ResourceDictionary());

@@ -1,5 +1,6 @@
 // Stand-in for WPF's control bases (PresentationFramework): the members that view models set on the
-// controls they build (ribbon buttons, separators, the recent-document menu, the job setup's tool editors).
+// controls they build (ribbon buttons, separators, the recent-document menu, the job setup's tool editors);
+// a changed DataContext raises DataContextChanged, which windows listen to.
 using System.Collections;
 using System.Windows.Input;
 
@@ -7,7 +8,23 @@ namespace System.Windows
 {
 	public class FrameworkElement : UIElement
 	{
-		public object DataContext { get; set; }
+		private object dataContext;
+
+		public event DependencyPropertyChangedEventHandler DataContextChanged;
+
+		public object DataContext
+		{
+			get => dataContext;
+			set
+			{
+				var oldValue = dataContext;
+				dataContext = value;
+				if (!Equals(oldValue, value))
+				{
+					DataContextChanged?.Invoke(this, new DependencyPropertyChangedEventArgs(null, oldValue, value));
+				}
+			}
+		}
 	}
 }
 
