@@ -34,7 +34,8 @@ namespace MD_CD_PST_Rename.ViewModels
         private FileData controlFile;
         private FileData activePostFile;
 
-        // The machine file as it was opened before the last Apply, and the files that Apply created.
+        // The machine file as it was opened before the last Apply that wrote a backup, and the files
+        // that Apply created.
         private string appliedMachineFile;
         private List<string> appliedNewFiles = new List<string>();
 
@@ -177,10 +178,11 @@ namespace MD_CD_PST_Rename.ViewModels
                 Zipping.ZipFiles(zipFileName, files.Where(File.Exists));
                 ConfigData.LastBackupFile = zipFileName;
                 appConfigService.Save();
+                // Revert restores this zip: these are the machine file and the copies that go with it.
+                appliedMachineFile = MachineFile.File;
+                appliedNewFiles = newFiles;
             }
 
-            appliedMachineFile = MachineFile.File;
-            appliedNewFiles = newFiles;
             bool result = FileUpdater.ApplyFileUpdates(changeFiles);
             LoadMachineFile(MachineFile.HasNameChange ? MachineFile.UpdatedFile : MachineFile.File);
             return result;
