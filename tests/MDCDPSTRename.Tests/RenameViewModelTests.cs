@@ -8,6 +8,7 @@ using MD_CD_PST_Rename;
 using MD_CD_PST_Rename.Interfaces;
 using MD_CD_PST_Rename.Models;
 using MD_CD_PST_Rename.ViewModels;
+using Mastercam.App.Types;
 using Unity;
 using Xunit;
 using Strings = MD_CD_PST_Rename.Resources.Strings.Strings;
@@ -76,6 +77,25 @@ namespace MDCDPSTRename.Tests
         {
             var bytes = File.ReadAllBytes(PathOf(name)).Skip(Header + index * (Slot + Gap)).Take(Slot).ToArray();
             return Encoding.Unicode.GetString(bytes).TrimEnd('\0');
+        }
+
+        [Fact]
+        public void NetHookRun_BuildsTheMainWindowsViewModel_ThenChecksTheSupportFilesAndVersion()
+        {
+            var hook = new NetHook();
+            var earlierWindow = Application.Current.MainWindow;
+            hook.Version(2500);
+
+            Assert.Equal(WelriVikReturn.NoErrors, hook.Run(0));
+
+            Assert.NotSame(earlierWindow, Application.Current.MainWindow);
+            Assert.IsType<MD_CD_PST_RenameViewModel>(Application.Current.MainWindow.DataContext);
+            // The interop library lies beside the add-in and names its folder.
+            Assert.Equal(Path.GetDirectoryName(typeof(NetHook).Assembly.Location), NetHook.ChookFolder);
+
+            // Hundreds are compared: 2399 is below the required 2400.
+            hook.Version(2399);
+            Assert.Equal(WelriVikReturn.CommandNotUsedInCurrentConfiguration, hook.Run(0));
         }
 
         [Fact]
