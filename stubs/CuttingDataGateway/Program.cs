@@ -37,7 +37,8 @@ namespace CuttingDataGateway
         private static ServiceHost Open(object service, Type contract, string address)
         {
             var host = new ServiceHost(service);
-            host.AddServiceEndpoint(contract, new BasicHttpBinding(), address);
+            // Exact: the listener takes the address's own host (loopback) rather than every interface.
+            host.AddServiceEndpoint(contract, new BasicHttpBinding { HostNameComparisonMode = HostNameComparisonMode.Exact }, address);
             host.Open();
             return host;
         }

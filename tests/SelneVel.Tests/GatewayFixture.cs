@@ -16,7 +16,7 @@ namespace SelneVel.Tests
     /// </summary>
     public sealed class GatewayFixture : IDisposable
     {
-        private readonly Process gateway;
+        private Process gateway;
         private readonly string previousDirectory;
 
         public GatewayFixture()
@@ -31,26 +31,9 @@ namespace SelneVel.Tests
             Directory.CreateDirectory(WorkDirectory);
             File.WriteAllText(Path.Combine(WorkDirectory, "IntegrationSettings.xml"),
                 "<Settings><Parameter Name=\"BaseEndpoint\" Value=\"" + BaseAddress + "\" /></Settings>");
+            Start();
             previousDirectory = Environment.CurrentDirectory;
             Environment.CurrentDirectory = WorkDirectory;
-
-            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CuttingDataGateway.exe");
-            var mono = Type.GetType("Mono.Runtime") != null;
-            gateway = Process.Start(new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + BaseAddress)
-            {
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true
-            });
-            gateway.ErrorDataReceived += (s, e) => { };
-            gateway.BeginErrorReadLine();
-            var ready = Task.Run(() => gateway.StandardOutput.ReadLine());
-            if (!ready.Wait(TimeSpan.FromSeconds(60)) || ready.Result == null || !ready.Result.StartsWith("listening"))
-            {
-                Dispose();
-                throw new InvalidOperationException("The gateway stand-in did not start.");
-            }
 
             using (var rsa = new RSACryptoServiceProvider(1024))
             {
@@ -78,7 +61,37 @@ namespace SelneVel.Tests
             };
         }
 
-        public void Dispose()
+        /// <summary>
+        /// Stops the gateway and starts a new one at the same address: it knows no instance or token.
+        /// </summary>
+        public void Restart()
+        {
+            Stop();
+            Start();
+        }
+
+        private void Start()
+        {
+            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CuttingDataGateway.exe");
+            var mono = Type.GetType("Mono.Runtime") != null;
+            gateway = Process.Start(new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + BaseAddress)
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            });
+            gateway.ErrorDataReceived += (s, e) => { };
+            gateway.BeginErrorReadLine();
+            var ready = Task.Run(() => gateway.StandardOutput.ReadLine());
+            if (!ready.Wait(TimeSpan.FromSeconds(60)) || ready.Result == null || !ready.Result.StartsWith("listening"))
+            {
+                Stop();
+                throw new InvalidOperationException("The gateway stand-in did not start.");
+            }
+        }
+
+        private void Stop()
         {
             try
             {
@@ -90,6 +103,11 @@ namespace SelneVel.Tests
             {
             }
             gateway.Dispose();
+        }
+
+        public void Dispose()
+        {
+            Stop();
             Environment.CurrentDirectory = previousDirectory;
             try
             {

@@ -61,18 +61,49 @@ namespace SelneVel.Tests
             Assert.IsType<FaultException<SelneVel.RegistrationService.InvalidParameter>>(ex.InnerException);
         }
 
-        [Fact]
-        public void RetrieveData_ReturnsDrillingData()
+        /// <summary>
+        /// The gateway's values: Vc = base speed x (reference / given hardness)^0.6, x 0.7 dry;
+        /// fn = 0.015 x D x feed factor; both x 0.8 beyond 5 x D.
+        /// </summary>
+        [Theory]
+        [InlineData("P1.2.Z.AN", 220, 8.5, 30, CoolantType.Emulsion, "Drilling", 106.4, 0.128)]
+        [InlineData("K2.1.C.UT", 250, 12, 72, CoolantType.Dry, "Deep hole drilling", 57.1, 0.173)]
+        public void RetrieveData_ReturnsTheDataComputedForTheHole(string material, double hardness, double diameter, double depth, CoolantType coolant, string strategy, double vc, double fn)
         {
+            var input = new DrillingInput
+            {
+                Diameter = diameter,
+                Depth = depth,
+                MaterialId = new MaterialIdInput { MaterialId = material, Hardness = hardness, HardnessScale = "HB" },
+                CoolantTypes = new[] { coolant }
+            };
             using (var session = new CoroGuideConnectSessionFactory().Create(gateway.RegisteredParams(true)))
             {
-                var output = session.RetrieveData(SteelHole());
+                var output = session.RetrieveData(input);
 
                 Assert.True(session.Initialized);
                 Assert.Equal(QueryResultState.Ok, output.CuttingResponseData.QueryResultState);
                 var result = Assert.Single(output.Results);
                 Assert.Equal(StrategyStepType.Drilling, result.StrategyStep);
-                Assert.True(result.Vc > 0 && result.Fn > 0);
+                Assert.Equal(strategy, result.StrategyName);
+                Assert.Equal(vc, result.Vc, 1);
+                Assert.Equal(fn, result.Fn, 3);
+            }
+        }
+
+        [Fact]
+        public void RetrieveData_AfterTheGatewayRestarts_RegistersAgainAndGetsData()
+        {
+            using (var session = new CoroGuideConnectSessionFactory().Create(gateway.RegisteredParams(true)))
+            {
+                session.RetrieveData(SteelHole());
+                var instanceId = Settings.Default.InstanceId;
+                gateway.Restart();
+
+                var output = session.RetrieveData(SteelHole());
+
+                Assert.Equal(QueryResultState.Ok, output.CuttingResponseData.QueryResultState);
+                Assert.NotEqual(instanceId, Settings.Default.InstanceId);
             }
         }
 
