@@ -11,7 +11,7 @@ namespace CodeExpertClient
 {
     /// <summary>
     /// Plays the host: starts the code editor through the client manager, opens a machine, posts a file,
-    /// reads token defaults and prints what comes back through the callback.
+    /// reads token defaults, migrates a machine and prints what comes back through the callback.
     /// </summary>
     internal static class Program
     {
@@ -50,6 +50,28 @@ namespace CodeExpertClient
             PostingOptions options = client.GetPostingOptions();
             Console.WriteLine("posting options: NC output folder {0}, debugging {1}", options.NCOutputFolder, options.IsDebugging);
 
+            // Migration: a machine whose post lies under an old shared folder is moved to a new one and
+            // saved there; the host then reads the written file.
+            string oldShared = Path.Combine(Path.GetTempPath(), "CodeExpertClient", "2022");
+            string newShared = Path.Combine(Path.GetTempPath(), "CodeExpertClient", "2023");
+            Directory.CreateDirectory(oldShared);
+            Directory.CreateDirectory(newShared);
+            string oldMachine = Path.Combine(oldShared, "Mill.machine");
+            string newMachine = Path.Combine(newShared, "Mill.machine");
+            File.WriteAllLines(oldMachine, new[] { "ProductCode = 3", "PostText = " + Path.Combine(oldShared, "Mill.pst"), "rapid_feed = 200.0|5000.0" });
+            File.Delete(newMachine);
+            client.OpenMachineForMigration(oldMachine);
+            Console.WriteLine(callback.Next());
+            client.UpdateMachineForMigration(oldShared, newShared, new Dictionary<MastercamFileType, string> { { MastercamFileType.ToolDatabaseMetric, Path.Combine(newShared, "Mill.tooldb") } });
+            Console.WriteLine(callback.Next());
+            client.SaveMachineForMigration(SaveAction.Copy, newMachine);
+            Console.WriteLine(callback.Next());
+            Console.WriteLine("migrated machine {0} (exists: {1}):", client.GetMastercamFilePath(MastercamFileType.MachineDefinition, true), File.Exists(newMachine));
+            foreach (string line in File.Exists(newMachine) ? File.ReadAllLines(newMachine) : new string[0])
+            {
+                Console.WriteLine("  " + line);
+            }
+
             client.CancelCallbacks();
             // Abort rather than Close: under Mono closing a duplex TCP session waits for a reply that never comes.
             client.Abort();
@@ -59,7 +81,9 @@ namespace CodeExpertClient
         /// <summary>
         /// The manager's own way. Under Mono a process has no main window handle, so the manager starts the
         /// editor but its wait for the window ends in a time-out; the example then connects with the
-        /// manager's own connection code (retrying until the editor's endpoint listens).
+        /// manager's own connection code. Its retry covers EndpointNotFoundException only, and under Mono a
+        /// port nobody listens on gives a SocketException: the connection works because the editor's
+        /// endpoint is open by the time the 5-second wait ends.
         /// </summary>
         private static ApplicationClient Connect(ApplicationClientManager<HostCallback> manager)
         {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -64,6 +65,51 @@ namespace CodeExpert.Tests
         }
 
         /// <summary>
+        /// The editor started with the IPC switch, as the host starts it: a machine saved there and a
+        /// simulation run there reach the host's callback; a missing IOF file is not sent.
+        /// </summary>
+        [Fact]
+        public void EditorReportsMachineSavesAndRoutesSimulationsToTheHost()
+        {
+            string machine = Path.Combine(folder, "Mill.machine");
+            File.WriteAllLines(machine, new[] { "ProductCode = 3", "rapid_feed = 200.0|5000.0" });
+            string iof = Path.Combine(folder, "Part.iof");
+            File.WriteAllText(iof, "0\n");
+            var factory = new ApplicationClientManagerFactory<RecordingCallback>(AppDomain.CurrentDomain.BaseDirectory, shutdown => new RecordingCallback());
+            ApplicationClientManager<RecordingCallback> manager = factory.GetManager(0);
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            string arguments = "-DorririaId:" + Process.GetCurrentProcess().Id + " -DorririaIPCConnection";
+            manager.ServerProcess = Process.Start(new ProcessStartInfo(mono ? "mono" : manager.ServerFilePath, mono ? "\"" + manager.ServerFilePath + "\" " + arguments : arguments)
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true
+            });
+            ApplicationClient client = null;
+            try
+            {
+                Assert.Contains("running", manager.ServerProcess.StandardOutput.ReadLine());
+                client = Create(manager);
+                client.OpenMachine(machine, PostAction.Post);
+                Assert.IsType<OpenedMachineInfo>(manager.Callback.Next());
+
+                manager.ServerProcess.StandardInput.WriteLine("save");
+                Assert.Equal("MachineSaved", manager.Callback.Next());
+                manager.ServerProcess.StandardInput.WriteLine("simulate " + Path.Combine(folder, "Missing.iof"));
+                manager.ServerProcess.StandardInput.WriteLine("simulate " + iof);
+                Assert.Equal(iof, Assert.IsType<RunSimulationCommandArgs>(manager.Callback.Next()).IofFilePath);
+            }
+            finally
+            {
+                client?.Abort();
+                if (!manager.ServerProcess.HasExited)
+                {
+                    manager.ServerProcess.Kill();
+                }
+            }
+        }
+
+        /// <summary>
         /// Under Mono a process has no main window handle: the manager starts the editor, its wait for the
         /// window times out, and the manager's own connection code connects.
         /// </summary>
@@ -75,9 +121,14 @@ namespace CodeExpert.Tests
             }
             catch (InvalidOperationException) when (manager.ServerProcess != null)
             {
-                MethodInfo create = manager.GetType().GetMethod("Create", BindingFlags.Instance | BindingFlags.NonPublic);
-                return (ApplicationClient)create.Invoke(manager, new object[] { new InstanceContext(manager.Callback), manager.ServerProcess.Id, true });
+                return Create(manager);
             }
+        }
+
+        private static ApplicationClient Create(ApplicationClientManager<RecordingCallback> manager)
+        {
+            MethodInfo create = manager.GetType().GetMethod("Create", BindingFlags.Instance | BindingFlags.NonPublic);
+            return (ApplicationClient)create.Invoke(manager, new object[] { new InstanceContext(manager.Callback), manager.ServerProcess.Id, true });
         }
 
         [CallbackBehavior(UseSynchronizationContext = false, ConcurrencyMode = ConcurrencyMode.Multiple)]

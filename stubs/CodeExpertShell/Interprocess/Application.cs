@@ -1,7 +1,8 @@
 // Stand-in for the editor shell's CodeExpert.Interprocess.Application, the service object behind
 // IApplication (the shell program is not here). It keeps what the host tells it (opened machine, posted
-// file, IOF file, migration paths) and answers from that; completions go back through the callback of
-// the host's latest call. It is compiled into the interprocess assembly, whose module resolves it.
+// file, IOF file, the machine being migrated, which it updates and writes where told) and answers from
+// that; completions go back through the callback of the host's latest call. It is compiled into the
+// interprocess assembly, whose module resolves it.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -67,10 +68,25 @@ namespace CodeExpert.Interprocess
             Callback?.OnOpenMachineComplete(migrationMachine == null ? null : new OpenedMachineInfo { ProductCode = migrationMachine.ProductCode, ConfigurationId = migrationMachine.ConfigurationId, NCOutputFolder = migrationMachine.NCOutputFolder });
         }
 
+        /// <summary>
+        /// The machine's files under pathFrom move to the same place under pathTo; the overrides are
+        /// then set as given.
+        /// </summary>
         public void UpdateMachineForMigration(string pathFrom, string pathTo, Dictionary<MastercamFileType, string> filePathOverrides)
         {
             TakeCallback();
             bool result = migrationMachine != null;
+            if (result && !string.IsNullOrEmpty(pathFrom) && pathTo != null)
+            {
+                foreach (KeyValuePair<MastercamFileType, string> item in migrationMachine.Files.ToList())
+                {
+                    if (item.Value.StartsWith(pathFrom, StringComparison.OrdinalIgnoreCase))
+                    {
+                        migrationMachine.Files[item.Key] = pathTo + item.Value.Substring(pathFrom.Length);
+                    }
+                }
+            }
+
             if (result && filePathOverrides != null)
             {
                 foreach (KeyValuePair<MastercamFileType, string> item in filePathOverrides)
@@ -82,10 +98,27 @@ namespace CodeExpert.Interprocess
             Callback?.OnUpdateMachineComplete(result);
         }
 
+        /// <summary>
+        /// Writes the migrated machine to filePath, which it is then read from; Skip and None write nothing.
+        /// </summary>
         public void SaveMachineForMigration(SaveAction saveAction, string filePath)
         {
             TakeCallback();
-            Callback?.OnSaveMachineComplete(migrationMachine != null && saveAction != SaveAction.Skip && saveAction != SaveAction.None);
+            bool result = migrationMachine != null && saveAction != SaveAction.Skip && saveAction != SaveAction.None && !string.IsNullOrEmpty(filePath);
+            if (result)
+            {
+                try
+                {
+                    migrationMachine.Save(filePath);
+                    migrationMachine = MachineDefinition.Load(filePath);
+                }
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+                {
+                    result = false;
+                }
+            }
+
+            Callback?.OnSaveMachineComplete(result);
         }
 
         public void OpenIOF(string filePath, bool allowSavingDataToPartFile)

@@ -1,6 +1,8 @@
 // Stand-in for the code editor's shell program (CodeExpert.exe), which is not here. It loads the
 // interprocess module through Prism, as the shell does, and runs until the host named by -DorririaId
-// exits (or, started without one, until Enter is pressed).
+// exits (or, started without one, until an empty line or the end of input). The user's actions come
+// from standard input, one a line: "save" saves the active machine, "simulate <IOF file>" runs the
+// simulation command.
 using System;
 using System.Configuration;
 using System.Diagnostics;
@@ -35,11 +37,12 @@ namespace CodeExpert.Shell
                 string hostArgument = args.FirstOrDefault(a => a.StartsWith("-DorririaId:", StringComparison.Ordinal));
                 if (hostArgument != null && int.TryParse(hostArgument.Substring("-DorririaId:".Length), NumberStyles.Integer, CultureInfo.InvariantCulture, out hostId))
                 {
+                    new Thread(() => RunCommands(shell)) { IsBackground = true }.Start();
                     WaitForExit(hostId);
                 }
                 else
                 {
-                    Console.ReadLine();
+                    RunCommands(shell);
                 }
 
                 shell.Stop();
@@ -49,6 +52,33 @@ namespace CodeExpert.Shell
             finally
             {
                 File.Delete(configurationFile);
+            }
+        }
+
+        private static void RunCommands(ShellDomain shell)
+        {
+            string line;
+            while (!string.IsNullOrEmpty(line = Console.ReadLine()))
+            {
+                try
+                {
+                    if (line == "save")
+                    {
+                        shell.SaveMachine();
+                    }
+                    else if (line.StartsWith("simulate ", StringComparison.Ordinal))
+                    {
+                        shell.RunSimulation(line.Substring("simulate ".Length));
+                    }
+                    else
+                    {
+                        Console.WriteLine("Unknown command: " + line);
+                    }
+                }
+                catch (InvalidOperationException ex)
+                {
+                    Console.WriteLine(ex.Message);
+                }
             }
         }
 

@@ -9,6 +9,7 @@ namespace CodeExpert.Shell
         /// <summary>
         /// One endpoint for the service object at the address the host's client computes for this
         /// process: "&lt;scheme&gt;://localhost[:port]/QualeRa/CodeExpert/Application/2023/&lt;process id&gt;".
+        /// TCP and HTTP name 127.0.0.1 for localhost: Mono listens on every interface for "localhost".
         /// </summary>
         public static string Create(string scheme, int processId)
         {
@@ -32,7 +33,7 @@ namespace CodeExpert.Shell
                     throw new ArgumentException("Unknown binding scheme: " + scheme, nameof(scheme));
             }
 
-            string address = scheme + "://localhost" + port + "/QualeRa/CodeExpert/Application/2023/" + processId.ToString(CultureInfo.InvariantCulture);
+            string address = scheme + (scheme == "net.pipe" ? "://localhost" : "://127.0.0.1") + port + "/QualeRa/CodeExpert/Application/2023/" + processId.ToString(CultureInfo.InvariantCulture);
             return "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n" +
                    "<configuration>\n" +
                    "  <system.serviceModel>\n" +

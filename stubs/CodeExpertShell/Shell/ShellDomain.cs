@@ -4,11 +4,16 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using Machine.Services.MachineManagement;
+using SyncManager.Commands;
+using Unity;
 
 namespace CodeExpert.Shell
 {
     internal class ShellDomain : MarshalByRefObject
     {
+        private static ShellBootstrapper bootstrapper;
+
         public void Start()
         {
             // Mono has no WPF: the few WPF types the module touches come from the stand-in beside the program.
@@ -25,7 +30,24 @@ namespace CodeExpert.Shell
                 new System.Windows.Application();
             }
 
-            new ShellBootstrapper().Run();
+            bootstrapper = new ShellBootstrapper();
+            bootstrapper.Run();
+        }
+
+        /// <summary>
+        /// What the editor's Save does: saves the active machine through the active machine manager.
+        /// </summary>
+        public void SaveMachine()
+        {
+            bootstrapper.Container.Resolve<IActiveMachineManager>().SaveMachine();
+        }
+
+        /// <summary>
+        /// What the sync manager's Run Simulation button does: executes the shared run-simulation command.
+        /// </summary>
+        public void RunSimulation(string iofFilePath)
+        {
+            bootstrapper.Container.Resolve<RunSimulationCommand>().Execute(new RunSimulationCommandArgs { IofFilePath = iofFilePath });
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -71,6 +71,34 @@ namespace Machine.Models
             return machine;
         }
 
+        /// <summary>
+        /// Writes the machine in the form Load reads.
+        /// </summary>
+        public void Save(string filePath)
+        {
+            var lines = new List<string>
+            {
+                "ProductCode = " + ProductCode.ToString(CultureInfo.InvariantCulture),
+                "ConfigurationId = " + ConfigurationId.ToString("D"),
+            };
+            if (NCOutputFolder != null)
+            {
+                lines.Add("NCOutputFolder = " + NCOutputFolder);
+            }
+
+            foreach (KeyValuePair<MastercamFileType, string> file in Files)
+            {
+                lines.Add(file.Key + " = " + file.Value);
+            }
+
+            foreach (KeyValuePair<string, Token> token in Tokens)
+            {
+                lines.Add(token.Key + " = " + token.Value.DefaultInch + (token.Value.DefaultMetric == token.Value.DefaultInch ? string.Empty : "|" + token.Value.DefaultMetric));
+            }
+
+            File.WriteAllLines(filePath, lines);
+        }
+
         private static Token CreateToken(string subFunction, string value)
         {
             string[] defaults = value.Split('|');

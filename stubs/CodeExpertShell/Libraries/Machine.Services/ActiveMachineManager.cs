@@ -27,7 +27,7 @@ namespace Machine.Services.MachineManagement
         }
 
         /// <summary>
-        /// The stand-in keeps the machine in memory: saving only reports that it was saved.
+        /// Writes the active machine back to its file and reports that it was saved.
         /// </summary>
         public void SaveMachine()
         {
@@ -36,6 +36,7 @@ namespace Machine.Services.MachineManagement
                 throw new InvalidOperationException("No machine is open.");
             }
 
+            activeMachine.Save(activeMachine.FilePath);
             MachineSaved?.Invoke(this, EventArgs.Empty);
         }
     }
