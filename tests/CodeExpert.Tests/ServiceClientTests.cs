@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -26,10 +27,10 @@ namespace CodeExpert.Tests
         }
 
         [Fact]
-        public void ClientStartsTheEditorThenOpensAMachinePostsAndReadsTokens()
+        public void ClientStartsTheEditorThenOpensAMachinePostsReadsTokensAndMigratesAMachine()
         {
             string machine = Path.Combine(folder, "Mill.machine");
-            File.WriteAllLines(machine, new[] { "ProductCode = 3", "NCOutputFolder = nc", "rapid_feed = 200.0|5000.0", "coolant_state = $on" });
+            File.WriteAllLines(machine, new[] { "ProductCode = 3", "NCOutputFolder = nc", "PostText = " + Path.Combine(folder, "Mill.pst"), "rapid_feed = 200.0|5000.0", "coolant_state = $on" });
             string post = Path.Combine(folder, "Part.nci");
             File.WriteAllText(post, "0\n");
             var factory = new ApplicationClientManagerFactory<RecordingCallback>(AppDomain.CurrentDomain.BaseDirectory, shutdown => new RecordingCallback());
@@ -53,6 +54,17 @@ namespace CodeExpert.Tests
                 Assert.False(client.GetTokenDefaultValueString("rapid_feed", ref text));
                 Assert.Equal(new[] { "coolant_state" }, client.GetTokens(new[] { "coolant_state", "unknown" }).Keys.ToArray());
                 Assert.True(client.GetPostingOptions().IsDebugging);
+
+                string migrated = Path.Combine(folder, "Migrated.machine");
+                client.OpenMachineForMigration(machine);
+                Assert.IsType<OpenedMachineInfo>(manager.Callback.Next());
+                client.UpdateMachineForMigration(folder, Path.Combine(folder, "2023"), new Dictionary<MastercamFileType, string> { { MastercamFileType.ToolDatabaseMetric, "Mill.tooldb" } });
+                Assert.Equal(true, manager.Callback.Next());
+                client.SaveMachineForMigration(SaveAction.Copy, migrated);
+                Assert.Equal(true, manager.Callback.Next());
+                Assert.Equal(migrated, client.GetMastercamFilePath(MastercamFileType.MachineDefinition, true));
+                Assert.Contains("PostText = " + Path.Combine(folder, "2023", "Mill.pst"), File.ReadAllLines(migrated));
+                Assert.Contains("ToolDatabaseMetric = Mill.tooldb", File.ReadAllLines(migrated));
             }
             finally
             {
