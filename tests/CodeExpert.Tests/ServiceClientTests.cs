@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -25,10 +27,10 @@ namespace CodeExpert.Tests
         }
 
         [Fact]
-        public void ClientStartsTheEditorThenOpensAMachinePostsAndReadsTokens()
+        public void ClientStartsTheEditorThenOpensAMachinePostsReadsTokensAndMigratesAMachine()
         {
             string machine = Path.Combine(folder, "Mill.machine");
-            File.WriteAllLines(machine, new[] { "ProductCode = 3", "NCOutputFolder = nc", "rapid_feed = 200.0|5000.0", "coolant_state = $on" });
+            File.WriteAllLines(machine, new[] { "ProductCode = 3", "NCOutputFolder = nc", "PostText = " + Path.Combine(folder, "Mill.pst"), "rapid_feed = 200.0|5000.0", "coolant_state = $on" });
             string post = Path.Combine(folder, "Part.nci");
             File.WriteAllText(post, "0\n");
             var factory = new ApplicationClientManagerFactory<RecordingCallback>(AppDomain.CurrentDomain.BaseDirectory, shutdown => new RecordingCallback());
@@ -52,11 +54,67 @@ namespace CodeExpert.Tests
                 Assert.False(client.GetTokenDefaultValueString("rapid_feed", ref text));
                 Assert.Equal(new[] { "coolant_state" }, client.GetTokens(new[] { "coolant_state", "unknown" }).Keys.ToArray());
                 Assert.True(client.GetPostingOptions().IsDebugging);
+
+                string migrated = Path.Combine(folder, "Migrated.machine");
+                client.OpenMachineForMigration(machine);
+                Assert.IsType<OpenedMachineInfo>(manager.Callback.Next());
+                client.UpdateMachineForMigration(folder, Path.Combine(folder, "2023"), new Dictionary<MastercamFileType, string> { { MastercamFileType.ToolDatabaseMetric, "Mill.tooldb" } });
+                Assert.Equal(true, manager.Callback.Next());
+                client.SaveMachineForMigration(SaveAction.Copy, migrated);
+                Assert.Equal(true, manager.Callback.Next());
+                Assert.Equal(migrated, client.GetMastercamFilePath(MastercamFileType.MachineDefinition, true));
+                Assert.Contains("PostText = " + Path.Combine(folder, "2023", "Mill.pst"), File.ReadAllLines(migrated));
+                Assert.Contains("ToolDatabaseMetric = Mill.tooldb", File.ReadAllLines(migrated));
             }
             finally
             {
                 client?.Abort();
                 if (manager.ServerProcess != null && !manager.ServerProcess.HasExited)
+                {
+                    manager.ServerProcess.Kill();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The editor started with the IPC switch, as the host starts it: a machine saved there and a
+        /// simulation run there reach the host's callback; a missing IOF file is not sent.
+        /// </summary>
+        [Fact]
+        public void EditorReportsMachineSavesAndRoutesSimulationsToTheHost()
+        {
+            string machine = Path.Combine(folder, "Mill.machine");
+            File.WriteAllLines(machine, new[] { "ProductCode = 3", "rapid_feed = 200.0|5000.0" });
+            string iof = Path.Combine(folder, "Part.iof");
+            File.WriteAllText(iof, "0\n");
+            var factory = new ApplicationClientManagerFactory<RecordingCallback>(AppDomain.CurrentDomain.BaseDirectory, shutdown => new RecordingCallback());
+            ApplicationClientManager<RecordingCallback> manager = factory.GetManager(0);
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            string arguments = "-DorririaId:" + Process.GetCurrentProcess().Id + " -DorririaIPCConnection";
+            manager.ServerProcess = Process.Start(new ProcessStartInfo(mono ? "mono" : manager.ServerFilePath, mono ? "\"" + manager.ServerFilePath + "\" " + arguments : arguments)
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true
+            });
+            ApplicationClient client = null;
+            try
+            {
+                Assert.Contains("running", manager.ServerProcess.StandardOutput.ReadLine());
+                client = Create(manager);
+                client.OpenMachine(machine, PostAction.Post);
+                Assert.IsType<OpenedMachineInfo>(manager.Callback.Next());
+
+                manager.ServerProcess.StandardInput.WriteLine("save");
+                Assert.Equal("MachineSaved", manager.Callback.Next());
+                manager.ServerProcess.StandardInput.WriteLine("simulate " + Path.Combine(folder, "Missing.iof"));
+                manager.ServerProcess.StandardInput.WriteLine("simulate " + iof);
+                Assert.Equal(iof, Assert.IsType<RunSimulationCommandArgs>(manager.Callback.Next()).IofFilePath);
+            }
+            finally
+            {
+                client?.Abort();
+                if (!manager.ServerProcess.HasExited)
                 {
                     manager.ServerProcess.Kill();
                 }
@@ -75,9 +133,14 @@ namespace CodeExpert.Tests
             }
             catch (InvalidOperationException) when (manager.ServerProcess != null)
             {
-                MethodInfo create = manager.GetType().GetMethod("Create", BindingFlags.Instance | BindingFlags.NonPublic);
-                return (ApplicationClient)create.Invoke(manager, new object[] { new InstanceContext(manager.Callback), manager.ServerProcess.Id, true });
+                return Create(manager);
             }
+        }
+
+        private static ApplicationClient Create(ApplicationClientManager<RecordingCallback> manager)
+        {
+            MethodInfo create = manager.GetType().GetMethod("Create", BindingFlags.Instance | BindingFlags.NonPublic);
+            return (ApplicationClient)create.Invoke(manager, new object[] { new InstanceContext(manager.Callback), manager.ServerProcess.Id, true });
         }
 
         [CallbackBehavior(UseSynchronizationContext = false, ConcurrencyMode = ConcurrencyMode.Multiple)]
