@@ -129,13 +129,13 @@ namespace MeldeRix
   {
     internal unsafe ReadonlyMeshdBase(NativeBlock064* source)
     {
-      this.m_native = new NativeFrameHandle((NativeBlock070*) source, "MeldeRix.ReadonlyMeshd");
+      this.m_native = new NativeFrameHandle((NativeBlock070*) source, null);
     }
 
     public unsafe ReadonlyMeshdBase(ReadonlyMeshdBase source)
     {
       void* copy = global::Module1.MeshCopy(source.m_native.Get());
-      this.m_native = new NativeFrameHandle((NativeBlock070*) copy, "MeldeRix.ReadonlyMeshd");
+      this.m_native = new NativeFrameHandle((NativeBlock070*) copy, null);
       global::Module1.MeshRelease(copy);
     }
 

@@ -5,13 +5,13 @@ namespace MeldeRix
 	{
 		MILLIMETRES = 0,
 		INCHES = 1,
+		METER = 2,
 
-		// The other spellings callers use (job setup UI): the same two units.
+		// The other spellings callers use (job setup UI): millimetres (1 mm) and inches (25.4 mm).
 		Metric = MILLIMETRES,
 		METRIC = MILLIMETRES,
 		Millimeter = MILLIMETRES,
 		MILLIMETER = MILLIMETRES,
-		METER = MILLIMETRES,
 		Imperial = INCHES,
 		Inch = INCHES,
 		INCH = INCHES,

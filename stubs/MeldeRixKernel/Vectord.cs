@@ -6,9 +6,9 @@ namespace MeldeRix
 {
 	public class Vectord : IEquatable<Vectord>
 	{
-		public double X;
-		public double Y;
-		public double Z;
+		public double X { get; set; }
+		public double Y { get; set; }
+		public double Z { get; set; }
 
 		public Vectord()
 		{

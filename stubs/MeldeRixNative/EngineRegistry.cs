@@ -1,6 +1,7 @@
 // Stand-in for the native kernel's simulation engine and its registry (EngineRegistry), which maps each
 // native engine to the managed Simulator that owns it so native callbacks find their Simulator.
-// An engine here is an empty native block: it holds no machine, so it reports no nodes.
+// An engine here is an empty native block; the machine tree a Simulator reads (JobSetup/JobSetupMachine.cs) is kept
+// on the Simulator, and its nodes are the ones the Simulator reports.
 using System.Collections.Generic;
 
 internal class EngineRegistry

@@ -35,10 +35,12 @@ namespace MeldeRix.CNCSim
 			return result;
 		}
 
-		/// <summary>The nodes of the native engine; the stand-in engine holds none.</summary>
+		/// <summary>The nodes of the native engine: the machine definition's root and every node below it.</summary>
 		private IEnumerable<MachineItemNode> EngineNodes()
 		{
-			return new List<MachineItemNode>();
+			var nodes = new List<MachineItemNode> { MachineDefinition };
+			nodes.AddRange(MachineDefinition.FindAllBelow<MachineItemNode>());
+			return nodes;
 		}
 	}
 }

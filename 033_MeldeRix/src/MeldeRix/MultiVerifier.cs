@@ -28,14 +28,14 @@ namespace MeldeRix
         /// One verifier per stock component; the two event stores below must always hold exactly
         /// the same verifiers as keys, because progress is averaged over their entries.
         /// </summary>
-        private Dictionary<LatheComponents, WelrivikVerification> verifier;
+        private Dictionary<LatheComponents, WelrivikVerification> verifier = new Dictionary<LatheComponents, WelrivikVerification>();
 
         /// <summary>
         /// Per-verifier last quality-draw event, kept separately for manual zoom-area redraws and
         /// for full-stock redraws so the two kinds never mix in the averages.
         /// </summary>
-        private Dictionary<WelrivikVerification, QualityDrawEventArgs> zoomAreaQualityDrawEventStore;
-        private Dictionary<WelrivikVerification, QualityDrawEventArgs> fullStockQualityDrawEventStore;
+        private Dictionary<WelrivikVerification, QualityDrawEventArgs> zoomAreaQualityDrawEventStore = new Dictionary<WelrivikVerification, QualityDrawEventArgs>();
+        private Dictionary<WelrivikVerification, QualityDrawEventArgs> fullStockQualityDrawEventStore = new Dictionary<WelrivikVerification, QualityDrawEventArgs>();
 
         /// <summary>
         /// Copies the current settings onto the new verifier first, so it starts in step with the

@@ -19,6 +19,17 @@ namespace MeldeRix
         protected delegate void MyDelegate();
 
         /// <summary>
+        /// Creates the mutex and keeps the Lock and Unlock delegates alive through GC handles, so
+        /// native code can call them until Dispose frees the handles.
+        /// </summary>
+        public MutexWrapper()
+        {
+            m_mutex = new System.Threading.Mutex();
+            m_lockHandle = GCHandle.Alloc(new MyDelegate(Lock));
+            m_unlockHandle = GCHandle.Alloc(new MyDelegate(Unlock));
+        }
+
+        /// <summary>
         /// GCHandle.Free throws if a handle was never allocated or has already been freed, so
         /// disposing twice throws.
         /// </summary>
