@@ -13,6 +13,7 @@ namespace MeldeRix.Tests
 		public class ParamSet
 		{
 			public LeadSettings Lead { get; set; } = new LeadSettings();
+			public Vectord Origin { get; set; } = new Vectord(1, 2, 3);
 		}
 
 		[Fact]
@@ -27,6 +28,21 @@ namespace MeldeRix.Tests
 
 			Assert.Equal(2.5, length);
 			Assert.Equal(2.5, ((ParamSet)parameters).Lead.Length);
+		}
+
+		[Fact]
+		public void SetByPathOfAVectorComponentReplacesTheVectorOnItsOwner()
+		{
+			object parameters = new ParamSet();
+			Vectord before = ((ParamSet)parameters).Origin;
+
+			Assert.True(MachiningParamsHandler.Set(ref parameters, "Origin.Y", 7.0));
+			double y = 0;
+			Assert.True(MachiningParamsHandler.Get(ref parameters, "Origin.Y", ref y));
+
+			Assert.Equal(7, y);
+			Assert.Equal(new Vectord(1, 7, 3), ((ParamSet)parameters).Origin);
+			Assert.NotSame(before, ((ParamSet)parameters).Origin);
 		}
 
 		[Fact]
