@@ -1,6 +1,8 @@
 using System;
+using System.IO;
 using JobSetupUI.Model;
 using JobSetupUI.Model.Geometry;
+using JobSetupUI.ViewModel.Geometry;
 using MeldeRix;
 using Xunit;
 
@@ -46,6 +48,30 @@ namespace JobSetupUI.Tests
 			BoundingBoxf bounds = MeshHelper.Convert(cylinder.getMesh()).BoundingBox;
 			Assert.Equal(12, bounds.DeltaX, 3);
 			Assert.Equal(30, bounds.DeltaZ, 3);
+		}
+
+		[Fact]
+		public void TheStlEditorReadsInMetresUnlessGivenTheJobsUnit()
+		{
+			string file = Path.GetTempFileName();
+			File.WriteAllText(file, "solid t\n facet normal 0 0 1\n  outer loop\n   vertex 0 0 0\n   vertex 0.1 0 0\n   vertex 0 0.05 0\n  endloop\n endfacet\nendsolid t\n");
+			try
+			{
+				var editor = new MeshControlVM { FileName = file };
+				Meshd metres = ((MeshGeometry)editor.CreateGeometry()).Mesh;
+				editor.Unit = Unit.Metric;
+				Meshd millimetres = ((MeshGeometry)editor.CreateGeometry()).Mesh;
+
+				// The file's numbers are kept; the mesh's unit says what they measure.
+				Assert.Equal(Unit.METER, metres.Unit);
+				Assert.NotEqual(millimetres.Unit, metres.Unit);
+				Assert.Equal(0.1, MeshHelper.Convert(metres).BoundingBox.DeltaX, 6);
+				Assert.Equal(0.05, MeshHelper.Convert(metres).BoundingBox.DeltaY, 6);
+			}
+			finally
+			{
+				File.Delete(file);
+			}
 		}
 	}
 }
