@@ -1,7 +1,8 @@
-// Creates a Simulator, a Meshf from triangles and a toolpath parameter set through the kernel's
+// Creates a Simulator and loads a machine into it, a Meshf from triangles and a toolpath parameter set through the kernel's
 // managed API (the native kernel is the stand-in under stubs/MeldeRixNative) and prints what comes back.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using MeldeRix;
 using MeldeRix.CNCSim;
@@ -14,7 +15,14 @@ namespace MeldeRixKernel.Example
 		static void Main()
 		{
 			using (var simulator = new Simulator())
-				Console.WriteLine("Simulator: {0} machine nodes", simulator.GetAllNodes().Count());
+			{
+				// A machine with a Z axis carrying the tool and a stock on the table.
+				string machine = Path.GetTempFileName();
+				File.WriteAllText(machine, "<machine name=\"mill\"><transformation name=\"Z\"><tool name=\"Tool\" /></transformation><stock name=\"Stock\" /></machine>");
+				simulator.InitializeFromXml(machine, true, true);
+				File.Delete(machine);
+				Console.WriteLine("Simulator: machine nodes {0}", string.Join(", ", simulator.GetAllNodes().Select(n => n.Name)));
+			}
 
 			var vertices = new List<Vectorf> { new Vectorf(0, 0, 0), new Vectorf(10, 0, 0), new Vectorf(0, 10, 0), new Vectorf(0, 0, 10) };
 			var triangles = new List<Trianglef> { new Trianglef(0, 2, 1), new Trianglef(0, 1, 3), new Trianglef(0, 3, 2), new Trianglef(1, 2, 3) };
