@@ -7,7 +7,6 @@ namespace MeldeRix.CNCSim
     /// Owns one native handle. Dispose releases it, and the handle's own finalizer covers the case
     /// where this wrapper is never disposed.
     /// </summary>
-#if MELDERIX_LEFT_OUT // SafetyDistances left out: The type or namespace name 'NativeHandle5' does not exist in the namespace 'MeldeRix.detail' (are you missing an assembly reference?)
     public class SafetyDistances : IDisposable
     {
         private protected readonly detail.NativeHandle5 m_native;
@@ -34,9 +33,7 @@ namespace MeldeRix.CNCSim
             GC.SuppressFinalize(this);
         }
     }
-#endif
 
-#if MELDERIX_LEFT_OUT // CollisionReport left out: The type or namespace name 'NativeBuffer3' does not exist in the namespace 'MeldeRix.detail' (are you missing an assembly reference?)
     public class CollisionReport : IDisposable
     {
         private protected readonly detail.NativeBuffer3 m_native;
@@ -59,7 +56,6 @@ namespace MeldeRix.CNCSim
             GC.SuppressFinalize(this);
         }
     }
-#endif
 
     /// <summary>
     /// Pairs a tool node with a stock node; all state lives in the base pair.
@@ -74,7 +70,6 @@ namespace MeldeRix.CNCSim
     } // ToolStockPair
 #endif
 
-#if MELDERIX_LEFT_OUT // TouchingInfo left out: The type or namespace name 'NativeSession2' does not exist in the namespace 'MeldeRix.detail' (are you missing an assembly reference?)
     public class TouchingInfo : IDisposable
     {
         private protected readonly detail.NativeSession2 m_native;
@@ -97,7 +92,6 @@ namespace MeldeRix.CNCSim
             GC.SuppressFinalize(this);
         }
     }
-#endif
 
     /// <summary>
     /// Keeps the simulator it was created from; only this assembly can create one.

@@ -1061,7 +1061,6 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix
 {
-#if MELDERIX_LEFT_OUT // SharedRegistry left out: The type or namespace name 'NativeStream2' does not exist in the namespace 'MeldeRix.detail' (are you missing an assembly reference?)
       internal partial class SharedRegistry : global::System.IDisposable
       {
             /// <summary>
@@ -1120,7 +1119,6 @@ namespace MeldeRix
                   global::System.GC.SuppressFinalize(this);
             }
       }
-#endif
 }
 namespace cncsim
 {

@@ -1377,7 +1377,6 @@ namespace MeldeRix
             GC.SuppressFinalize(this);
         }
     }
-#if MELDERIX_LEFT_OUT // ToolPartList left out: The type or namespace name 'ToolBasePart' could not be found (are you missing a using directive or an assembly reference?)
     [Obsolete("Deprecated since Release 2017.08. Please use System::Collections::Generic::List<ToolBasePart> instead.")]
     [DefaultMember("Item")]
     public class ToolPartList : List<ToolBasePart>
@@ -1394,7 +1393,6 @@ namespace MeldeRix
         {
         }
     }
-#endif
 }
 namespace MeldeRix.detail
 {

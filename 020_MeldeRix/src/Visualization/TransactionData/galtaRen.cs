@@ -39,7 +39,6 @@ namespace MeldeRix.Visualization.TransactionData
         public float width;
         public float useVertexColoring;
     }
-#if MELDERIX_REPEAT // repeat of Light: the build takes it from Light.cs
     public class Light
     {
         public Vectorf position;
@@ -54,7 +53,6 @@ namespace MeldeRix.Visualization.TransactionData
         public System.Drawing.Color diffuseColor;
         public System.Drawing.Color specularColor;
     }
-#endif
     public class SectionPlanesData
     {
         /// <summary>
