@@ -238,6 +238,20 @@ namespace MeldeRix.CNCSimVisualization
 
 namespace MeldeRix.CNCSimVisualization
 {
+	partial class SpaceMouseMessageHandler
+	{
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				this.m_native.Dispose();
+			}
+		}
+	}
+}
+
+namespace MeldeRix.CNCSimVisualization
+{
 	partial class OpenGLRenderingPipelineAccess
 	{
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -3075,6 +3089,31 @@ namespace MeldeRix.MachSim
 			if (disposing)
 			{
 				this.m_native.Dispose();
+			}
+		}
+	}
+}
+
+namespace MeldeRix
+{
+	partial class MachSimOperation
+	{
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				this.m_native.Dispose();
+			}
+		}
+
+		partial class SpindleInformation
+		{
+			protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+			{
+				if (disposing)
+				{
+					this.m_native.Dispose();
+				}
 			}
 		}
 	}

@@ -9,7 +9,6 @@ namespace MeldeRix
     /// Blade variant with no members of its own. It passes each side's line sequences to the base
     /// unchanged.
     /// </summary>
-#if MELDERIX_LEFT_OUT // BladeBothSidesTiltLines left out: 'BothSidesTiltLinesBase' does not contain a constructor that takes 3 arguments
     public class BladeBothSidesTiltLines : BothSidesTiltLinesBase
     {
         public BladeBothSidesTiltLines(IEnumerable<Pair<Pair<Double, Double>, Pair<Point3d<Double>, Point3d<Double>>>> toSetLeftPart, IEnumerable<Pair<Pair<Double, Double>, Pair<Point3d<Double>, Point3d<Double>>>> toSetRightPart, IEnumerable<Pair<Double, Pair<Point3d<Double>, Point3d<Double>>>> toSetTopPart) : base(toSetLeftPart, toSetRightPart, toSetTopPart)
@@ -19,7 +18,6 @@ namespace MeldeRix
         {
         }
     }
-#endif
     public partial class BothSidesTiltLinesBase : IDisposable
     {
         /// <summary>

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using MeldeRix.detail;
 namespace MeldeRix
 {
-#if MELDERIX_LEFT_OUT // BladeBothSidesTiltPositions left out: 'BothSidesTiltPositionsBase' does not contain a constructor that takes 3 arguments
     public class BladeBothSidesTiltPositions : BothSidesTiltPositionsBase
     {
         /// <summary>
@@ -19,7 +18,6 @@ namespace MeldeRix
         {
         }
     }
-#endif
     public partial class BothSidesTiltPositionsBase : IDisposable
     {
         private protected readonly NativeBlfHandle m_native;

@@ -35,7 +35,6 @@ namespace MeldeRix
     /// Adds nothing to BufferWrapper. The internal constructor passes an existing native pointer to
     /// the base.
     /// </summary>
-#if MELDERIX_LEFT_OUT // HeaderData left out: 'BufferWrapper' does not contain a constructor that takes 1 arguments
     public unsafe class HeaderData: BufferWrapper
     {
         internal HeaderData(NativeLayouts.NativeBlock0784* native): base(native)
@@ -43,5 +42,4 @@ namespace MeldeRix
         public HeaderData(): base()
         {}
     }
-#endif
 }

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using MeldeRix.detail;
 namespace MeldeRix
 {
-#if MELDERIX_LEFT_OUT // BladeOneSideTiltLines left out: 'OneSideTiltLinesBase' does not contain a constructor that takes 1 arguments
     public class BladeOneSideTiltLines : OneSideTiltLinesBase
     {
         /// <summary>
@@ -18,7 +17,6 @@ namespace MeldeRix
         {
         }
     }
-#endif
     public partial class OneSideTiltLinesBase : IDisposable
     {
         private protected readonly NativeBlhHandle m_native;

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using MeldeRix.detail;
 namespace MeldeRix
 {
-#if MELDERIX_LEFT_OUT // BladeOneSideTiltPositions left out: 'OneSideTiltPositionsBase' does not contain a constructor that takes 1 arguments
     public class BladeOneSideTiltPositions : OneSideTiltPositionsBase
     {
         /// <summary>
@@ -18,7 +17,6 @@ namespace MeldeRix
         {
         }
     }
-#endif
     public partial class OneSideTiltPositionsBase : IDisposable
     {
         private protected readonly NativeBljHandle m_native;

@@ -34,7 +34,6 @@ namespace MeldeRix
     /// No members of its own. The internal constructor hands an existing native pointer to
     /// TableWrapper.
     /// </summary>
-#if MELDERIX_LEFT_OUT // HeaderDataf left out: 'TableWrapper' does not contain a constructor that takes 1 arguments
     public unsafe class HeaderDataf: TableWrapper
     {
         internal HeaderDataf(NativeLayouts.NativeBlock0793* native): base(native)
@@ -42,5 +41,4 @@ namespace MeldeRix
         public HeaderDataf(): base()
         {}
     }
-#endif
 }

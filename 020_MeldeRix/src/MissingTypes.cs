@@ -115,8 +115,19 @@ namespace MeldeRix.CNCSim
 	{
 	}
 
+	/// <summary>How a geometry node is shown; a machine node's info (MachineGeometryDisplayInfo) wraps the native one.</summary>
 	public class GeometryDisplayInfo
 	{
+		private readonly unsafe global::mwIGeometryDisplayInfo* m_native;
+
+		public GeometryDisplayInfo()
+		{
+		}
+
+		internal unsafe GeometryDisplayInfo(global::NativeBlock1183* owner, global::mwIGeometryDisplayInfo* native)
+		{
+			m_native = native;
+		}
 	}
 }
 

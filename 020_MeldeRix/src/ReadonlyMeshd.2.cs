@@ -23,5 +23,13 @@ namespace MeldeRix
       : base(source)
     {
     }
+
+    /// <summary>
+    /// An empty mesh in millimetres, for SerializableMeshd.
+    /// </summary>
+    public ReadonlyMeshd()
+      : this(new MutableMeshd(Unit.MILLIMETRES))
+    {
+    }
   }
 }

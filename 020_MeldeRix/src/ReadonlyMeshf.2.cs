@@ -23,5 +23,13 @@ namespace MeldeRix
       : base(source)
     {
     }
+
+    /// <summary>
+    /// An empty mesh in millimetres, for SerializableMeshf.
+    /// </summary>
+    public ReadonlyMeshf()
+      : this(new MutableMeshf(Unit.MILLIMETRES))
+    {
+    }
   }
 }

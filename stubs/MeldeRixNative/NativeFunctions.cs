@@ -135,6 +135,12 @@ internal partial class Module1
 	{
 		return a0;
 	}
+	internal static unsafe void bnnf(ref string a0, global::misc.mwstring* a1)
+	{
+	}
+	internal static unsafe void bnnf(ref global::MeldeRix.CNCSim.MachineItemNode a0, global::cncsim.mwMachineItemNode* a1)
+	{
+	}
 	internal static unsafe global::NativeLayouts.NativeBlock1012* bnxe(global::NativeLayouts.NativeBlock1012* a0, global::NativeLayouts.NativeBlock1012* a1)
 	{
 		return a0;
@@ -433,6 +439,9 @@ internal partial class Module1
 	{
 	}
 	internal static unsafe void chmf(global::NativeLayouts.NativeBlock088* a0)
+	{
+	}
+	internal static unsafe void chnr(sbyte* a0)
 	{
 	}
 	internal static unsafe void ciac(global::SlabInlet* a0)

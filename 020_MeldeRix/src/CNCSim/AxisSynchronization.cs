@@ -2,13 +2,12 @@ using System;
 using System.Runtime;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
-using mw = MeldeRix;
 
 namespace MeldeRix.CNCSim
 {
     public class AxisSynchronization : IDisposable
     {
-        private protected readonly mw.detail.NativeOwner m_native;
+        private protected readonly global::MeldeRix.detail.NativeOwner m_native;
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

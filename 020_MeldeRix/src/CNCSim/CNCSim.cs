@@ -6,8 +6,7 @@ using MeldeRix.CNCSim;
 
 namespace MeldeRix.CNCSim
 {
-#if MELDERIX_LEFT_OUT // MachineGeometryDisplayInfo left out: 'GeometryDisplayInfo' does not contain a constructor that takes 2 arguments
-    public class MachineGeometryDisplayInfo : GeometryDisplayInfo
+    public partial class MachineGeometryDisplayInfo : GeometryDisplayInfo
     {
         #region Construction
         /// <summary>
@@ -19,7 +18,6 @@ namespace MeldeRix.CNCSim
             : base(owner, (mwIGeometryDisplayInfo*)native) {}
         #endregion // Construction
     }
-#endif
 }
 namespace MeldeRix.detail
 {

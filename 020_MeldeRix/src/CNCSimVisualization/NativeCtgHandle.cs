@@ -3,7 +3,6 @@ using NativeLayouts;
 
 namespace MeldeRix.CNCSimVisualization
 {
-#if MELDERIX_REPEAT // repeat of SpaceMouseMessageHandler: the build takes it from SpaceMouseInteractor.cs
     internal partial class SpaceMouseMessageHandler : System.IDisposable
     {
         /// <summary>
@@ -36,7 +35,6 @@ namespace MeldeRix.CNCSimVisualization
             System.GC.KeepAlive(this);
         }
     }
-#endif
 }
 
 namespace MeldeRix.detail

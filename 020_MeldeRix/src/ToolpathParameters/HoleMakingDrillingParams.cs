@@ -17,7 +17,7 @@ namespace MeldeRix.ToolpathParameters
     /// Same pattern as drilling; the owner is a NativeRecord0173 pointer, as in
     /// HoleMakingSharedHandle.
     /// </summary>
-#if MELDERIX_LEFT_OUT // HoleMakingThreadTappingParams left out: 'HoleMakingSharedParams' does not contain a constructor that takes 2 arguments
+#if MELDERIX_REPEAT // repeat of HoleMakingThreadTappingParams: the build takes it from z_pgc_mwHoleMakingSharedParams.cs
     public unsafe class HoleMakingThreadTappingParams : HoleMakingSharedParams
     {
         // Constructors
@@ -28,7 +28,7 @@ namespace MeldeRix.ToolpathParameters
     /// <summary>
     /// The cast to the shared type must match the base constructor's parameter.
     /// </summary>
-#if MELDERIX_LEFT_OUT // HoleMakingReamingParams left out: 'HoleMakingSharedParams' does not contain a constructor that takes 2 arguments
+#if MELDERIX_REPEAT // repeat of HoleMakingReamingParams: the build takes it from z_pgc_mwHoleMakingSharedParams.cs
     public unsafe class HoleMakingReamingParams : HoleMakingSharedParams
     {
         // Constructors

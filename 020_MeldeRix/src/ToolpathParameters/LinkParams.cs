@@ -3,7 +3,6 @@ namespace MeldeRix.ToolpathParameters
 /// <summary>
 /// Link between consecutive passes, held through the shared InterlinkHandeler base.
 /// </summary>
-#if MELDERIX_LEFT_OUT // LinkBetweenPasses left out: 'InterlinkHandeler' does not contain a constructor that takes 2 arguments
 public class LinkBetweenPasses : InterlinkHandeler
 {
 /// <summary>
@@ -16,12 +15,10 @@ internal unsafe LinkBetweenPasses(global::NativeLayouts.NativeBlock1249 *owner, 
 {
 }
 }
-#endif
 
 /// <summary>
 /// Link between regions, held through the shared InterlinkHandeler base.
 /// </summary>
-#if MELDERIX_LEFT_OUT // LinkBetweenRegions left out: 'InterlinkHandeler' does not contain a constructor that takes 2 arguments
 public class LinkBetweenRegions : InterlinkHandeler
 {
 /// <summary>
@@ -33,12 +30,10 @@ internal unsafe LinkBetweenRegions(global::NativeLayouts.NativeBlock1249 *owner,
 {
 }
 }
-#endif
 
 /// <summary>
 /// Link between slices, held through the shared InterlinkHandeler base.
 /// </summary>
-#if MELDERIX_LEFT_OUT // LinkBetweenSlices left out: 'InterlinkHandeler' does not contain a constructor that takes 2 arguments
 public class LinkBetweenSlices : InterlinkHandeler
 {
 /// <summary>
@@ -50,7 +45,6 @@ internal unsafe LinkBetweenSlices(global::NativeLayouts.NativeBlock1249 *owner, 
 {
 }
 }
-#endif
 }
 namespace MeldeRix.detail
 {

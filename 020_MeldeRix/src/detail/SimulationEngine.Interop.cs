@@ -972,7 +972,6 @@ namespace MeldeRix.CNCSim
         }
     }
 
-#if MELDERIX_LEFT_OUT // DrawAction left out: 'RendererAction' does not contain a constructor that takes 2 arguments
     public abstract class DrawAction : RendererAction
     {
         /// <summary>
@@ -984,12 +983,10 @@ namespace MeldeRix.CNCSim
         {
         }
     }
-#endif
 }
 
 namespace MeldeRix.CNCSim
 {
-#if MELDERIX_LEFT_OUT // DeleteAction left out: 'RendererAction' does not contain a constructor that takes 2 arguments
     public sealed class DeleteAction : RendererAction
     {
         /// <summary>
@@ -1001,12 +998,10 @@ namespace MeldeRix.CNCSim
         {
         }
     }
-#endif
 }
 
 namespace MeldeRix.CNCSim
 {
-#if MELDERIX_LEFT_OUT // SetGroupVisibilityAction left out: 'RendererAction' does not contain a constructor that takes 2 arguments
     public sealed class SetGroupVisibilityAction : RendererAction
     {
         /// <summary>
@@ -1017,7 +1012,6 @@ namespace MeldeRix.CNCSim
         {
         }
     }
-#endif
 }
 
 namespace NativeLayouts

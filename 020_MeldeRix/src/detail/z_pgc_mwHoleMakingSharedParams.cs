@@ -74,7 +74,6 @@ namespace MeldeRix.ToolpathParameters
 	/// <summary>
 	/// Parameters for the drilling hole making cycle.
 	/// </summary>
-#if MELDERIX_LEFT_OUT // HoleMakingDrillingParams left out: 'HoleMakingSharedParams' does not contain a constructor that takes 2 arguments
 	public class HoleMakingDrillingParams : HoleMakingSharedParams
 	{
 		/// <summary>
@@ -86,12 +85,10 @@ namespace MeldeRix.ToolpathParameters
 		{
 		}
 	}
-#endif
 
 	/// <summary>
 	/// Parameters for the reaming hole making cycle.
 	/// </summary>
-#if MELDERIX_REPEAT // repeat of HoleMakingReamingParams: the build takes it from HoleMakingDrillingParams.cs
 	public class HoleMakingReamingParams : HoleMakingSharedParams
 	{
 		internal unsafe HoleMakingReamingParams(NativeLayouts.NativeBlock473 *owner, mwHoleMakingReamingParams *native)
@@ -99,12 +96,10 @@ namespace MeldeRix.ToolpathParameters
 		{
 		}
 	}
-#endif
 
 	/// <summary>
 	/// Parameters for the thread milling hole making cycle.
 	/// </summary>
-#if MELDERIX_LEFT_OUT // HoleMakingThreadMillingParams left out: 'HoleMakingSharedParams' does not contain a constructor that takes 2 arguments
 	public class HoleMakingThreadMillingParams : HoleMakingSharedParams
 	{
 		/// <summary>
@@ -115,12 +110,10 @@ namespace MeldeRix.ToolpathParameters
 		{
 		}
 	}
-#endif
 
 	/// <summary>
 	/// Parameters for the thread tapping hole making cycle.
 	/// </summary>
-#if MELDERIX_REPEAT // repeat of HoleMakingThreadTappingParams: the build takes it from HoleMakingDrillingParams.cs
 	public class HoleMakingThreadTappingParams : HoleMakingSharedParams
 	{
 		internal unsafe HoleMakingThreadTappingParams(NativeLayouts.NativeBlock473 *owner, mwHoleMakingThreadTappingParams *native)
@@ -128,5 +121,4 @@ namespace MeldeRix.ToolpathParameters
 		{
 		}
 	}
-#endif
 }

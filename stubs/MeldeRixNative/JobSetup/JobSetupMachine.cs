@@ -3,8 +3,8 @@
 // name) into a tree of nodes; nodes know their parent and children and find nodes of a kind below or above them; the
 // node factory makes transformation, geometry and tool nodes that the job setup hangs under the stations; geometry
 // nodes keep their meshes and report their bounding box. The kernel would also move, draw and collision-check them.
-// Partial halves of 020's Simulator, MachineItemNode, NodeFactory, ToolNode, StockNode (NodeFactory.cs and
-// MissingTypes.cs need the word `partial`). 
+// Partial halves of 020's Simulator, MachineItemNode, NodeFactory, ToolNode, StockNode, MachineGeometryDisplayInfo
+// (NodeFactory.cs and MissingTypes.cs need the word `partial`). 
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -104,9 +104,13 @@ namespace MeldeRix.CNCSim
 		public MachineGeometryDisplayInfo DisplayInfo { get { return displayInfo; } }
 	}
 
-	/// <summary>The display settings of a machine geometry node.</summary>
-	public class MachineGeometryDisplayInfo
+	/// <summary>The display settings of a machine geometry node (the other half, made from the native info, is in 020's CNCSim.cs).</summary>
+	public partial class MachineGeometryDisplayInfo
 	{
+		public MachineGeometryDisplayInfo()
+		{
+		}
+
 		public System.Drawing.Color Color { get; set; } = System.Drawing.Color.LightGray;
 	}
 

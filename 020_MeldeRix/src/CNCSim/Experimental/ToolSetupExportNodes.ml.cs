@@ -6,7 +6,7 @@ namespace MeldeRix.CNCSim.Experimental
     /// <summary>
     /// Dispose leaves m_simulator untouched. Only m_native is released.
     /// </summary>
-    private global::MeldeRix.CNCSim.Experimental.Simulator m_simulator;
+    private global::MeldeRix.CNCSim.Simulator m_simulator;
     
     private protected readonly global::MeldeRix.detail.NativeBlock1082Owner m_native;
     
