@@ -3163,6 +3163,20 @@ namespace MeldeRix
 
 namespace MeldeRix
 {
+	partial class OptionsLimiter
+	{
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				this.m_native.Dispose();
+			}
+		}
+	}
+}
+
+namespace MeldeRix
+{
 	partial class Polyline2dNativeBase
 	{
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -7,12 +7,11 @@ using System.Runtime.ConstrainedExecution;
 using System.Security.Permissions;
 
 namespace MeldeRix {
-#if MELDERIX_REPEAT // repeat of OptionsLimiter: the build takes it from OptionsLimiter.cs
   public partial class OptionsLimiter : System.IDisposable {
   /// <summary>
   /// Readonly, so this is assigned only during construction.
   /// </summary>
-  private protected readonly detail.ben m_native;
+  private protected readonly detail.NativeContextHandle2 m_native;
   public void ClearOptions() {
   }
   //------ public Dispose method ...
@@ -164,7 +163,6 @@ ProbingBasedCalculation = (1ul << 31),
 AllToolPathCalcuation = unchecked((ulong) (0xffffffffuL))
     }
 }
-#endif
 }
 namespace MeldeRix {
 #region Synchronous and Asynchronous Delegates
