@@ -389,7 +389,7 @@ namespace MeldeRix
     /// be processed by the running instance of the ParamInteractor.
     /// </para>
     /// </remarks>
-#if MELDERIX_REPEAT // repeat of ParamInteractor: the build takes it from ParamInteractor.cs
+#if MELDERIX_LEFT_OUT // ParamInteractor left out: The type or namespace name 'PaddingRecord118' does not exist in the namespace 'misc'
     public abstract partial class ParamInteractor : System.IDisposable
     {
     ToolpathParameters.MachiningParams activeParams;

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 
 namespace MeldeRix
 {
-#if MELDERIX_REPEAT // repeat of Frame: the build takes it from Interop.cs
+#if MELDERIX_LEFT_OUT // Frame left out: The type or namespace name 'ou' could not be found
 	public class Frame : ou
 	{
 		public Frame(TransformationMatrix matrix) : base(matrix)
@@ -29,7 +29,7 @@ namespace MeldeRix
 	}
 #endif
 
-#if MELDERIX_REPEAT // repeat of Framed: the build takes it from Interop.cs
+#if MELDERIX_LEFT_OUT // Framed left out: The type or namespace name 'ow' could not be found
 	public class Framed : ow
 	{
 		public Framed(TransformationMatrixd matrix) : base(matrix)
@@ -118,7 +118,7 @@ namespace MeldeRix
 	}
 #endif
 
-#if MELDERIX_REPEAT // repeat of CNCMove: the build takes it from CNCMove.cs
+#if MELDERIX_LEFT_OUT // CNCMove left out: The type or namespace name 'oy' does not exist in the namespace 'MeldeRix.detail'
 	public class CNCMove : IDisposable
 	{
 		/// <summary>
@@ -550,7 +550,7 @@ namespace MeldeRix
 	}
 #endif
 
-#if MELDERIX_REPEAT // repeat of TPPass: the build takes it from galtaRen.cs
+#if MELDERIX_LEFT_OUT // TPPass left out: The type or namespace name 'pk' does not exist in the namespace 'MeldeRix.detail'
 	public partial class TPPass : IDisposable
 	{
 		/// <summary>
@@ -655,7 +655,7 @@ namespace MeldeRix
 		#endregion
 	}
 
-#if MELDERIX_REPEAT // repeat of TPSection: the build takes it from ToolPathCalculator.cs
+#if MELDERIX_LEFT_OUT // TPSection left out: The type or namespace name 'TPSlice' could not be found
 	public partial class TPSection : TPAttributes
 	{
 		/// <summary>
@@ -697,7 +697,7 @@ namespace MeldeRix
 	}
 #endif
 
-#if MELDERIX_REPEAT // repeat of CNCMoveCollection: the build takes it from TPSection.2.cs
+#if MELDERIX_LEFT_OUT // CNCMoveCollection left out: 'CNCMoveCollection' does not implement interface member 'IEnumerable<CNCMove>.GetEnumerator()'
 	[Obsolete("Deprecated since Release 2017.08.")]
 	public partial class CNCMoveCollection : IEnumerable<CNCMove>
 	{
@@ -1385,7 +1385,7 @@ namespace MeldeRix
 		#endregion
 	}
 
-#if MELDERIX_REPEAT // repeat of Quaternion: the build takes it from Quaternion.cs
+#if MELDERIX_LEFT_OUT // Quaternion left out: The type or namespace name 'qe' could not be found
 	public class Quaternion : qe
 	{
 		/// <summary>
@@ -1429,7 +1429,7 @@ namespace MeldeRix
 	}
 #endif
 
-#if MELDERIX_REPEAT // repeat of Quaterniond: the build takes it from Quaternion.cs
+#if MELDERIX_LEFT_OUT // Quaterniond left out: The type or namespace name 'qg' could not be found
 	public class Quaterniond : qg
 	{
 		/// <summary>

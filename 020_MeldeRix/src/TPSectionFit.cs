@@ -4,7 +4,7 @@ using MeldeRix.detail;
 
 namespace MeldeRix
 {
-#if MELDERIX_REPEAT // repeat of TPSectionFit: the build takes it from MeldeRix.cs
+#if MELDERIX_LEFT_OUT // TPSectionFit left out: The type or namespace name 'TPSection' could not be found
     public partial class TPSectionFit : IDisposable
     {
         /// <summary>
@@ -393,7 +393,7 @@ namespace MeldeRix.detail
 }
 namespace MeldeRix
 {
-#if MELDERIX_REPEAT // repeat of TPSectionFit: the build takes it from MeldeRix.cs
+#if MELDERIX_LEFT_OUT // TPSectionFit left out: The type or namespace name 'TPSection' could not be found
     public partial class TPSectionFit
     {
         /// <summary>

@@ -4,7 +4,7 @@ using MeldeRix.detail;
 
 namespace MeldeRix
 {
-#if MELDERIX_REPEAT // repeat of TPSlice: the build takes it from MeldeRix.cs
+#if MELDERIX_LEFT_OUT // TPSlice left out: The type or namespace name 'TPPass' could not be found
     public partial class TPSlice : IDisposable
     {
         /// <summary>

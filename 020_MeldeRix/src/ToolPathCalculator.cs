@@ -231,7 +231,7 @@ namespace MeldeRix
 }
 namespace MeldeRix
 {
-#if MELDERIX_REPEAT // repeat of CNCMove: the build takes it from CNCMove.cs
+#if MELDERIX_LEFT_OUT // CNCMove left out: The type or namespace name 'TPSectionFit' could not be found
 	public partial class CNCMove : System.IDisposable
 	{
 		/// <summary>

@@ -10,7 +10,7 @@ namespace MeldeRix {
     /// Double-precision line. Every constructor, including the stream one, forwards its arguments
     /// unchanged to Line3dBase.
     /// </summary>
-#if MELDERIX_REPEAT // repeat of Line3d: the build takes it from Line3d.cs
+#if MELDERIX_LEFT_OUT // Line3d left out: The type or namespace name 'Line3dBase' could not be found
     public class Line3d : Line3dBase {
         public Line3d(double x0, double y0, double z0, double x1, double y1, double z1) : base(x0, y0, z0, x1, y1, z1) {
         }
@@ -27,7 +27,7 @@ namespace MeldeRix {
     /// <summary>
     /// Single-precision counterpart of Line3d, built on Line3dfBase.
     /// </summary>
-#if MELDERIX_REPEAT // repeat of Line3df: the build takes it from Line3d.cs
+#if MELDERIX_LEFT_OUT // Line3df left out: The type or namespace name 'Line3dfBase' could not be found
     public class Line3df : Line3dfBase {
         public Line3df(float x0, float y0, float z0, float x1, float y1, float z1) : base(x0, y0, z0, x1, y1, z1) {
         }

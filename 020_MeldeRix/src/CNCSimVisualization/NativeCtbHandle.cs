@@ -3,7 +3,7 @@ using NativeLayouts;
 
 namespace MeldeRix.CNCSimVisualization
 {
-#if MELDERIX_REPEAT // repeat of PickingFramework: the build takes it from PickingFramework.cs
+#if MELDERIX_LEFT_OUT // PickingFramework left out: No overload for method 'PickObjectAtPosition' takes 3 arguments
     public partial class PickingFramework : System.IDisposable
     {
         private protected readonly MeldeRix.detail.NativeCtbHandle m_native;

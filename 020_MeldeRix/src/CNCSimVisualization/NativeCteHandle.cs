@@ -29,7 +29,7 @@ namespace MeldeRix.CNCSimVisualization
         }
     }
 
-#if MELDERIX_REPEAT // repeat of SpaceMouseInteractorList: the build takes it from SpaceMouseInteractorList.cs
+#if MELDERIX_LEFT_OUT // SpaceMouseInteractorList left out: 'SpaceMouseInteractorList' does not implement inherited abstract member 'InteractorListBase.CheckAllowed(SpaceMouseInteractor)'
     public partial class SpaceMouseInteractorList : InteractorListBase
     {
         /// <summary>

@@ -30,7 +30,7 @@ namespace MeldeRix.CNCSimVisualization
         }
     }
 	
-#if MELDERIX_REPEAT // repeat of SpaceMouseInteractorList: the build takes it from SpaceMouseInteractorList.cs
+#if MELDERIX_LEFT_OUT // SpaceMouseInteractorList left out: The type or namespace name 'CameraModeSpaceMouseInteractor' does not exist in the namespace 'MeldeRix.CNCSimVisualization'
     public unsafe class SpaceMouseInteractorList : global::MeldeRix.CNCSimVisualization.SpaceMouseInteractorFilter
     {
 		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]

@@ -90,7 +90,7 @@ namespace MeldeRix
         }
     }
 
-#if MELDERIX_REPEAT // repeat of InteropAbstractRenderer: the build takes it from AbstractRenderer.cs
+#if MELDERIX_LEFT_OUT // InteropAbstractRenderer left out: The type or namespace name 'AbstractRendererAttributes' does not exist in the namespace 'VerifierUtil'
     public abstract unsafe class InteropAbstractRenderer : global::MeldeRix.InteropAbstractRendererBase
     {
         public abstract void DrawTriangles(int groupId, global::System.IntPtr pTriangles, int count);

@@ -189,7 +189,7 @@ namespace MeldeRix
     /// <summary>
     /// Same constructor set as Contour2d, forwarded to Contour2dfBase.
     /// </summary>
-#if MELDERIX_REPEAT // repeat of Contour2df: the build takes it from Contour2df.cs
+#if MELDERIX_LEFT_OUT // Contour2df left out: The type or namespace name 'Contour2dfBase' could not be found in the global namespace
     [Serializable]
     public class Contour2df : global::Contour2dfBase
     {

@@ -451,7 +451,7 @@ namespace MeldeRix.detail
 
 namespace MeldeRix.Visualization
 {
-#if MELDERIX_REPEAT // repeat of Context: the build takes it from Context.cs
+#if MELDERIX_LEFT_OUT // Context left out: The type or namespace name 'Context' does not exist in the namespace 'ixtador.Visualization'
     public partial class Context : IDisposable
     {
         private protected readonly detail.ContextNativeHandle m_native;
