@@ -39,7 +39,6 @@ namespace MeldeRix.Visualization.TransactionData
         public float width;
         public float useVertexColoring;
     }
-#if MELDERIX_REPEAT // repeat of Light: the build takes it from Light.cs
     public class Light
     {
         public Vectorf position;
@@ -54,7 +53,6 @@ namespace MeldeRix.Visualization.TransactionData
         public System.Drawing.Color diffuseColor;
         public System.Drawing.Color specularColor;
     }
-#endif
     public class SectionPlanesData
     {
         /// <summary>
@@ -453,7 +451,7 @@ namespace MeldeRix.detail
 
 namespace MeldeRix.Visualization
 {
-#if MELDERIX_REPEAT // repeat of Context: the build takes it from Context.cs
+#if MELDERIX_LEFT_OUT // Context left out: The type or namespace name 'Context' does not exist in the namespace 'ixtador.Visualization'
     public partial class Context : IDisposable
     {
         private protected readonly detail.ContextNativeHandle m_native;
