@@ -69,7 +69,7 @@ namespace MeldeRix
 	{
 		public unsafe BothSidesTiltLinesBase()
 		{
-			m_native = new BothSidesTiltLinesNative((void*)1);
+			m_native = new BothSidesTiltLinesNative(global::Module1.@new(16ul));
 		}
 
 		public BothSidesTiltLinesBase(IEnumerable<Pair<Pair<Double, Double>, Pair<Point3d<Double>, Point3d<Double>>>> toSetLeftPart, IEnumerable<Pair<Pair<Double, Double>, Pair<Point3d<Double>, Point3d<Double>>>> toSetRightPart, IEnumerable<Pair<Double, Pair<Point3d<Double>, Point3d<Double>>>> toSetTopPart)
