@@ -55,7 +55,7 @@ namespace MDCDPSTRename.Tests
 
         private static long EntryPos(int index) => Header + index * (Slot + Gap);
 
-        private void WriteReferringFile(string name, params string[] referencedFiles)
+        internal static void WriteReferringFile(string path, params string[] referencedFiles)
         {
             var data = new List<byte>(Enumerable.Repeat((byte)0xAB, Header));
             foreach (var file in referencedFiles)
@@ -65,7 +65,7 @@ namespace MDCDPSTRename.Tests
                 data.AddRange(entry);
                 data.AddRange(Enumerable.Repeat((byte)0xCD, Gap));
             }
-            File.WriteAllBytes(PathOf(name), data.ToArray());
+            File.WriteAllBytes(path, data.ToArray());
         }
 
         private FileData Entry(string file, string updatedFile, int index) =>
@@ -74,7 +74,7 @@ namespace MDCDPSTRename.Tests
         [Fact]
         public void UpdateFileEntry_RefusesAnEntryThatNamesAnotherFile()
         {
-            WriteReferringFile("control.welrivik-control", PathOf("other.pst"));
+            WriteReferringFile(PathOf("control.welrivik-control"), PathOf("other.pst"));
             var before = File.ReadAllBytes(PathOf("control.welrivik-control"));
 
             Assert.False(Service.UpdateFileEntry(PathOf("control.welrivik-control"), Entry("post1.pst", "mill.pst", 0)));
@@ -87,7 +87,7 @@ namespace MDCDPSTRename.Tests
         [Fact]
         public void RevertAllFiles_RestoresTheBackedUpFiles_EvenReadOnlyOnes()
         {
-            WriteReferringFile("machine.mmd", PathOf("control.welrivik-control"));
+            WriteReferringFile(PathOf("machine.mmd"), PathOf("control.welrivik-control"));
             File.WriteAllText(PathOf("control.welrivik-control"), "original");
             var original = File.ReadAllBytes(PathOf("machine.mmd"));
             string zip = PathOf("backup.zip");

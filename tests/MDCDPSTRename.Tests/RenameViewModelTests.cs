@@ -36,8 +36,8 @@ namespace MDCDPSTRename.Tests
             File.WriteAllText(PathOf("post1.pst"), "[CTRL_MILL|Generic]\n");
             File.WriteAllText(PathOf("post1.psb"), "related");
             File.WriteAllText(PathOf("post2.pst"), "[CTRL_MILL|Generic]\n");
-            WriteReferringFile("Generic.welrivik-control", PathOf("post1.pst"), PathOf("post2.pst"));
-            WriteReferringFile("machine.mmd", PathOf("Generic.welrivik-control"), PathOf("post1.pst"));
+            FileUpdaterServiceTests.WriteReferringFile(PathOf("Generic.welrivik-control"), PathOf("post1.pst"), PathOf("post2.pst"));
+            FileUpdaterServiceTests.WriteReferringFile(PathOf("machine.mmd"), PathOf("Generic.welrivik-control"), PathOf("post1.pst"));
 
             // In NetHook.Run's order: bootstrapper (which builds the main window and binds its view
             // model), then the support file check, which sets ChookFolder. The host has the process's
@@ -59,19 +59,6 @@ namespace MDCDPSTRename.Tests
 
         private Dictionary<string, string> Folder() => Directory.GetFiles(Path.Combine(root, "files"))
             .ToDictionary(Path.GetFileName, f => Convert.ToBase64String(File.ReadAllBytes(f)));
-
-        private void WriteReferringFile(string name, params string[] referencedFiles)
-        {
-            var data = new List<byte>(Enumerable.Repeat((byte)0xAB, Header));
-            foreach (var file in referencedFiles)
-            {
-                var entry = new byte[Slot];
-                Encoding.Unicode.GetBytes("%MCAMDIR%" + file).CopyTo(entry, 0);
-                data.AddRange(entry);
-                data.AddRange(Enumerable.Repeat((byte)0xCD, Gap));
-            }
-            File.WriteAllBytes(PathOf(name), data.ToArray());
-        }
 
         private string ReadEntry(string name, int index)
         {
