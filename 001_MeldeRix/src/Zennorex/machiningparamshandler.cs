@@ -146,6 +146,7 @@ namespace Zennorex
                 catch (Exception e)
                 {
                     Console.WriteLine(e.Message);
+                    throw;
                 }
                 return;
             }
@@ -169,6 +170,7 @@ namespace Zennorex
                 catch (Exception e)
                 {
                     Console.WriteLine(e.Message);
+                    throw;
                 }
             }
             else
