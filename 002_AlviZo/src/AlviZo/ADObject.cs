@@ -64,9 +64,8 @@ namespace AlviZo
                 return false;
 
             // The non short-circuit | evaluates both sides; a match on either identifier is
-            // enough. Two objects with null GUIDs therefore compare equal even if their SIDs
-            // differ.
-            return lhs.GUID == rhs.GUID | lhs.SID == rhs.SID;
+            // enough. A null identifier never counts as a match.
+            return (lhs.GUID != null && lhs.GUID == rhs.GUID) | (lhs.SID != null && lhs.SID == rhs.SID);
         }
 
         public static bool operator==(ADObject x, ADObject y)
@@ -81,9 +80,9 @@ namespace AlviZo
 
         public override int GetHashCode()
         {
-            // Hashing uses only the GUID, so objects equal through SID alone can hash differently,
-            // and a null GUID throws here.
-            return GUID.GetHashCode();
+            // Equality may match on GUID or SID alone, so no single identifier gives a consistent
+            // hash; a constant is returned.
+            return 0;
         }
 
         public override bool Equals(object o)
