@@ -384,10 +384,8 @@ namespace AlviZo
 
 				var SID = (SecurityIdentifier)nfAccount.Translate(typeof(SecurityIdentifier));
 
-				// The result of GetObject is ignored, so true here only means the name translated
-				// to a SID. outObject may be left as it was.
-				GetObject(ref outObject, WrapSid(SID.ToString()), DCOverride);
-				return true;
+				// True only when the name translated to a SID and the object could be bound.
+				return GetObject(ref outObject, WrapSid(SID.ToString()), DCOverride);
 			}
 			catch
 			{
@@ -418,7 +416,8 @@ namespace AlviZo
 
 			using(var de = new DirectoryEntry("LDAP://" + DCOverride + "/<SID=" + UserObject.SID + ">"))
 			{
-				ADObject.TryCreate(de.Parent, out OUOut);
+				if(!ADObject.TryCreate(de.Parent, out OUOut))
+					return false;
 				// de.Parent is the container directly above the user, which can be an OU or a
 				// plain container. It is labelled OU either way.
 				OUOut = OUOut.SetType(ADObject.ObjectType.OU);
@@ -737,6 +736,9 @@ namespace AlviZo
 		public static bool VerifyPasswordAndGetInfo(out LogonResult result, string userName, string password, string DCOverride = "")
 		{
 			result = null;
+
+			if(String.IsNullOrEmpty(password))
+				return false;
 
 			if(String.IsNullOrEmpty(DCOverride))
 				DCOverride = DC;
