@@ -41,7 +41,7 @@ namespace AlviZo
         /// <param name="name">The property name</param>
         public static bool IsStringArray(this PropertyCollection props, string name)
         {
-            return props.Contains(name) && props[name].Value is string[];
+            return props.Contains(name) && props[name].Value is object[] && ((object[])props[name].Value).All(v => v is string);
         }
 
         /// <summary>
@@ -53,7 +53,8 @@ namespace AlviZo
         {
             if (!props.Contains(name))
                 return new string[0];
-            return (props[name].Value as string[]) ?? new string[0];
+            var values = props[name].Value as object[];
+            return values == null ? new string[0] : values.OfType<string>().ToArray();
         }
 
         /// <summary>
