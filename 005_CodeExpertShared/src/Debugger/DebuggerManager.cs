@@ -105,7 +105,7 @@ namespace CodeExpert.Shared.Debugger {
       DebuggerBreakpointCollection breakpoints;
       if(this.fileBreakPointMap.TryGetValue(oldName, out breakpoints)) {
         DebuggerBreakpointCollection breakpointsAux;
-        if(this.fileBreakPointMap.TryGetValue(newName, out breakpointsAux)) {
+        if(this.fileBreakPointMap.TryGetValue(newName, out breakpointsAux) && !ReferenceEquals(breakpointsAux, breakpoints)) {
           breakpointsAux.Clear();
         }
         this.fileBreakPointMap.Remove(oldName); //We remove the breakpoints entry of the original file
