@@ -190,13 +190,13 @@ namespace CutSimComparer
 						int indexFrom, indexTo;
 						Vectorf pFrom = new Vectorf(), pTo = new Vectorf();
 						
-						// The value shown to the user is diam; deviation is filled but not
+						// The value shown to the user is deviation; diam is filled but not
 						// displayed.
 						verifier.SelectSurfaceInfo3d(pickInfo.ScenePoint, VerifierSurfaceInformation.DEVIATION, ref pFrom, ref pTo, out deviation, out diam, out indexFrom, out indexTo);
 
 						var message = string.Format(CultureInfo.InvariantCulture, "{0}: {1:0.###} mm {2} ({3:0.##}/{4:0.##}/{5:0.##})", 
 						                            interpreter.Deviation,
-						                            diam,
+						                            deviation,
 						                            interpreter.AtPoint,
 						                            pickInfo.ScenePoint.X, pickInfo.ScenePoint.Y, pickInfo.ScenePoint.Z);
 						MessageBox.Show(this, message, interpreter.Deviation, MessageBoxButtons.OK, MessageBoxIcon.Information);
