@@ -173,6 +173,11 @@ internal sealed class StepExporter  //Write Step
             Write_StepBlock(linearUnit, angularUnit, file, backgroundWorker, e);
         }
 
+        WriteSurfaces(linearUnit, angularUnit, file, backgroundWorker, e);
+        WriteCurves();
+        WritePointClouds();
+        CollectParts(linearUnit, angularUnit);
+
         WriteModel(linearUnit, angularUnit, file, backgroundWorker, e);
     }
 
