@@ -256,7 +256,7 @@ internal sealed class StepModelReader
     {
         if (this.IOCollection != null)
         {
-            list = this.IOCollection;
+            list.AddRange(this.IOCollection);
             return;
         }
 
