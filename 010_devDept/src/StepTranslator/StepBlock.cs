@@ -556,11 +556,10 @@ public class StepBlock : StepEntity
                                     block.ProductID = productId;
                                     block.LinearUnits = linearUnits; block.AngularUnits = angularUnits;
                                     if (!existing) { blocks.Add(block); }
-                                    // Hashtable.Add throws on a duplicate key, so a second
-                                    // matching link with a composite shape for the same product
-                                    // would fail here. Face-set links look up solidBlocks to reuse
+                                    // The indexer replaces any block already stored for this
+                                    // product. Face-set links look up solidBlocks to reuse
                                     // this block.
-                                    solidBlocks.Add(productId, block);
+                                    solidBlocks[productId] = block;
                                 }
                                 else if (linkedMember != null)
                                 {
@@ -591,6 +590,7 @@ public class StepBlock : StepEntity
                                         // even if none of them yields faces.
                                         block.BrepList.Add(solid);
                                         block.NameID = linkedMember.hsw; block.ID = linkedMember.hsv;
+                                        block.ProductID = productId;
                                         block.LinearUnits = linearUnits; block.AngularUnits = angularUnits;
                                         blocks.Add(block);
                                     }
@@ -658,7 +658,7 @@ public class StepBlock : StepEntity
                                             // Member placement is copied whenever hta exists,
                                             // without checking htc. The last member therefore
                                             // decides the block's placement.
-                                            if (member.hta != null)
+                                            if (member != null && member.hta != null)
                                             {
                                                 block.hta[0] = member.hta[0]; block.hta[1] = member.hta[1]; block.hta[2] = member.hta[2]; block.htb = member.htb;
                                             }
@@ -669,9 +669,9 @@ public class StepBlock : StepEntity
                                     block.NameID = productId.ToString(); block.ProductID = named.hsv;
                                     block.LinearUnits = linearUnits; block.AngularUnits = angularUnits;
                                     // Registered so a later composite-shape link for the same
-                                    // product reuses this block. Add throws if the key is already
-                                    // present.
-                                    sharedBlocks.Add(productId, block);
+                                    // product reuses this block. An earlier entry for the key is
+                                    // replaced.
+                                    sharedBlocks[productId] = block;
                                     if (!existing) { blocks.Add(block); }
                                 }
                                 else if (curveHolder != null)
@@ -702,7 +702,7 @@ public class StepBlock : StepEntity
                                         block.NameID = productId.ToString(); block.ProductID = named.hsv;
 
                                         block.LinearUnits = linearUnits; block.AngularUnits = angularUnits;
-                                        sharedBlocks.Add(productId, block);
+                                        sharedBlocks[productId] = block;
                                         noGeometry = false;
                                         if (!existing) { blocks.Add(block); }
                                     }
@@ -814,7 +814,7 @@ public class StepBlock : StepEntity
                     block.ProductID = productId;
                     block.LinearUnits = linearUnits; block.AngularUnits = angularUnits;
                     // Added without any duplicate check. If the transforms branch below also runs,
-                    // the same block object is added to the list again.
+                    // it extends this block without adding it to the list again.
                     blocks.Add(block);
                 }
                 if (transforms.Count > 0)
@@ -866,9 +866,9 @@ public class StepBlock : StepEntity
                     block.ID = shape.hsv;
                     block.ProductID = productId;
                     block.LinearUnits = linearUnits; block.AngularUnits = angularUnits;
-                    // Same block object as above, so a shape with both solids and transforms puts
-                    // it into the list twice.
-                    blocks.Add(block);
+                    // Same block object as above, so it is added only if the solids branch has not
+                    // already added it.
+                    if (!blocks.Contains(block)) { blocks.Add(block); }
                 }
                 if (faceEntities.Count > 0)
                 {
@@ -953,7 +953,7 @@ public class StepBlock : StepEntity
                             block.BrepList.Add(solid);
                             block.ProductID = productId;
                             block.LinearUnits = linearUnits; block.AngularUnits = angularUnits;
-                            if (!existing) { blocks.Add(block); }
+                            if (!existing && !blocks.Contains(block)) { blocks.Add(block); }
                             solidBlocks[productId] = block;
                         }
                     }
