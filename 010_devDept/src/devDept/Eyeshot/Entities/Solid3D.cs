@@ -510,7 +510,7 @@ namespace devDept.Eyeshot.Entities
                         for (int k = 0; k < trims0.Length; k++)
                         {
                             TrimCurve trim0 = (TrimCurve)trims0[k], trim1 = (TrimCurve)trims1[k];
-                            ICurve curve3D = (ICurve)((Entity)trim0.Edge).Clone();
+                            ICurve curve3D = trim0 != null ? (ICurve)((Entity)trim0.Edge).Clone() : null;
 
                             if (trim0 != null && trim1 != null)
                             {
