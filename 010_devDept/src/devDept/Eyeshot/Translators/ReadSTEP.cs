@@ -843,6 +843,9 @@ namespace devDept.Eyeshot.Translators
 				Entity[][] ents = new Entity[1][];
 				ParseStepSurface(ents, 0, angUnit, surfaces[i]);
 
+				if (ents[0] == null)
+					continue;
+
 				foreach (Entity ent2 in ents[0])
 				{
 					if (ent2 != null)
@@ -917,10 +920,13 @@ namespace devDept.Eyeshot.Translators
 				Entity[][] ents = new Entity[1][];
 				ParseStepSurface(ents, 0, angUnit, surfaces[i]);
 
-				foreach (Entity ent2 in ents[0])
+				if (ents[0] != null)
 				{
-					if (ent2 != null)
-						entities.Add(ent2);
+					foreach (Entity ent2 in ents[0])
+					{
+						if (ent2 != null)
+							entities.Add(ent2);
+					}
 				}
 
 				if (!UpdateWorkerStatus(i, count, LoadingText, worker, doWorkEventArgs))
