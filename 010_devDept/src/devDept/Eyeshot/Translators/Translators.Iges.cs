@@ -211,7 +211,7 @@ namespace devDept.Eyeshot.Translators
                             // ParseIntField throws.
                             string value2 = s.Substring(32, 8);
                             int level = -1;
-                            if (value2 != "       ") level = ParseIntField(value2);
+                            if (value2 != "       " && value2 != "        ") level = ParseIntField(value2);
 
                             string value3 = s.Substring(48, 8);
                             int transformationMatrix = -1;
