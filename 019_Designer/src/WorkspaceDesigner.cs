@@ -312,7 +312,7 @@ internal static class WorkspaceDesigner
 
                 // Target is formatted with the format string's three placeholders filled by X, Y
                 // and Z.
-                var target = string.Format(StringTable.GetString(-2113982959), viewport.Camera.Target.X, viewport.Camera.Target.Y, viewport.Camera.Target.Z);
+                var target = string.Format(CultureInfo.InvariantCulture, StringTable.GetString(-2113982959), viewport.Camera.Target.X, viewport.Camera.Target.Y, viewport.Camera.Target.Z);
                 cameraItem.Properties[StringTable.GetString(-2113979812)].SetValue(target);
                 cameraItem.Properties[StringTable.GetString(-2113979718)].SetValue(viewport.Camera.Distance);
                 // Invariant culture keeps the decimal separator a period regardless of machine
@@ -384,11 +384,11 @@ internal static class WorkspaceDesigner
                             {
                                 var planeItem = ModelFactory.CreateItem(gridItem.Context, typeof(Plane));
 
-                                var origin = string.Format(StringTable.GetString(-2113982959), grid.Plane.Origin.X, grid.Plane.Origin.Y, grid.Plane.Origin.Z);
+                                var origin = string.Format(CultureInfo.InvariantCulture, StringTable.GetString(-2113982959), grid.Plane.Origin.X, grid.Plane.Origin.Y, grid.Plane.Origin.Z);
                                 planeItem.Properties[StringTable.GetString(-2113982853)].SetValue(origin);
-                                var axisX = string.Format(StringTable.GetString(-2113982959), grid.Plane.AxisX.X, grid.Plane.AxisX.Y, grid.Plane.AxisX.Z);
+                                var axisX = string.Format(CultureInfo.InvariantCulture, StringTable.GetString(-2113982959), grid.Plane.AxisX.X, grid.Plane.AxisX.Y, grid.Plane.AxisX.Z);
                                 planeItem.Properties[StringTable.GetString(-2113982858)].SetValue(axisX);
-                                var axisY = string.Format(StringTable.GetString(-2113982959), grid.Plane.AxisY.X, grid.Plane.AxisY.Y, grid.Plane.AxisY.Z);
+                                var axisY = string.Format(CultureInfo.InvariantCulture, StringTable.GetString(-2113982959), grid.Plane.AxisY.X, grid.Plane.AxisY.Y, grid.Plane.AxisY.Z);
                                 planeItem.Properties[StringTable.GetString(-2113982878)].SetValue(axisY);
                                 gridItem.Properties[StringTable.GetString(-2113982562)].SetValue(planeItem);
                             }
@@ -551,22 +551,25 @@ internal static class WorkspaceDesigner
                             scaleBarItem.Properties[StringTable.GetString(-2113982735)].SetValue(scaleBar.TextColor);
                         }
 
-                        if (string.Equals(scaleBar.FormatString, defaultScaleBar.FormatString))
+                        if (!string.Equals(scaleBar.FormatString, defaultScaleBar.FormatString))
                         {
                             scaleBarItem.Properties[StringTable.GetString(-2113982504)].SetValue(scaleBar.FormatString);
                         }
 
                         state= scaleBar.Lighting;
-                        if (state.Equals(defaultScaleBar.Lighting))
+                        if (!state.Equals(defaultScaleBar.Lighting))
                         {
                             scaleBarItem.Properties[StringTable.GetString(-2113980297)].SetValue(scaleBar.Lighting);
                         }
 
-                        if (scaleBar.StyleMode.Equals(defaultScaleBar.StyleMode))
+                        if (!scaleBar.StyleMode.Equals(defaultScaleBar.StyleMode))
                         {
                             scaleBarItem.Properties[StringTable.GetString(-2113979906)].SetValue(scaleBar.StyleMode);
                         }
                     }
+
+                    var scaleBarName = WorkspaceControlDesignerUtility.ia.bwl(System.Linq.Expressions.Expression.Lambda<Func<devDept.Eyeshot.Control.Viewport, object>>(System.Linq.Expressions.Expression.Property(viewportParameter, typeof(devDept.Eyeshot.Control.Viewport).GetMethod("get_ScaleBar",BindingFlags.Public|BindingFlags.NonPublic|BindingFlags.Instance,null, new Type[0], null)), new System.Linq.Expressions.ParameterExpression[]{ viewportParameter }));
+                    viewportItem.Properties[scaleBarName].SetValue(scaleBarItem);
                 }
 
                 // The viewport item is appended only after all its children are filled in, so the
