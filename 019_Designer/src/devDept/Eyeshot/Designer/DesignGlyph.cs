@@ -35,7 +35,7 @@ namespace devDept.Eyeshot.Designer
             {
                 return;
             }
-            Uri resourceLocator = new Uri(Assembly.GetExecutingAssembly().GetName().Name + "/WpfTasks/Glyphs.xaml", UriKind.Relative);
+            Uri resourceLocator = new Uri("/" + Assembly.GetExecutingAssembly().GetName().Name + ";component/WpfTasks/Glyphs.xaml", UriKind.Relative);
             Application.LoadComponent(this, resourceLocator);
             this._contentLoaded = true;
         }
