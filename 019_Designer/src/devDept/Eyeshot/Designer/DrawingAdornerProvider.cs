@@ -18,8 +18,8 @@ namespace devDept.Eyeshot.Designer
         #endregion
 
         /// <summary>
-        /// Built lazily on first access. Later activations get the same panel, and the tasks
-        /// control built with the first modelItem.
+        /// Built lazily on first access after each activation, with the tasks control bound
+        /// to the current modelItem.
         /// </summary>
         public AdornerPanel Panel
         {
@@ -64,8 +64,10 @@ namespace devDept.Eyeshot.Designer
 
         protected override void Deactivate()
         {
-            // Clears only this field. The panel keeps the tasks control as its child.
+            // Drops the panel and its tasks control so the next activation builds them anew.
             this.tasks = null;
+            Adorners.Remove(panel);
+            panel = null;
             base.Deactivate();
         }
 
