@@ -25,9 +25,9 @@ namespace devDept.Eyeshot.Designer
         {
             this.modelItem = modelItem;
 
-            // Checks the WPF System.Windows.Media.Drawing type or Manufacture. Otherwise
+            // Checks the Eyeshot Drawing control type or Manufacture. Otherwise
             // InitializeComponent never runs, and the named parts stay null.
-            if (modelItem.GetCurrentValue() is System.Windows.Media.Drawing || modelItem.GetCurrentValue() is Manufacture)
+            if (modelItem.GetCurrentValue() is Drawing || modelItem.GetCurrentValue() is Manufacture)
             {
                 this.InitializeComponent();
             }
