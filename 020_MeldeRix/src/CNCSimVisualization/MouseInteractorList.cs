@@ -19,7 +19,7 @@ namespace MeldeRix.CNCSimVisualization
 		    // The native filter is released only on the explicit path, never from a finalizer.
 		    if (disposing)
 		    {
-			    this.m_native.Dispose();
+			    this.m_native?.Dispose();
 		    }
         }
 		
