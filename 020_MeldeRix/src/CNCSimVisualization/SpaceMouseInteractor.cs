@@ -60,6 +60,8 @@ namespace MeldeRix.CNCSimVisualization
         {
             // Removing an element that was never registered leaves the table unchanged.
             m_visualizers.Remove(uiElement);
+            uiElement.GotKeyboardFocus -= OnGotKeyboardFocus;
+            uiElement.LostKeyboardFocus -= OnLostKeyboardFocus;
         }
 
         protected virtual void Dispose(bool disposing)
