@@ -6,7 +6,7 @@ using System.Security;
 
 namespace MeldeRix
 {
-    public class EngagementOptions : IDisposable
+    public partial class EngagementOptions : IDisposable
     {
         private protected readonly detail.NativeArray m_native;
 
