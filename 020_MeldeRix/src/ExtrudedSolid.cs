@@ -32,7 +32,7 @@ namespace MeldeRix
     /// <summary>
     /// Extruded solid in double precision.
     /// </summary>
-    public class ExtrudedSolid : ExtrudedSolidBase
+    public partial class ExtrudedSolid : ExtrudedSolidBase
     {
         /// <summary>
         /// Internal, so only this assembly can attach an ExtrudedSolid to an existing
@@ -106,7 +106,7 @@ namespace MeldeRix
     /// Extruded solid in single precision.
     /// </summary>
 #if MELDERIX_LEFT_OUT // ExtrudedSolidf left out: 'ExtrudedSolidBasef' does not contain a constructor that takes 1 arguments
-    public class ExtrudedSolidf : ExtrudedSolidBasef
+    public partial class ExtrudedSolidf : ExtrudedSolidBasef
     {
         /// <summary>
         /// The single precision counterpart takes NativeBlock006. It is internal for the same
