@@ -7,7 +7,7 @@ namespace MeldeRix
     /// <summary>
     /// Owns a NativeBatchHandle and releases it only through Dispose.
     /// </summary>
-    public class MachSimToolParams : IDisposable
+    public partial class MachSimToolParams : IDisposable
     {
         private protected readonly global::MeldeRix.detail.NativeBatchHandle m_native;
 
