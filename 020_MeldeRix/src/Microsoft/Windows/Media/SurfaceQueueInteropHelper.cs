@@ -94,7 +94,9 @@ namespace Microsoft.Windows.Media
                     if (currentImage != null)
                     {
                         IntPtr intPtr = (IntPtr)(void*)null;
+                        m_d3dImage.Lock();
                         m_d3dImage.SetBackBuffer(D3DResourceType.IDirect3DSurface9, intPtr);
+                        m_d3dImage.Unlock();
                     }
                     m_d3dImage = value;
                 }
