@@ -25,7 +25,7 @@ namespace MeldeRix
         public override int GetHashCode() => 1;
 
         public static bool operator ==(Tool a, Tool b) => NativeFunctions.ToolsEqual(a, b);
-        public static bool operator !=(Tool a, Tool b) => !NativeFunctions.ToolsIdentical(a, b);
+        public static bool operator !=(Tool a, Tool b) => !NativeFunctions.ToolsEqual(a, b);
 
         /// <summary>
         /// Splits a string in CamelCase into a spaced string.
