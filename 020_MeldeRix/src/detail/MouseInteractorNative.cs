@@ -67,7 +67,7 @@ namespace MeldeRix.detail
 			if (ptr != null)
 			{
 				// The pointer returned by Module1.bcwa is what gets stored and later released.
-				NativeLayout.NativeMouseInteractor * value = Module1.bcwa(ptr, null);
+				NativeLayout.NativeMouseInteractor * value = Module1.bcwa(ptr, nativePointer);
 				this.m_ppNative = value;
 			}
 			else
