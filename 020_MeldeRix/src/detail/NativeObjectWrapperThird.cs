@@ -70,6 +70,11 @@ namespace MeldeRix.detail
       GC.SuppressFinalize(this);
     }
 
+    ~NativeObjectWrapperThird()
+    {
+      Dispose(false);
+    }
+
     /// <summary>
     /// If the allocation returns null, m_ppNative stays null and Get throws ObjectDisposedException
     /// from the start.
