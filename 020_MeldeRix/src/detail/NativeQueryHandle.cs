@@ -129,7 +129,7 @@ namespace MeldeRix.detail
         public unsafe NativeQueryHandle(NativeLayouts.NativeBlock002* native)
         {
             var block = (NativeLayouts.NativeBlock002*)global::Module1.@new(16uL);
-            m_ppNative = block == null ? null : global::Module1.bqfs(block, native);
+            m_ppNative = block == null ? null : global::Module1.egtf(block, native);
             m_notDisposedErrorMessage = null;
         }
 
@@ -139,7 +139,7 @@ namespace MeldeRix.detail
         public unsafe NativeQueryHandle(in NativeLayouts.NativeBlock002* native)
         {
             var block = (NativeLayouts.NativeBlock002*)global::Module1.@new(16uL);
-            m_ppNative = block == null ? null : global::Module1.egtf(block, native);
+            m_ppNative = block == null ? null : global::Module1.bqfs(block, native);
             m_notDisposedErrorMessage = null;
         }
     }
