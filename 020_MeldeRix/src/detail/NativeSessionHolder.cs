@@ -161,6 +161,11 @@ namespace MeldeRix.detail
         Dispose(true);
         GC.SuppressFinalize(this);
     }
+    
+    ~NativeSessionHolder()
+    {
+        Dispose(false);
+    }
     #endregion
     
     }
