@@ -66,7 +66,7 @@ namespace MeldeRix.detail
 			if (ptr != null)
 			{
 				// The pointer returned by Module1.bcwc is what is stored and later released.
-				NativeLayout.NativeSpaceMouseInteractor * value = Module1.bcwc(ptr, null);
+				NativeLayout.NativeSpaceMouseInteractor * value = Module1.bcwc(ptr, (NativeLayout.NativeSpaceMouseInteractor *)nativePointer);
 				this.m_ppNative = value;
 			}
 			else
