@@ -24,6 +24,8 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void DisposeWrapper()
         {
+            if (this.m_IsDisposed)
+                return;
             // Wrapping handle is rebound to null first so no new view models can be created while
             // the collection is being torn down.
             this.m_spWrapping.op_Assign(null);
@@ -124,7 +126,7 @@ public sealed partial class NativeWrapperHandle : System.IDisposable
     }
 
     /// <summary>
-    /// Allocates a fresh block each time; the previous block is not freed in this method.
+    /// Allocates a fresh block each time; the previous block is freed once the new one is in place.
     /// </summary>
     public unsafe NativeWrapperHandle op_Assign(std.NativeStockModel* ptr)
     {
@@ -140,6 +142,10 @@ public sealed partial class NativeWrapperHandle : System.IDisposable
                 NativeOperations.free(block, 16UL);
                 throw;
             }
+        }
+        if (pPtr != null)
+        {
+            NativeOperations.free(pPtr, 16UL);
         }
         pPtr = block;
         return this;
@@ -187,6 +193,10 @@ public sealed partial class NativeCollectionObserver : System.IDisposable
                 NativeOperations.free(block, 16UL);
                 throw;
             }
+        }
+        if (pPtr != null)
+        {
+            NativeOperations.free(pPtr, 16UL);
         }
         pPtr = block;
         return this;
