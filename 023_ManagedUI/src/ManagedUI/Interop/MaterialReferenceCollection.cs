@@ -21,6 +21,8 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void ReleaseResources()
         {
+            if (this.m_IsDisposed)
+                return;
             this.m_spWrapping.op_Assign(null);
             this.m_ProxyWrapping = (ProxyWrapping)null;
             // The native observer is deleted through the pointer it holds, then the handle is
@@ -34,7 +36,7 @@ namespace ManagedUI.Interop
                 if (referenceViewModel != null)
                     ((IDisposable)referenceViewModel).Dispose();
             }
-            // FinalizeNative runs only once, but the release steps above run on every call.
+            // FinalizeNative runs only once, like the release steps above.
             if (this.m_IsDisposed)
                 return;
             this.FinalizeNative();
