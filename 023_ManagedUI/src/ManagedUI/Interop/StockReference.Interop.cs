@@ -153,7 +153,18 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Gets or sets the value.
         /// </summary>
-        public override JobSetup.Interop.MachineGroupSetup.StockSetupViewModel.Material Value { get; set; }
+        public override JobSetup.Interop.MachineGroupSetup.StockSetupViewModel.Material Value
+        {
+            get
+            {
+                return base.Value;
+            }
+            set
+            {
+                base.Value = value;
+                this.RaisePropertyChanged("Value");
+            }
+        }
 
         /// <summary>
         /// Enum.Parse is case sensitive here and throws for null, empty or unknown names, for
