@@ -59,10 +59,10 @@ namespace ManagedUI.Interop
             }
         }
         /// <summary>
-        /// This override hides the base storage with its own, so the value set here is not the one
+        /// This override passes through to the base storage, so the value set here is the one
         /// the base property holds.
         /// </summary>
-        public override JobSetup.Interop.MachineGroupSetup.SimulationViewModel.ThreadRendering Value { get; set; }
+        public override JobSetup.Interop.MachineGroupSetup.SimulationViewModel.ThreadRendering Value { get { return base.Value; } set { base.Value = value; } }
         /// <summary>
         /// The value must exactly match a member name such as "Hexagon6x4", or a number. Otherwise
         /// the parse throws, and a null value throws too. Any number is accepted, even one that
