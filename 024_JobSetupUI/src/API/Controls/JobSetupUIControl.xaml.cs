@@ -278,7 +278,11 @@ namespace JobSetupUI.API.Controls
             // User items are also stored so that trees set later receive them.
             foreach (TreeItemJobSetup treeItemJobSetup in modelTree.ViewModel.Children)
             {
-                ApplyTreeItems(treeItemJobSetup);
+                var newUserDefinedTreeItem = new TreeItemUserDefined(treeItemJobSetup.TreeItemSetup, treeItem.Name);
+                newUserDefinedTreeItem.IconPath = treeItem.IconSource;
+                newUserDefinedTreeItem.SidebarControl = treeItem.SidebarControl;
+
+                treeItemJobSetup.TreeItemSetup.Children.Add(newUserDefinedTreeItem);
             }
         }
 
