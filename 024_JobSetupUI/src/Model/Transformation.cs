@@ -112,7 +112,7 @@ namespace JobSetupUI.Model
 
                 // Both vectors are unit length for a pure rotation, so the dot product is the
                 // cosine of the roll; for example 0.5 gives 60 degrees.
-                double dotProduct = orthogonalVector * rotatedOrthogonalVector;
+                double dotProduct = Math.Max(-1.0, Math.Min(1.0, orthogonalVector * rotatedOrthogonalVector));
                 Roll = Math.Round((Math.Acos(dotProduct) * 180.0 / Math.PI), 3);
                 // Acos only gives 0 to 180; the cross product side decides whether the roll is 360
                 // minus that, for example 300 instead of 60.
@@ -127,8 +127,7 @@ namespace JobSetupUI.Model
             }
             catch (Exception)
             {
-                // Any failure, such as Acos of a value outside -1 to 1 from scaling, is reported
-                // as an unsupported matrix.
+                // Any failure is reported as an unsupported matrix.
                 throw new System.Exception("Invalid matrix definition. Only translations and rotations are supported.");
             }
         }
