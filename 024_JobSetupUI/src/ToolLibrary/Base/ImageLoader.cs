@@ -20,7 +20,7 @@ namespace JobSetupUI.ToolLibrary.Base
                 });
             if (b == null)
             {
-                b = new BitmapImage(new Uri("/JobSetupUI;component/Resources/" + name, UriKind.Absolute));
+                b = new BitmapImage(new Uri("pack://application:,,,/JobSetupUI;component/Resources/" + name, UriKind.Absolute));
                 // Frozen images can be shared across threads and are immutable.
                 b.Freeze();
                 cachedImages.Add(b);
