@@ -13,6 +13,7 @@ namespace JobSetupUI.View.Control.Sidebars
     internal partial class SidebarMillToolOffsets : System.Windows.Controls.UserControl, ISidebar
     {
         private SidebarMillToolOffsetsVM ViewModel;
+        internal static bool ClassHandlerRegistered;
 
         public SidebarMillToolOffsets(TreeItemBase treeItem)
         {
@@ -22,7 +23,11 @@ namespace JobSetupUI.View.Control.Sidebars
             DataContext = ViewModel;
             // This class handler fires for every TextBox in the application, not only those in
             // this panel. Passing true makes it run even when the focus event is already handled.
-            EventManager.RegisterClassHandler(typeof(TextBox), GotKeyboardFocusEvent, new RoutedEventHandler(DeselectItems), true);
+            if (!ClassHandlerRegistered)
+            {
+                EventManager.RegisterClassHandler(typeof(TextBox), GotKeyboardFocusEvent, new RoutedEventHandler(DeselectItems), true);
+                ClassHandlerRegistered = true;
+            }
         }
         /// <summary>
         /// When a TextBox inside a ListBox takes focus and more than one item is selected, drop the
