@@ -13,15 +13,22 @@ namespace JobSetupUI.View.Control.Sidebars
     internal partial class SidebarTurnToolOffsets : System.Windows.Controls.UserControl, ISidebar
     {
         private SidebarTurnToolOffsetsVM ViewModel;
+        static SidebarTurnToolOffsets()
+        {
+            // This class handler fires for every TextBox in the application, not only those in
+            // this panel. Passing true makes it run even when the focus event is already handled.
+            if (!SidebarMillToolOffsets.ClassHandlerRegistered)
+            {
+                EventManager.RegisterClassHandler(typeof(TextBox), GotKeyboardFocusEvent, new RoutedEventHandler(DeselectItems), true);
+                SidebarMillToolOffsets.ClassHandlerRegistered = true;
+            }
+        }
         public SidebarTurnToolOffsets(TreeItemBase treeItem)
         {
             InitializeComponent();
             ViewModel = new SidebarTurnToolOffsetsVM();
             SetActive(treeItem);
             DataContext = ViewModel;
-            // This class handler fires for every TextBox in the application, not only those in
-            // this panel. Passing true makes it run even when the focus event is already handled.
-            EventManager.RegisterClassHandler(typeof(TextBox), GotKeyboardFocusEvent, new RoutedEventHandler(DeselectItems), true);
         }
         /// <summary>
         /// When a TextBox inside a ListBox takes focus and more than one item is selected, drop the
