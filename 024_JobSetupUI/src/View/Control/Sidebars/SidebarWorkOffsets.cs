@@ -26,10 +26,13 @@ namespace JobSetupUI.View.Control.Sidebars
             // pointing at the tree item.
             DataContext = ViewModel;
 
-            // Registered per instance but static in effect: each new sidebar adds another class
-            // handler for every TextBox in the application, and handlers are kept for the life of
-            // the process.
-            EventManager.RegisterClassHandler(typeof(TextBox), Keyboard.GotKeyboardFocusEvent, new RoutedEventHandler(DeselectItems), true);
+            // Registered once for the process: the class handler applies to every TextBox in the
+            // application, and handlers are kept for the life of the process.
+            if (!SidebarMillToolOffsets.ClassHandlerRegistered)
+            {
+                SidebarMillToolOffsets.ClassHandlerRegistered = true;
+                EventManager.RegisterClassHandler(typeof(TextBox), Keyboard.GotKeyboardFocusEvent, new RoutedEventHandler(DeselectItems), true);
+            }
         }
 
 
