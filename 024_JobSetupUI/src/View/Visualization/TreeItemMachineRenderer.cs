@@ -117,14 +117,17 @@ namespace JobSetupUI.View.Visualization
         }
         private void SetData(TreeItemJobSetup treeItemJobSetup)
         {
-            // The machine has to be loaded first, because station lookups search the freshly
-            // loaded definition.
-            SetData(treeItemJobSetup.TreeItemMachine);
-            SetToolAssignments(treeItemJobSetup);
-            SetStockAssignments(treeItemJobSetup);
-            // The box is computed again because mounted adapters, tools, fixtures and stock can
-            // extend beyond the bare machine.
-            CalculateBoundingBox();
+            lock (simulator)
+            {
+                // The machine has to be loaded first, because station lookups search the freshly
+                // loaded definition.
+                SetData(treeItemJobSetup.TreeItemMachine);
+                SetToolAssignments(treeItemJobSetup);
+                SetStockAssignments(treeItemJobSetup);
+                // The box is computed again because mounted adapters, tools, fixtures and stock can
+                // extend beyond the bare machine.
+                CalculateBoundingBox();
+            }
         }
 
         private void SetToolAssignments(TreeItemJobSetup treeItemJobSetup)
@@ -266,7 +269,14 @@ namespace JobSetupUI.View.Visualization
                             stockPlugNode.Parent = fixtureSocket;
 
                             MachineGeometryNode stock = simulator.NodeFactory.CreateMachineGeometryNode();
-                            stock.SetMeshes(new[] { MeshHelper.Convert(stockOnFixture.Stock.Geometry.getMesh()) });
+                            if (stockOnFixture.Stock.Geometry != null)
+                            {
+                                var stockMesh = stockOnFixture.Stock.Geometry.getMesh();
+                                if (stockMesh != null)
+                                {
+                                    stock.SetMeshes(new[] { MeshHelper.Convert(stockMesh) });
+                                }
+                            }
                             // Stock gets a fixed color so it stands out from the machine and
                             // fixture geometry.
                             stock.DisplayInfo.Color = StockColor;
@@ -281,7 +291,14 @@ namespace JobSetupUI.View.Visualization
                     stockPlugNode.Parent = stationInMachineSpace;
 
                     MachineGeometryNode stock = simulator.NodeFactory.CreateMachineGeometryNode();
-                    stock.SetMeshes(new[] { MeshHelper.Convert(treeItemStockAssignment.Stock.Geometry.getMesh()) });
+                    if (treeItemStockAssignment.Stock.Geometry != null)
+                    {
+                        var stockMesh = treeItemStockAssignment.Stock.Geometry.getMesh();
+                        if (stockMesh != null)
+                        {
+                            stock.SetMeshes(new[] { MeshHelper.Convert(stockMesh) });
+                        }
+                    }
                     stock.DisplayInfo.Color = StockColor;
                     stock.Parent = stockPlugNode;
                 }
