@@ -138,6 +138,7 @@ namespace JobSetupUI.View.Visualization
                 DrawGnomonsForDockingFrames(cameraView);
 
                 GL.PolygonOffset(2.0f, 1.0f);
+                DrawDockingFrames(cameraView);
                 GL.PolygonOffset(3.0f, 1.0f);
 
                 // The part is drawn before the stock, with offset, and the stock last without, so
