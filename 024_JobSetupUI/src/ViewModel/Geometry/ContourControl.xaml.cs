@@ -150,6 +150,7 @@ namespace JobSetupUI.ViewModel.Geometry
 				// If no handler is attached, null reaches SetContour, which calls into it without
 				// a null check.
 				this.SetContour(this.OnImportingContour(fileInfo));
+				this.OnContourChanged();
 			}
 		}
 
@@ -192,6 +193,7 @@ namespace JobSetupUI.ViewModel.Geometry
 			KeyEventArgs e = (KeyEventArgs)args;
 
 			if (e.Key == Key.Tab
+				&& this.SelectedIndex != -1
 				&& this.SelectedIndex == this.Contour.Count - 1)
 			{
 				ListView lv = (ListView)e.Source;
