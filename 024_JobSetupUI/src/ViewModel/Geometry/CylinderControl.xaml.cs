@@ -260,13 +260,14 @@ namespace JobSetupUI.ViewModel.Geometry
 		}
 
 		/// <summary>
-		/// The rotate X and Y flags are not cleared here, so a reset can leave more than one axis
-		/// checked.
+		/// The rotate X and Y flags are cleared here, so a reset leaves only the Z axis checked.
 		/// </summary>
 		protected override void SetDefaultsInternal()
 		{
 			this.diameter = 5.0;
 			this.height = 10.0;
+			this.isRotateXChecked = false;
+			this.isRotateYChecked = false;
 			this.isRotateZChecked = true;
 
 			this.OnGeometryChanged();
