@@ -776,9 +776,15 @@ namespace JobSetupUI.ViewModel
                 try
                 {
                     var jsStockAdapter = new JSStockAdapter(fixture.Name);
-                    var geometry = ConvertGeometry((dynamic)fixture.Geometry);
-                    jsStockAdapter.FixtureGeometry = geometry;
-                    SetColor(jsStockAdapter.FixtureGeometry, fixture.Color);
+                    if (fixture.Geometry != null)
+                    {
+                        var geometry = ConvertGeometry((dynamic)fixture.Geometry);
+                        if (geometry != null)
+                        {
+                            jsStockAdapter.FixtureGeometry = geometry;
+                            SetColor(jsStockAdapter.FixtureGeometry, fixture.Color);
+                        }
+                    }
                     foreach (Model.DockingFrame plug in fixture.Plugs)
                     {
                         var jsPlug = ConvertPlug(plug);
