@@ -272,7 +272,7 @@ namespace JobSetupUI.ViewModel {
                     new HolderTypeItem("pack://application:,,,/JobSetupUI;component/Resources/TurningTools/Holder_dlgs/Icons/pentagonal_holder_generic_2.gif", Tx.T("jobsetupui.properties.holder.extrudedparametric.holdertype.typeb"), new RoundHolderGenericBControl(TurningSolidInsert.PentagonalInsert)),
                 };
             HolderTypeItem[] pentagonalBoreItems = new HolderTypeItem[]{
-                    new HolderTypeItem("pack://application:,,,/JobSetupUI;component/Resources/TurningTools/Holder_dlgs/Icons/pentagonal_holder_bore_1.gif", Tx.T("jobsetupui.properties.holder.extrudedparametric.holdertype.typea"), new RoundHolderBoreAControl(TurningSolidInsert.RoundInsert)),
+                    new HolderTypeItem("pack://application:,,,/JobSetupUI;component/Resources/TurningTools/Holder_dlgs/Icons/pentagonal_holder_bore_1.gif", Tx.T("jobsetupui.properties.holder.extrudedparametric.holdertype.typea"), new RoundHolderBoreAControl(TurningSolidInsert.PentagonalInsert)),
                 };
             HolderTurningTypeItem[] pentagonalItems = new HolderTurningTypeItem[]{
                     new HolderTurningTypeItem("pack://application:,,,/JobSetupUI;component/icons/Profile Turning/Profile Turning 32 n p.png", Tx.T("jobsetupui.properties.holder.extrudedparametric.turningtype.generictypes"), pentagonalGenericItems),
@@ -284,7 +284,7 @@ namespace JobSetupUI.ViewModel {
                     new HolderTypeItem("pack://application:,,,/JobSetupUI;component/Resources/TurningTools/Holder_dlgs/Icons/hexagonal_holder_generic_2.gif", Tx.T("jobsetupui.properties.holder.extrudedparametric.holdertype.typeb"), new RoundHolderGenericBControl(TurningSolidInsert.HexagonalInsert)),
                 };
             HolderTypeItem[] hexagonalBoreItems = new HolderTypeItem[]{
-                    new HolderTypeItem("pack://application:,,,/JobSetupUI;component/Resources/TurningTools/Holder_dlgs/Icons/hexagonal_holder_bore_1.gif", Tx.T("jobsetupui.properties.holder.extrudedparametric.holdertype.typea"), new RoundHolderBoreAControl(TurningSolidInsert.RoundInsert)),
+                    new HolderTypeItem("pack://application:,,,/JobSetupUI;component/Resources/TurningTools/Holder_dlgs/Icons/hexagonal_holder_bore_1.gif", Tx.T("jobsetupui.properties.holder.extrudedparametric.holdertype.typea"), new RoundHolderBoreAControl(TurningSolidInsert.HexagonalInsert)),
                 };
             HolderTurningTypeItem[] hexagonalItems = new HolderTurningTypeItem[]{
                     new HolderTurningTypeItem("pack://application:,,,/JobSetupUI;component/icons/Profile Turning/Profile Turning 32 n p.png", Tx.T("jobsetupui.properties.holder.extrudedparametric.turningtype.generictypes"), hexagonalGenericItems),
@@ -296,7 +296,7 @@ namespace JobSetupUI.ViewModel {
                     new HolderTypeItem("pack://application:,,,/JobSetupUI;component/Resources/TurningTools/Holder_dlgs/Icons/octagonal_holder_generic_2.gif", Tx.T("jobsetupui.properties.holder.extrudedparametric.holdertype.typeb"), new RoundHolderGenericBControl(TurningSolidInsert.OctagonalInsert)),
                 };
             HolderTypeItem[] octaganalBoreItems = new HolderTypeItem[]{
-                    new HolderTypeItem("pack://application:,,,/JobSetupUI;component/Resources/TurningTools/Holder_dlgs/Icons/octagonal_holder_bore_1.gif", Tx.T("jobsetupui.properties.holder.extrudedparametric.holdertype.typea"), new RoundHolderBoreAControl(TurningSolidInsert.RoundInsert)),
+                    new HolderTypeItem("pack://application:,,,/JobSetupUI;component/Resources/TurningTools/Holder_dlgs/Icons/octagonal_holder_bore_1.gif", Tx.T("jobsetupui.properties.holder.extrudedparametric.holdertype.typea"), new RoundHolderBoreAControl(TurningSolidInsert.OctagonalInsert)),
                 };
             HolderTurningTypeItem[] octaganalItems = new HolderTurningTypeItem[]{
                     new HolderTurningTypeItem("pack://application:,,,/JobSetupUI;component/icons/Profile Turning/Profile Turning 32 n p.png", Tx.T("jobsetupui.properties.holder.extrudedparametric.turningtype.generictypes"), octaganalGenericItems),
