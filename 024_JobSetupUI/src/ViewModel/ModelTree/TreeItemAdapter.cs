@@ -212,8 +212,9 @@ namespace JobSetupUI.ViewModel.ModelTree
                 clonedChild.UpdateParent(clone);
             }
             // New collections assigned via the setter carry no CollectionChanged handlers, so the
-            // clone's frames are copied but edits to them do not mark the clone changed.
+            // handlers are attached here before the clone's frames are copied.
             clone.Plugs = new ObservableCollection<DockingFrame>();
+            clone.Plugs.CollectionChanged += clone.Plugs_CollectionChanged;
             foreach (DockingFrame frame in Plugs)
             {
                 // Frames are copied, not shared, so editing a plug on the clone leaves the
@@ -221,6 +222,7 @@ namespace JobSetupUI.ViewModel.ModelTree
                 clone.Plugs.Add(new DockingFrame(frame));
             }
             clone.Sockets = new ObservableCollection<DockingFrame>();
+            clone.Sockets.CollectionChanged += clone.Sockets_CollectionChanged;
             foreach (DockingFrame frame in Sockets)
             {
                 clone.Sockets.Add(new DockingFrame(frame));
