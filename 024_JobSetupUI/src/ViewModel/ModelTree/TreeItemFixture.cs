@@ -88,9 +88,9 @@ namespace JobSetupUI.ViewModel.ModelTree
 						{
 							int i = 0;
 							// Picks the lowest free "plug N": with "plug 0" and "plug 2" present
-							// the new frame becomes "plug 1". The check looks up Id on every plug,
-							// so each one needs a non-null Id.
-							while (Plugs.Where(x => x.Id.Equals("plug " + i)).Count() > 0)
+							// the new frame becomes "plug 1". The check compares Id on every plug,
+							// including frames whose Id is still null.
+							while (Plugs.Where(x => String.Equals(x.Id, "plug " + i)).Count() > 0)
 							{
 								i++;
 							}
@@ -127,7 +127,7 @@ namespace JobSetupUI.ViewModel.ModelTree
 							int i = 0;
 							// Same lowest-free numbering as for plugs, counted only among sockets,
 							// so "plug 0" and "socket 0" can both exist.
-							while (Sockets.Where(x => x.Id.Equals("socket " + i)).Count() > 0)
+							while (Sockets.Where(x => String.Equals(x.Id, "socket " + i)).Count() > 0)
 							{
 								i++;
 							}
@@ -194,9 +194,10 @@ namespace JobSetupUI.ViewModel.ModelTree
 				clone.Children.Add(child);
 				child.UpdateParent(clone);
 			}
-			// New lists replace the ones made in SetDefaults, whose handlers stay on the old
-			// lists; frames added here get no auto-naming or change subscription.
+			// New lists replace the ones made in SetDefaults and get the same handlers, so
+			// frames added here get auto-naming and change subscription.
 			clone.Plugs = new ObservableCollection<DockingFrame>();
+			clone.Plugs.CollectionChanged += clone.Plugs_CollectionChanged;
 			foreach (DockingFrame item in Plugs)
 			{
 				// Frames are rebuilt through the DockingFrame copy constructor, while Geometry
@@ -204,6 +205,7 @@ namespace JobSetupUI.ViewModel.ModelTree
 				clone.Plugs.Add(new DockingFrame(item));
 			}
 			clone.Sockets = new ObservableCollection<DockingFrame>();
+			clone.Sockets.CollectionChanged += clone.Sockets_CollectionChanged;
 			foreach (DockingFrame item in Sockets)
 			{
 				clone.Sockets.Add(new DockingFrame(item));
