@@ -87,12 +87,20 @@ namespace JobSetupUI.ViewModel.ModelTree
       var result = new TreeItemJobSetup();
 
       result.Name = Name;
+      result.Unit = Unit;
 
       foreach (var child in Children)
       {
         var copiedChild = (TreeItemBase)child.Clone();
 
         result.Children.Add(copiedChild);
+
+        if (copiedChild is TreeItemMachine)
+          result.TreeItemMachine = (TreeItemMachine)copiedChild;
+        else if (copiedChild is TreeItemToolManager)
+          result.TreeItemToolManager = (TreeItemToolManager)copiedChild;
+        else if (copiedChild is TreeItemSetup)
+          result.TreeItemSetup = (TreeItemSetup)copiedChild;
         
         // Each copied child must be re-pointed at the copy, otherwise it would still report the
         // original job node as its parent.
