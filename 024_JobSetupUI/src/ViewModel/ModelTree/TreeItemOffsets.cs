@@ -70,8 +70,8 @@ namespace JobSetupUI.ViewModel.ModelTree
             TreeItemOffsets item = new TreeItemOffsets();
             item.Name = Name;
 
-            // Each clone goes into the new item's Children, but the three TreeItem...Offsets
-            // properties are never assigned here, so on the copy they stay null.
+            // Each clone goes into the new item's Children and is also stored in the matching
+            // TreeItem...Offsets property of the copy.
             foreach (TreeItemBase treeItem in this.Children) // workoffsets, milltooloffsets & turntooloffsets
             {
                 TreeItemBase clone = (TreeItemBase)treeItem.Clone();
@@ -79,6 +79,9 @@ namespace JobSetupUI.ViewModel.ModelTree
                 // The clone is re-parented to the new item once it has been added, so it does not
                 // keep the original node as its parent.
                 clone.UpdateParent(item);
+                if (clone is TreeItemWorkOffsets) item.TreeItemWorkOffsets = (TreeItemWorkOffsets)clone;
+                if (clone is TreeItemMillToolOffsets) item.TreeItemMillToolOffsets = (TreeItemMillToolOffsets)clone;
+                if (clone is TreeItemTurnToolOffsets) item.TreeItemTurnToolOffsets = (TreeItemTurnToolOffsets)clone;
             }
 
             return item;
