@@ -84,8 +84,8 @@ namespace JobSetupUI.ViewModel.ModelTree
       // children in the same order, with no duplicates.
       var result = new TreeItemSetup();
 
-      // Only the name is copied here; the typed child properties such as TreeItemStocks are not
-      // set on the copy, only its Children list is.
+      // Only the name is copied here; the typed child properties such as TreeItemStocks are set
+      // from the copied children in the loop below.
       result.Name = Name;
 
       foreach (var child in Children)
@@ -93,6 +93,12 @@ namespace JobSetupUI.ViewModel.ModelTree
         var copiedChild = (TreeItemBase)child.Clone();
 
         result.Children.Add(copiedChild);
+
+        result.TreeItemStocks = result.TreeItemStocks ?? copiedChild as TreeItemStocks;
+        result.TreeItemFixtures = result.TreeItemFixtures ?? copiedChild as TreeItemFixtures;
+        result.TreeItemToolAssignments = result.TreeItemToolAssignments ?? copiedChild as TreeItemToolAssignments;
+        result.TreeItemStockAssignments = result.TreeItemStockAssignments ?? copiedChild as TreeItemStockAssignments;
+        result.TreeItemOffsets = result.TreeItemOffsets ?? copiedChild as TreeItemOffsets;
 
         // Without re-parenting, copied branches would still point at the original setup node.
         copiedChild.UpdateParent(result);
