@@ -145,9 +145,10 @@ namespace JobSetupUI.ViewModel.ModelTree
                 newItem.Children.Add(copiedChild);
                 copiedChild.UpdateParent(newItem);
             }
-            // Assigning a new collection here skips the CollectionChanged subscription from
-            // SetDefaults, so edits to the clone's plugs do not mark it changed.
+            // Assigning a new collection here needs its own CollectionChanged subscription,
+            // so edits to the clone's plugs mark it changed.
             newItem.Plugs = new ObservableCollection<DockingFrame>();
+            newItem.Plugs.CollectionChanged += newItem.Plugs_CollectionChanged;
             foreach (DockingFrame frame in Plugs)
             {
                 newItem.Plugs.Add(new DockingFrame(frame));
