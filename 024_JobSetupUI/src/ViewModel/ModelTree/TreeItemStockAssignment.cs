@@ -381,9 +381,10 @@ namespace JobSetupUI.ViewModel.ModelTree
                 item.Stocks = new List<StockOnFixture>(Stocks.Count);
                 foreach (var stock in Stocks)
                 {
-                    // The copied entries have no PropertyChanged handler, so edits in them do not
-                    // redraw the copy.
-                    item.Stocks.Add(new StockOnFixture(stock));
+                    // Each copied entry reports its edits to the copy, so they redraw the copy.
+                    var copy = new StockOnFixture(stock);
+                    copy.PropertyChanged += item.StockOnFixture_PropertyChanged;
+                    item.Stocks.Add(copy);
                 }
             }
 
