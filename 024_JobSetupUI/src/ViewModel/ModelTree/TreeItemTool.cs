@@ -262,8 +262,13 @@ namespace JobSetupUI.ViewModel.ModelTree
                 childClone.UpdateParent(clone);
             }
             // The Tool object itself is shared with the original, not copied. The process type and
-            // type selections are not copied here.
+            // type selections are copied so the clone matches the shared tool.
             clone.Tool = Tool;
+            clone.SelectedMillingType = this.SelectedMillingType;
+            clone.SelectedTurningInsertType = this.SelectedTurningInsertType;
+            clone.SelectedTurningInsertShape = this.SelectedTurningInsertShape;
+            clone.SelectedGenericType = this.SelectedGenericType;
+            clone.SelectedProcessType = this.SelectedProcessType;
             clone.ToolNumber = this.ToolNumber;
             clone.ToolID = this.ToolID;
             clone.ToolCreator = this.ToolCreator;
