@@ -303,9 +303,11 @@ namespace JobSetupUI.ViewModel.ModelTree
                 newItem.ToolAssemblies = new List<ToolAssemblyOnAdapter>(ToolAssemblies.Count);
                 foreach (ToolAssemblyOnAdapter item in ToolAssemblies)
                 {
-                    // The copies do not get this item's PropertyChanged handler, so edits to them
-                    // do not raise changes on the clone.
-                    newItem.ToolAssemblies.Add(new ToolAssemblyOnAdapter(item));
+                    // Each copy gets the clone's PropertyChanged handler, so edits to it
+                    // raise changes on the clone.
+                    ToolAssemblyOnAdapter copy = new ToolAssemblyOnAdapter(item);
+                    copy.PropertyChanged += newItem.ToolAssemblyOnAdapter_PropertyChanged;
+                    newItem.ToolAssemblies.Add(copy);
                 }
             }
             return newItem;
