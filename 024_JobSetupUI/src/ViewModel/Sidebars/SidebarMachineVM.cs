@@ -37,7 +37,7 @@ namespace JobSetupUI.ViewModel.Sidebars
       set
       {
         selectedMachine = value;
-        if (currentMachine != null)
+        if (currentMachine != null && value != null)
         currentMachine.FileName = value.FileName;
         OnPropertyChanged("SelectedMachine");
       }
