@@ -65,9 +65,9 @@ namespace JobSetupUI.ViewModel.Sidebars
             {
                 var stations = currentStockAssignment.JobSetupParent.TreeItemMachine.StockMountStations;
 
-                // Reading the list forces the assignment onto the first machine station whenever
-                // it differs, so any other choice is reset each time the view reads this list.
-                if(stations.Count >= 1 && Station != stations[0])
+                // Reading the list moves the assignment onto the first machine station when its
+                // current station is not one of the machine's stations.
+                if(stations.Count >= 1 && !stations.Contains(Station))
                 {
                     //Making sure we have a valid station
                     Station = stations[0];
