@@ -153,6 +153,8 @@ namespace JobSetupUI.ViewModel.Sidebars
 
       set
       {
+        if (!value)
+          return;
         currentTool.SelectedProcessType = TreeItemTool.ProcessType.WireEDM;
         TrySaveTool();
         OnPropertyChanged("ProcessTypeGroupMillingChecked");
@@ -174,6 +176,8 @@ namespace JobSetupUI.ViewModel.Sidebars
 
       set
       {
+        if (!value)
+          return;
         currentTool.SelectedProcessType = TreeItemTool.ProcessType.Laser;
         TrySaveTool();
         OnPropertyChanged("ProcessTypeGroupMillingChecked");
@@ -195,6 +199,8 @@ namespace JobSetupUI.ViewModel.Sidebars
 
       set
       {
+        if (!value)
+          return;
         currentTool.SelectedProcessType = TreeItemTool.ProcessType.Generic;
         TrySaveTool();
         OnPropertyChanged("ProcessTypeGroupMillingChecked");
@@ -289,6 +295,8 @@ namespace JobSetupUI.ViewModel.Sidebars
       foreach (var turningTypes in JobSetupUIContext.TurningInsertTypeList)
         foreach (var turningType in turningTypes.Items)
           turningType.toolControl.VM.ToolParametersChanged += (a, b) => { TrySaveTool(); };
+      foreach (var genericType in JobSetupUIContext.GenericTypeList)
+        genericType.toolControl.VM.ToolParametersChanged += (a, b) => { TrySaveTool(); };
     }
 
     /// <summary>
