@@ -193,12 +193,24 @@ namespace QualeRa.GAF.Options
 		private GAFControl.Interop.BackdropPosition backdropPosition = GAFControl.Interop.BackdropPosition.SpaceSphere;
 
 		/// <summary>
-		/// MemberwiseClone gives a shallow copy; every field here is a value type or enum, so the
-		/// copy shares no state with the source.
+		/// Copies each option into a new instance; every field here is a value type or enum, so the
+		/// copy shares no state (including PropertyChanged subscribers) with the source.
 		/// </summary>
 		public object Clone()
 		{
-			return MemberwiseClone();
+			return new GAFControlOptions
+			{
+				EdgeHighlighting = this.EdgeHighlighting,
+				EdgeHighlightColor = this.EdgeHighlightColor,
+				EdgeHighlightComponentColorBlendPercent = this.EdgeHighlightComponentColorBlendPercent,
+				SmoothVertexNormals = this.SmoothVertexNormals,
+				SharpEdgeCutoffAngle = this.SharpEdgeCutoffAngle,
+				ShowFloor = this.ShowFloor,
+				OccludedGlow = this.OccludedGlow,
+				SoftShadows = this.SoftShadows,
+				ShadowMode = this.ShadowMode,
+				BackdropPosition = this.BackdropPosition
+			};
 		}
 	}
 }
