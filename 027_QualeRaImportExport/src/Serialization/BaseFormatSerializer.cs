@@ -189,7 +189,7 @@ namespace QualeRa.ImportExport.Serialization
 
 			// Read the header
 			var rawHeaderData = new byte[FileHeaderSize];
-			var actualCount = inputStream.Read(rawHeaderData, 0, rawHeaderData.Length);
+			var actualCount = ReadFull(inputStream, rawHeaderData);
 			if (actualCount != FileHeaderSize)
 			{
 				throw new InsufficientDataAvailableException(FileHeaderSize, actualCount);
@@ -235,7 +235,7 @@ namespace QualeRa.ImportExport.Serialization
 
 			// The hash bytes are consumed even when they will not be checked, so the first chunk
 			// is read from the right offset.
-			actualCount = inputStream.Read(headerHashValue, 0, headerHashValue.Length);
+			actualCount = ReadFull(inputStream, headerHashValue);
 			if (actualCount != headerHashValue.Length)
 			{
 				throw new InsufficientDataAvailableException(headerHashValue.Length, actualCount);
@@ -314,7 +314,7 @@ namespace QualeRa.ImportExport.Serialization
 				var dataChunk = new DataChunk();
 
 				var chunkMetadata = new byte[ChunkHeaderSize];
-				var actualCount = inputStream.Read(chunkMetadata, 0, chunkMetadata.Length);
+				var actualCount = ReadFull(inputStream, chunkMetadata);
 				if (actualCount != chunkMetadata.Length)
 				{
 					throw new InsufficientDataAvailableException(chunkMetadata.Length, actualCount);
@@ -342,7 +342,7 @@ namespace QualeRa.ImportExport.Serialization
 				var computedHashValue = sha256Hasher.ComputeHash(chunkData);
 
 				var storedHashValue = new byte[computedHashValue.Length];
-				actualCount = inputStream.Read(storedHashValue, 0, storedHashValue.Length);
+				actualCount = ReadFull(inputStream, storedHashValue);
 				if (actualCount != storedHashValue.Length)
 				{
 					throw new InsufficientDataAvailableException(storedHashValue.Length, actualCount);
@@ -389,6 +389,23 @@ namespace QualeRa.ImportExport.Serialization
 			}
 
 			return chunkDataStream.ToArray();
+		}
+
+		private static int ReadFull(Stream inputStream, byte[] buffer)
+		{
+			var total = 0;
+			while (total < buffer.Length)
+			{
+				var readCount = inputStream.Read(buffer, total, buffer.Length - total);
+				if (readCount <= 0)
+				{
+					break;
+				}
+
+				total += readCount;
+			}
+
+			return total;
 		}
 	}
 }
