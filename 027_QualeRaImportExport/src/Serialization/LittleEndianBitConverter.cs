@@ -486,10 +486,10 @@ namespace QualeRa.ImportExport.Serialization
 		{
 			VerifyStreamForConversionToValue(stream);
 
-			// A single Read call must return both bytes. Any shorter count, including 0 at end of
+			// Reads repeat until both bytes arrive. Any shorter total, including 0 at end of
 			// stream, throws InsufficientDataAvailableException.
 			var buffer = new byte[2];
-			VerifyReadProducedEnoughBytes(stream.Read(buffer, 0, buffer.Length), buffer.Length);
+			VerifyReadProducedEnoughBytes(ReadFully(stream, buffer), buffer.Length);
 
 			return ToChar(buffer, 0);
 		}
@@ -533,7 +533,7 @@ namespace QualeRa.ImportExport.Serialization
 			VerifyStreamForConversionToValue(stream);
 
 			var buffer = new byte[2];
-			VerifyReadProducedEnoughBytes(stream.Read(buffer, 0, buffer.Length), buffer.Length);
+			VerifyReadProducedEnoughBytes(ReadFully(stream, buffer), buffer.Length);
 
 			return ToInt16(buffer, 0);
 		}
@@ -578,7 +578,7 @@ namespace QualeRa.ImportExport.Serialization
 			VerifyStreamForConversionToValue(stream);
 
 			var buffer = new byte[2];
-			VerifyReadProducedEnoughBytes(stream.Read(buffer, 0, buffer.Length), buffer.Length);
+			VerifyReadProducedEnoughBytes(ReadFully(stream, buffer), buffer.Length);
 
 			return ToUInt16(buffer, 0);
 		}
@@ -622,8 +622,8 @@ namespace QualeRa.ImportExport.Serialization
 			VerifyStreamForConversionToValue(stream);
 
 			var buffer = new byte[4];
-			// Same single-read rule as ToChar(Stream): exactly 4 bytes, or an exception.
-			VerifyReadProducedEnoughBytes(stream.Read(buffer, 0, buffer.Length), buffer.Length);
+			// Same rule as ToChar(Stream): exactly 4 bytes, or an exception.
+			VerifyReadProducedEnoughBytes(ReadFully(stream, buffer), buffer.Length);
 
 			return ToInt32(buffer, 0);
 		}
@@ -668,7 +668,7 @@ namespace QualeRa.ImportExport.Serialization
 			VerifyStreamForConversionToValue(stream);
 
 			var buffer = new byte[4];
-			VerifyReadProducedEnoughBytes(stream.Read(buffer, 0, buffer.Length), buffer.Length);
+			VerifyReadProducedEnoughBytes(ReadFully(stream, buffer), buffer.Length);
 
 			return ToUInt32(buffer, 0);
 		}
@@ -710,7 +710,7 @@ namespace QualeRa.ImportExport.Serialization
 			VerifyStreamForConversionToValue(stream);
 
 			var buffer = new byte[8];
-			VerifyReadProducedEnoughBytes(stream.Read(buffer, 0, buffer.Length), buffer.Length);
+			VerifyReadProducedEnoughBytes(ReadFully(stream, buffer), buffer.Length);
 
 			return ToInt64(buffer, 0);
 		}
@@ -758,7 +758,7 @@ namespace QualeRa.ImportExport.Serialization
 			VerifyStreamForConversionToValue(stream);
 
 			var buffer = new byte[8];
-			VerifyReadProducedEnoughBytes(stream.Read(buffer, 0, buffer.Length), buffer.Length);
+			VerifyReadProducedEnoughBytes(ReadFully(stream, buffer), buffer.Length);
 
 			return ToUInt64(buffer, 0);
 		}
@@ -810,7 +810,7 @@ namespace QualeRa.ImportExport.Serialization
 			VerifyStreamForConversionToValue(stream);
 
 			var buffer = new byte[4];
-			VerifyReadProducedEnoughBytes(stream.Read(buffer, 0, buffer.Length), buffer.Length);
+			VerifyReadProducedEnoughBytes(ReadFully(stream, buffer), buffer.Length);
 
 			return ToFloat(buffer, 0);
 		}
@@ -860,7 +860,7 @@ namespace QualeRa.ImportExport.Serialization
 			VerifyStreamForConversionToValue(stream);
 
 			var buffer = new byte[8];
-			VerifyReadProducedEnoughBytes(stream.Read(buffer, 0, buffer.Length), buffer.Length);
+			VerifyReadProducedEnoughBytes(ReadFully(stream, buffer), buffer.Length);
 
 			return ToDouble(buffer, 0);
 		}
@@ -893,7 +893,7 @@ namespace QualeRa.ImportExport.Serialization
 
 			var buffer = new byte[1];
 			// A Boolean takes one byte here, unlike byte and sbyte, which GetBytes writes as 2.
-			VerifyReadProducedEnoughBytes(stream.Read(buffer, 0, buffer.Length), buffer.Length);
+			VerifyReadProducedEnoughBytes(ReadFully(stream, buffer), buffer.Length);
 
 			return ToBoolean(buffer, 0);
 		}
@@ -934,7 +934,7 @@ namespace QualeRa.ImportExport.Serialization
 			VerifyStreamForConversionToValue(stream);
 
 			var buffer = new byte[16];
-			VerifyReadProducedEnoughBytes(stream.Read(buffer, 0, buffer.Length), buffer.Length);
+			VerifyReadProducedEnoughBytes(ReadFully(stream, buffer), buffer.Length);
 
 			return ToGuid(buffer, 0);
 		}
@@ -985,10 +985,10 @@ namespace QualeRa.ImportExport.Serialization
 		{
 			VerifyStreamForConversionToValue(stream);
 
-			// Reads VersionSize bytes in one call, under the same single-read rule as the other
+			// Reads VersionSize bytes, under the same rule as the other
 			// stream readers.
 			var buffer = new byte[16];
-			VerifyReadProducedEnoughBytes(stream.Read(buffer, 0, buffer.Length), buffer.Length);
+			VerifyReadProducedEnoughBytes(ReadFully(stream, buffer), buffer.Length);
 
 			return ToVersion(buffer, 0);
 		}
@@ -1054,7 +1054,7 @@ namespace QualeRa.ImportExport.Serialization
 		}
 
 		/// <summary>
-		/// Compares the result of one Read and does not retry, so callers get exactly expectedCount
+		/// Compares the total bytes read against expectedCount, so callers get exactly expectedCount
 		/// bytes or an exception.
 		/// </summary>
 		private static void VerifyReadProducedEnoughBytes(int actualCount, int expectedCount)
@@ -1063,6 +1063,23 @@ namespace QualeRa.ImportExport.Serialization
 			{
 				throw new InsufficientDataAvailableException(expectedCount, actualCount);
 			}
+		}
+
+		private static int ReadFully(Stream stream, byte[] buffer)
+		{
+			var total = 0;
+			while (total < buffer.Length)
+			{
+				var read = stream.Read(buffer, total, buffer.Length - total);
+				if (read <= 0)
+				{
+					break;
+				}
+
+				total += read;
+			}
+
+			return total;
 		}
 
 		/// <summary>
