@@ -316,8 +316,8 @@ public sealed partial class NativeWrappingHandle : IDisposable
 	[SpecialName]
 	public unsafe NativeWrappingHandle op_Assign(std.NativeBlock64* ptr)
 	{
-		// Assigning builds a new holder. The previous pointer is overwritten and not released
-		// here.
+		// Assigning builds a new holder. The previous holder is released before the pointer is
+		// replaced.
 		std.HeapSlot* ptr2 = (std.HeapSlot*)NativeModule.@new(16uL);
 		bool flag = false;
 		std.HeapSlot* result;
@@ -341,6 +341,7 @@ public sealed partial class NativeWrappingHandle : IDisposable
 				NativeModule.delete(ptr2, 16uL);
 			}
 		}
+		DestroyHandle();
 		pPtr = result;
 		return this;
 	}
@@ -393,6 +394,7 @@ public sealed partial class NativeCollectionObserverHandle : IDisposable
 				NativeModule.delete(ptr2, 16uL);
 			}
 		}
+		DestroyHandle();
 		pPtr = result;
 		return this;
 	}
@@ -443,6 +445,8 @@ namespace ManagedUI.Interop
 
 		private unsafe void ReleaseResources()
 		{
+			if (m_IsDisposed)
+				return;
 			// The wrapping and proxy delegate are cleared before the observer is detached, so late
 			// native notifications cannot build new items.
 			m_spWrapping.op_Assign(null);
