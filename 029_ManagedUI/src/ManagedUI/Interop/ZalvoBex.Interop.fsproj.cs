@@ -291,6 +291,8 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void DestroyNative()
         {
+            if (m_IsDisposed)
+                return;
             // This drops the wrapped native value and the wrapping delegate first, so no new items
             // get created during teardown.
             m_spWrapping.op_Assign(null);
@@ -374,6 +376,8 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void DestroyNative()
         {
+            if (m_IsDisposed)
+                return;
             m_spWrapping.op_Assign(null);
             m_ProxyWrapping = null;
             global::NativeMethods.DetachCannedTextCollectionObserver(m_spCollectionObserver.op_MemberSelection());
@@ -819,7 +823,9 @@ public sealed partial class AxisCombinationHandle : IDisposable
 
     public unsafe AxisCombinationHandle op_Assign(std.AxisCombinationValue* ptr)
     {
-        pPtr = CreatePointer(ptr);
+        std.HopCount* created = CreatePointer(ptr);
+        DisposeNative();
+        pPtr = created;
         return this;
     }
 
@@ -882,8 +888,10 @@ public sealed partial class AxisCombinationObserverHandle : IDisposable
         bool constructed = false;
         try
         {
-            pPtr = block != null ? NativeMethods.ConstructAxisCombinationObserverPointer(block, ptr) : null;
+            std.PoolSlot* created = block != null ? NativeMethods.ConstructAxisCombinationObserverPointer(block, ptr) : null;
             constructed = true;
+            DisposeNative();
+            pPtr = created;
         }
         finally
         {
@@ -1013,7 +1021,9 @@ public sealed partial class CannedTextWrapperHandle : IDisposable
 
     public unsafe CannedTextWrapperHandle op_Assign(std.CannedTextOptionValue* ptr)
     {
-        pPtr = CreatePointer(ptr);
+        std.MixWeight* created = CreatePointer(ptr);
+        DisposeNative();
+        pPtr = created;
         return this;
     }
 
@@ -1074,8 +1084,10 @@ public sealed partial class CannedTextCollectionObserverHandle : IDisposable
         bool constructed = false;
         try
         {
-            pPtr = block != null ? NativeMethods.ConstructCannedTextCollectionObserverPointer(block, ptr) : null;
+            std.GainLevel* created = block != null ? NativeMethods.ConstructCannedTextCollectionObserverPointer(block, ptr) : null;
             constructed = true;
+            DisposeNative();
+            pPtr = created;
         }
         finally
         {
