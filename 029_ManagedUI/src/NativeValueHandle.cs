@@ -83,6 +83,7 @@ public sealed partial class NativeValueHandle : IDisposable
             }
             // pPtr changes only after construction has succeeded, so a throw leaves the previous
             // value in place.
+            Destruct();
             pPtr = result;
             return this;
         }
