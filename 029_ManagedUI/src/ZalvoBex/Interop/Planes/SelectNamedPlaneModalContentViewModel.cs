@@ -18,7 +18,7 @@ namespace ZalvoBex.Interop.Planes
     {
         /// <summary>
         /// This field hides the base class storage. The base TypedContent setter writes the base
-        /// field, and this override's getter never sees that value.
+        /// field, and this override's getter reads that value from the base class.
         /// </summary>
         private global::ZalvoBex.Interop.Planes.SelectNamedPlaneViewModel m_TypedContent;
 
@@ -30,7 +30,7 @@ namespace ZalvoBex.Interop.Planes
         {
             get
             {
-                return m_TypedContent;
+                return base.TypedContent;
             }
         }
 
@@ -39,7 +39,7 @@ namespace ZalvoBex.Interop.Planes
         /// </summary>
         private void DisposeMembers()
         {
-            global::ZalvoBex.Interop.Planes.SelectNamedPlaneViewModel content = m_TypedContent;
+            global::ZalvoBex.Interop.Planes.SelectNamedPlaneViewModel content = TypedContent;
             if (content != null)
             {
                 ((global::System.IDisposable)(content)).Dispose();
