@@ -71,8 +71,8 @@ public sealed partial class ChainWrappingHandle : IDisposable
         return *(std.NativeChainValue**)pPtr;
     }
     /// <summary>
-    /// Replaces the stored pointer with a newly built wrapper; the previous pointer is overwritten
-    /// without being freed here.
+    /// Replaces the stored pointer with a newly built wrapper; the previous wrapper is released
+    /// first.
     /// </summary>
     [SpecialName]
     public unsafe ChainWrappingHandle op_Assign(std.NativeChainValue* ptr)
@@ -99,6 +99,7 @@ public sealed partial class ChainWrappingHandle : IDisposable
             {
                 if (!constructed) NativeMethods.delete(memory, 16ul);
             }
+            DestroyHandle();
             pPtr = created;
         }
         return this;
@@ -157,6 +158,11 @@ public sealed partial class ChainCollectionObserverHandle : IDisposable
                 // construction.
                 if (!constructed) NativeMethods.delete(memory, 16ul);
             }
+            if (pPtr != null)
+            {
+                reset(null);
+                NativeMethods.delete(pPtr, 16ul);
+            }
             pPtr = created;
         }
         return this;
@@ -206,6 +212,8 @@ namespace ManagedUI.Interop
         /// </summary>
         unsafe void ReleaseCollection()
         {
+            if (m_IsDisposed)
+                return;
             m_spWrapping.op_Assign(null);
             m_ProxyWrapping = null;
 
