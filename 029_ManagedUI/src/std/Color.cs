@@ -70,8 +70,7 @@ public sealed partial class ColorWrappingHandle : IDisposable
         return *(std.NativeColorValue**)pPtr;
     }
     /// <summary>
-    /// Overwrites the stored pointer with a new wrapper; the old one is not released by this
-    /// method.
+    /// Overwrites the stored pointer with a new wrapper; the old one is released first.
     /// </summary>
     [SpecialName]
     public unsafe ColorWrappingHandle op_Assign(std.NativeColorValue* ptr)
@@ -98,6 +97,7 @@ public sealed partial class ColorWrappingHandle : IDisposable
             {
                 if (!constructed) NativeMethods.delete(memory, 16ul);
             }
+            DestroyHandle();
             pPtr = created;
         }
         return this;
@@ -130,6 +130,11 @@ public sealed partial class ColorCollectionObserverHandle : IDisposable
     public unsafe ColorCollectionObserverHandle op_Assign(ManagedUI.Interop.ColorCollectionObserver* ptr)
     {
         unsafe {
+            if (pPtr != null)
+            {
+                NativeMethods.ResetColorCollectionObserver(pPtr, ptr);
+                return this;
+            }
             std.AnchorPoint* created;
             var memory = (std.AnchorPoint*)NativeMethods.@new(16ul);
             var constructed = false;
@@ -200,6 +205,8 @@ namespace ManagedUI.Interop
         /// </summary>
         unsafe void ReleaseCollection()
         {
+            if (m_IsDisposed)
+                return;
             m_spWrapping.op_Assign(null);
             m_ProxyWrapping = null;
 
