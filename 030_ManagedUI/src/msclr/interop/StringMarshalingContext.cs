@@ -35,8 +35,8 @@ namespace msclr.interop {
         protected virtual unsafe void Dispose(bool disposing)
         {
             // Both branches free the same buffer; the finalizer-style branch goes through
-            // ReleasePointer, so a second Dispose call would free it again because the pointer is
-            // never cleared.
+            // ReleasePointer; the pointer is cleared afterwards so a second Dispose call does not
+            // free it again.
             if (disposing)
             {
                 NativeMethods.DeleteBuffer((void*)this._ptr);
@@ -45,6 +45,7 @@ namespace msclr.interop {
             {
                 this.ReleasePointer();
             }
+            this._ptr = null;
         }
 
         public void Dispose()
@@ -79,6 +80,7 @@ namespace msclr.interop {
             if (this._ip != IntPtr.Zero)
             {
                 Marshal.FreeHGlobal(this._ip);
+                this._ip = IntPtr.Zero;
             }
             return;
         }
