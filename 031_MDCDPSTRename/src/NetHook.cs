@@ -69,8 +69,11 @@ namespace MD_CD_PST_Rename
             catch (Exception ex)
             {
                 // Container is still null if the failure happened during bootstrapping, in which
-                // case this line itself throws.
-                Container.Resolve<IMessageBoxService>().ShowError(String.Format("{0}\n{1}", ex.Message, ex.StackTrace));
+                // case a plain message box shows the error.
+                if (Container != null)
+                    Container.Resolve<IMessageBoxService>().ShowError(String.Format("{0}\n{1}", ex.Message, ex.StackTrace));
+                else
+                    System.Windows.MessageBox.Show(String.Format("{0}\n{1}", ex.Message, ex.StackTrace));
                 return WelriVikReturn.CommandNotUsedInCurrentConfiguration;
             }
 
