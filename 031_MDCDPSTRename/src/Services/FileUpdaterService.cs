@@ -136,6 +136,9 @@ namespace MD_CD_PST_Rename.Services
             try
             {
                 var encoding = Encoding.Unicode;
+                byte[] data = encoding.GetBytes(newFilename);
+                if (data.Length > dataLength)
+                    return result;
 
                 using (var bw = new BinaryWriter(File.Open(targetFile, FileMode.Open), encoding))
                 {
@@ -145,10 +148,8 @@ namespace MD_CD_PST_Rename.Services
                     bw.Write(overwrite);
 
                     bw.BaseStream.Seek(filePosition, SeekOrigin.Begin);
-                    // The name is written with no length check against dataLength; UTF-16 takes 2
-                    // bytes per char, so a name longer than dataLength/2 chars runs past the entry
-                    // into the following bytes.
-                    byte[] data = encoding.GetBytes(newFilename);
+                    // UTF-16 takes 2 bytes per char; a name longer than dataLength/2 chars is
+                    // refused above, so the write stays within the entry.
                     bw.Write(data);          // write the filename to the data position.
 
                     result = true;
