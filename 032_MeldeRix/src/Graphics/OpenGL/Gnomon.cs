@@ -387,9 +387,9 @@ namespace MeldeRix.Graphics.OpenGL
         {
             // QFont's Colour is shared by every print, so each letter sets it first. Bytes 0-255
             // become floats 0-1 (255 gives 1.0), and alpha is always opaque.
-            text.Font.Options.Colour.R = ((float)XAxisArrowColor.R) / 255;
-            text.Font.Options.Colour.G = ((float)XAxisArrowColor.G) / 255;
-            text.Font.Options.Colour.B = ((float)XAxisArrowColor.B) / 255;
+            text.Font.Options.Colour.R = ((float)XAxisLabelColor.R) / 255;
+            text.Font.Options.Colour.G = ((float)XAxisLabelColor.G) / 255;
+            text.Font.Options.Colour.B = ((float)XAxisLabelColor.B) / 255;
             text.Font.Options.Colour.A = 1.0f;
             // Drawn after the arrow matrices were popped, so the letter offsets do not follow
             // CrossScale. At scale 1, 75 sits 10 units past the 65-unit arrow tips.
@@ -398,18 +398,18 @@ namespace MeldeRix.Graphics.OpenGL
 
         private void DrawYLetter()
         {
-            text.Font.Options.Colour.R = ((float)YAxisArrowColor.R) / 255;
-            text.Font.Options.Colour.G = ((float)YAxisArrowColor.G) / 255;
-            text.Font.Options.Colour.B = ((float)YAxisArrowColor.B) / 255;
+            text.Font.Options.Colour.R = ((float)YAxisLabelColor.R) / 255;
+            text.Font.Options.Colour.G = ((float)YAxisLabelColor.G) / 255;
+            text.Font.Options.Colour.B = ((float)YAxisLabelColor.B) / 255;
             text.Font.Options.Colour.A = 1.0f;
             text.glDrawText3D(5, -75, 0, 20.0f, 0f, 0f, 0f, true, true, "Y");
         }
 
         private void DrawZLetter()
         {
-            text.Font.Options.Colour.R = ((float)ZAxisArrowColor.R) / 255;
-            text.Font.Options.Colour.G = ((float)ZAxisArrowColor.G) / 255;
-            text.Font.Options.Colour.B = ((float)ZAxisArrowColor.B) / 255;
+            text.Font.Options.Colour.R = ((float)ZAxisLabelColor.R) / 255;
+            text.Font.Options.Colour.G = ((float)ZAxisLabelColor.G) / 255;
+            text.Font.Options.Colour.B = ((float)ZAxisLabelColor.B) / 255;
             text.Font.Options.Colour.A = 1.0f;
             text.glDrawText3D(5, 5, -75, 20.0f, 0f, 180f, 0f, true, true, "Z");
         }
