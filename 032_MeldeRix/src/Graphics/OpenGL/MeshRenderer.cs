@@ -160,7 +160,7 @@ namespace MeldeRix.Graphics.OpenGL
                 // Without a manager the ids wait in the static list until some manager-less
                 // MeshRenderer renders.
                 if (ResourceManager == null)
-                    resourcesToCleanUp.Add(glResources);
+                    lock (resourcesToCleanUp) resourcesToCleanUp.Add(glResources);
                 else
                     ResourceManager.AddGraphicsResourceToCleanUp(GetOpenGLResources());
                 // A fresh Resources lets Prepare generate new ids without touching the ones queued
@@ -180,7 +180,7 @@ namespace MeldeRix.Graphics.OpenGL
             if (bufferCreated)
             {
                 if (ResourceManager == null)
-                    resourcesToCleanUp.Add(glResources);
+                    lock (resourcesToCleanUp) resourcesToCleanUp.Add(glResources);
                 else
                     ResourceManager.AddGraphicsResourceToCleanUp(GetOpenGLResources());
                 glResources = new Resources();
@@ -204,6 +204,7 @@ namespace MeldeRix.Graphics.OpenGL
         /// </summary>
         public static void CleanUp()
         {
+            lock (resourcesToCleanUp)
             if (resourcesToCleanUp.Count > 0)
             {
                 resourcesToCleanUp.ForEach(r => 
@@ -311,6 +312,7 @@ namespace MeldeRix.Graphics.OpenGL
                     GL.FrontFace(FrontFaceDirection.Cw);
                     GL.NormalPointer(NormalPointerType.Float, STRIDE, OFFSETINVERTEDNORMAL);
                     GL.DrawElements(BeginMode.Triangles, triangleIndexCount, DrawElementsType.UnsignedInt, 0);
+                    GL.FrontFace(FrontFaceDirection.Ccw);
                 }
                 else
                 {
@@ -336,6 +338,7 @@ namespace MeldeRix.Graphics.OpenGL
                             GL.Color4(meshBackDiffuse);
                         GL.FrontFace(FrontFaceDirection.Cw);
                         GL.CallList(glResources.DLIndexTrianglesInverted);
+                        GL.FrontFace(FrontFaceDirection.Ccw);
                     }
                     else
                         GL.CallList(glResources.DLIndexTriangles);
