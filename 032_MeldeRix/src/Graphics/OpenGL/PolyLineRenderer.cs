@@ -71,7 +71,7 @@ namespace MeldeRix.Graphics.OpenGL
             if (bufferCreated)
             {
                 if (ResourceManager == null)
-                    resourcesToCleanUp.Add(glResources);
+                    lock (resourcesToCleanUp) resourcesToCleanUp.Add(glResources);
                 else
                     ResourceManager.AddGraphicsResourceToCleanUp(GetOpenGLResources());
                 glResources = new Resources();
@@ -126,6 +126,7 @@ namespace MeldeRix.Graphics.OpenGL
 
         public static void CleanUp()
         {
+            lock (resourcesToCleanUp)
             if (resourcesToCleanUp.Count > 0)
             {
                 resourcesToCleanUp.ForEach(r =>
