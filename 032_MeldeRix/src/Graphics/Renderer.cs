@@ -231,6 +231,7 @@ namespace MeldeRix.Graphics
                 // already be finalized. Unfreed GL resources are only logged.
                 if (disposing)
                 {
+                    this.StopPreprocessing(true);
                     this.InternalDispose();
                 }
                 if (!areResourcesFreed)
