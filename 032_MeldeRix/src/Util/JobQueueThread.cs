@@ -159,11 +159,11 @@ namespace MeldeRix.Util
             {
                 disposingStarted = true;
                 bool lockWasTaken = false;
+                Thread worker = null;
                 try
                 {
                     Monitor.Enter(syncObjectForJobQueue, ref lockWasTaken);
-                    if (queueProcessingThread != null)
-                        queueProcessingThread.Join();
+                    worker = queueProcessingThread;
                 }
                 finally
                 {
@@ -172,6 +172,9 @@ namespace MeldeRix.Util
                         Monitor.Exit(syncObjectForJobQueue);
                     }
                 }
+
+                if (worker != null)
+                    worker.Join();
 
                 disposingCompleted = true;
             }
