@@ -62,7 +62,7 @@ namespace MeldeRix.Util
                 {
                     // For wheel messages lParam holds the pointer in screen coordinates, low word
                     // X and high word Y, which matches what WindowFromPoint expects.
-                    IntPtr control = WindowFromPoint(new System.Drawing.Point((int)m.LParam));
+                    IntPtr control = WindowFromPoint(new System.Drawing.Point(unchecked((int)m.LParam.ToInt64())));
 
                     // The target already gets the message, so let normal dispatch continue;
                     // resending would also loop back through this filter.
