@@ -158,6 +158,7 @@ namespace MeldeRix.Util
         /// </summary>
         public void DrawPath(System.Drawing.Color color)
         {
+            GL.Color4(color);
             GL.Begin(GLEnum.LINE_STRIP);
             // Once the ring is full, pathNext is the oldest slot, so the strip runs oldest to
             // newest.
