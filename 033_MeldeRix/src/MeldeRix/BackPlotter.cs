@@ -141,7 +141,7 @@ namespace MeldeRix
             var task = lineCreator.GetPolylinesAsync(operationIndex, startIdx, stopIdx);
             // Only a task that is already finished is used; if the polyline is still being
             // computed nothing is drawn this frame rather than blocking the render thread.
-            if (task.IsCompleted && !task.IsCanceled)
+            if (task.IsCompleted && !task.IsCanceled && !task.IsFaulted)
             {
                 // The request covers one move range, so only the first result is read.
                 var optionalPolyline = task.Result[0];
