@@ -35,7 +35,7 @@ namespace MeldeRix
 			p = null;
 		}
 
-		public unsafe mwCNCSimUtil.mwIExceptionHandler* Reference => (mwCNCSimUtil.mwIExceptionHandler*)p;
+		public unsafe mwCNCSimUtil.mwIExceptionHandler* Reference => p != null ? *(mwCNCSimUtil.mwIExceptionHandler**)p : null;
 
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
