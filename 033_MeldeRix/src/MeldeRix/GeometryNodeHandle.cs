@@ -23,7 +23,7 @@ namespace MeldeRix
 			return this;
 		}
 
-		public unsafe cncsim.mwGeometryNode* Reference => (cncsim.mwGeometryNode*)p;
+		public unsafe cncsim.mwGeometryNode* Reference => p != null ? *(cncsim.mwGeometryNode**)p : null;
 
 		private void Destroy()
 		{
