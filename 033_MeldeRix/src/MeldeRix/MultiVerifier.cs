@@ -780,14 +780,21 @@ namespace MeldeRix
             }
 
             bool skip = false;
-            // Entries from earlier finished redraws are never cleared, so they also block a new
-            // combined start.
+            // Entries from earlier finished redraws do not block a new combined start; they are
+            // cleared when it starts.
             queue[src] = null;
             foreach (QualityDrawEventArgs lArgs in queue.Values)
             {
-                skip = (lArgs != null) ? true : skip;
+                skip = (lArgs != null && lArgs.Status != QualityDrawStatus.ENDED && lArgs.Status != QualityDrawStatus.CANCELLED) ? true : skip;
             }
 
+            if (!skip)
+            {
+                foreach (WelrivikVerification key in new List<WelrivikVerification>(queue.Keys))
+                {
+                    queue[key] = null;
+                }
+            }
             queue[src] = args;
 
             if (!skip)
