@@ -102,7 +102,7 @@ namespace MeldeRix
 
         public IEnumerable<ToolpathSliceRenderer> Items
         {
-            get { return m_slices.Values; }
+            get { lock (m_slicesLock) { return m_slices.Values.ToList(); } }
         }
 
         /// <summary>
