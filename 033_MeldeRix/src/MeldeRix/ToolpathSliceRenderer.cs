@@ -128,6 +128,10 @@ namespace MeldeRix
                         // display list is recorded instead.
                         if (!m_vboCrashed && OpenGLCapabilitiyChecker.CanUseVBOs)
                         {
+                            if (m_preparedVbo)
+                            {
+                                OpenGLUtilities.SafeDeleteVertexBufferObject(ref vbo_vertexIndex);
+                            }
                             GL.GenBuffers(1, out vbo_vertexIndex);
                             bool buffersCreated = vbo_vertexIndex >= 0;
                             if (buffersCreated)
