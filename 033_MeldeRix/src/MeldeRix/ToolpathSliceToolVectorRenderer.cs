@@ -60,9 +60,12 @@ namespace MeldeRix
                 if (vectors.HasValue)
                 {
                     boundingBoxCalculator.Add(vectors.Value.Item1);
-                    // The second item is a direction, not a point, so it is added to the box as
-                    // stored.
-                    boundingBoxCalculator.Add(vectors.Value.Item2);
+                    // The second item is a direction, not a point, so the drawn vector tip is
+                    // added to the box instead.
+                    Vectorf toolVector = vectors.Value.Item2;
+                    toolVector.Normalize();
+                    toolVector.MultiplyThis((float)container.Parameters.GetToolVectorLength());
+                    boundingBoxCalculator.Add(vectors.Value.Item1 + toolVector);
                 }
             }
             return boundingBoxCalculator.BoundingBox;
