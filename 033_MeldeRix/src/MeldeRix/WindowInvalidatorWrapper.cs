@@ -42,7 +42,7 @@ namespace MeldeRix
 			p = null;
 		}
 
-		public unsafe mwCNCSimVisualization.mwIWindowInvalidator* Reference => (mwCNCSimVisualization.mwIWindowInvalidator*)p;
+		public unsafe mwCNCSimVisualization.mwIWindowInvalidator* Reference => p != null ? *(mwCNCSimVisualization.mwIWindowInvalidator**)p : null;
 
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
