@@ -282,7 +282,7 @@ internal partial class Module1
 	[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool AreHandlesEqual(global::std.bqi* _Left, global::std.bqi* _Right)
 	{
-		return *(long*)_Left != *(long*)_Right;
+		return *(long*)_Left == *(long*)_Right;
 	}
 
 	[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
