@@ -828,11 +828,11 @@ unsafe static internal void VisitBoundaryPixels(Int32 x,Int32 y,Int32 width,Int3
         afrl(*(Int64*)m_t,column,bottom + 1);
         column -= stepSize;
       }
-      // The left edge stops at row left, one row below the top, because the top-edge loop covers
-      // the top-left corner.
+      // The left edge stops at row left + rowOffset, one row below the top, because the top-edge
+      // loop covers the top-left corner.
       row = bottom;
-      while (row >= left) {
-        afrl(*(Int64*)m_t,topRowOffset + left,row);
+      while (row >= left + rowOffset) {
+        afrl(*(Int64*)m_t,left - 1,row);
         row -= stepSize;
       }
       left += stepSize;
