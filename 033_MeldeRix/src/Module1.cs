@@ -938,7 +938,14 @@ internal unsafe partial class Module1
             TextWriter writer;
 
             writer = new StreamWriter(filename);
-            xto(engine, writer);
+            try
+            {
+                xto(engine, writer);
+            }
+            finally
+            {
+                writer.Dispose();
+            }
         }
     }
 
