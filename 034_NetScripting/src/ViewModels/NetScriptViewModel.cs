@@ -259,6 +259,11 @@ namespace NetScripting.ViewModels
 				{
 					case MessageBoxResult.Yes:
 						OnSaveCommand();
+						if (SyntaxEditor.Document.IsModified)
+						{
+							CanClose = false;
+							return;
+						}
 						SingletonBehaviour<ScriptService>.Instance.Diagnostics.Clear(); // Diagnostics can keep a reference to a window after it has closed
 						break;
 					case MessageBoxResult.No:
@@ -382,6 +387,10 @@ namespace NetScripting.ViewModels
 			Command(() =>
 			{
 				OnNewCommand();
+				if (SyntaxEditor.Document.IsModified)
+				{
+					return;
+				}
 				// The template is read from the shared NET-Scripts folder. It is loaded after the
 				// editor has been reset, so it starts out as a new, unsaved script.
 				string filePath = Path.Combine(SettingsManager.SharedDirectory, "NET-Scripts", "template.csx");
@@ -622,6 +631,10 @@ namespace NetScripting.ViewModels
 			if (prompt == MessageBoxResult.Yes)
 			{
 				OnSaveCommand();
+				if (SyntaxEditor.Document.IsModified)
+				{
+					return MessageBoxResult.Cancel;
+				}
 			}
 			return prompt;
 		}
