@@ -8,6 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Threading.Tasks;
 
 namespace ScriptDebugHost.ScriptExecution
 {
@@ -62,7 +63,8 @@ namespace ScriptDebugHost.ScriptExecution
                 // The factory takes an object array of submission state; two slots hold the
                 // globals and this submission. A missing factory is skipped and still returns
                 // success.
-                entryPoint?.Invoke(null, new object[] { new object[2] });
+                var task = entryPoint?.Invoke(null, new object[] { new object[2] }) as Task;
+                task?.GetAwaiter().GetResult();
 
                 return Result.Ok();
             }
@@ -74,15 +76,14 @@ namespace ScriptDebugHost.ScriptExecution
 
         public Result RoslynCompileAndEmit()
         {
-            // Created first because File.OpenWrite fails when the directory does not exist.
+            // Created first because File.Create fails when the directory does not exist.
             _ = Directory.CreateDirectory(outputDirectory);
 
             var compilation = ScriptCompilation();
 
-            // OpenWrite does not truncate; a shorter build over a longer old file leaves trailing
-            // old bytes.
-            using var dll = File.OpenWrite(GetOutputFilePath(".dll"));
-            using var pdb = File.OpenWrite(GetOutputFilePath(".pdb"));
+            // File.Create truncates any earlier build, so no old trailing bytes remain.
+            using var dll = File.Create(GetOutputFilePath(".dll"));
+            using var pdb = File.Create(GetOutputFilePath(".pdb"));
 
             var result = compilation
                 .Emit(
