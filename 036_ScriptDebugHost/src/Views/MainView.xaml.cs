@@ -12,8 +12,8 @@ namespace ScriptDebugHost.Views
     {
         public MainView()
         {
-            // Read before InitializeComponent and assigned as Owner at the end, so the window
-            // centers on and stays above the host window.
+            // Read before InitializeComponent and assigned as Owner at the end when it is another
+            // window, so the window centers on and stays above the host window.
             Window mastercamWindow = Application.Current.MainWindow;
             InitializeComponent();
 
@@ -34,7 +34,7 @@ namespace ScriptDebugHost.Views
                 Closing += (s, arg) => arg.Cancel = !viewModel.CanClose;
             };
 
-            Owner = mastercamWindow;
+            if (mastercamWindow != this) { Owner = mastercamWindow; }
         }
     }
 }
