@@ -1200,7 +1200,8 @@ namespace ToolManager.Search.ViewModels
                 else if (typeof(double) == searchCriterion.SearchItem.DataType)
                 {
                     double doubleValue;
-                    var isDouble = double.TryParse(searchCriterion.SearchValue, NumberStyles.Float, CultureInfo.CurrentCulture, out doubleValue);
+                    var isDouble = double.TryParse(searchCriterion.SearchValue, NumberStyles.Float, CultureInfo.CurrentCulture, out doubleValue)
+                        || double.TryParse(searchCriterion.SearchValue, NumberStyles.Float, CultureInfo.InvariantCulture, out doubleValue);
                     if (!isDouble)
                     {
                         warningMsg += " " + SearchViewModelStrings.DoubleExpected;
@@ -1238,37 +1239,47 @@ namespace ToolManager.Search.ViewModels
             this.IsSearching = true;
             this.PreviewWindow.CanPreview = false;
 
-            // Get search results
-            var result = this.DatabaseManager.SearchDatabase.Find(this.SearchGridBinding, this.DocType);
+            try
+            {
+                // Get search results
+                var result = this.DatabaseManager.SearchDatabase.Find(this.SearchGridBinding, this.DocType);
 
-            // Generate result counter
-            var resultCount = ApplicationStrings.Results + " " + result.Count.ToString(CultureInfo.InvariantCulture);
+                // Generate result counter
+                var resultCount = ApplicationStrings.Results + " " + result.Count.ToString(CultureInfo.InvariantCulture);
 
-            // BindingData is bound to the grid, so it is filled on the UI thread; the recent list
-            // update also runs here because it rebuilds ribbon Button controls, which must be
-            // created on the dispatcher thread.
-            Application.Current.Dispatcher.Invoke(() =>
-                {
-                    this.BindingData.Clear();
-                    foreach (var item in result)
+                // BindingData is bound to the grid, so it is filled on the UI thread; the recent list
+                // update also runs here because it rebuilds ribbon Button controls, which must be
+                // created on the dispatcher thread.
+                Application.Current.Dispatcher.Invoke(() =>
                     {
-                        this.BindingData.Add(item);
-                    }
+                        this.BindingData.Clear();
+                        foreach (var item in result)
+                        {
+                            this.BindingData.Add(item);
+                        }
 
-                    this.ResultsNumber = resultCount;
-                    this.GetRecentSearches();
-                    // Order matters: GetRecentSearches reloads recentSearchData first so
-                    // UpdateRecentSearchList compares against the newest saved search, then
-                    // RefreshRecentSearchList rebuilds the menu from the updated list.
-                    this.UpdateRecentSearchList();
-                    this.RefreshRecentSearchList();
-                    this.GetFavoriteSearchList();
-                });
-            
-            // Setting this to false on the worker thread also moves the progress bar back to
-            // hidden and rewrites ResultsNumber from BindingData.Count, which by now holds the new
-            // results.
-            this.IsSearching = false;
+                        this.ResultsNumber = resultCount;
+                        this.GetRecentSearches();
+                        // Order matters: GetRecentSearches reloads recentSearchData first so
+                        // UpdateRecentSearchList compares against the newest saved search, then
+                        // RefreshRecentSearchList rebuilds the menu from the updated list.
+                        this.UpdateRecentSearchList();
+                        this.RefreshRecentSearchList();
+                        this.GetFavoriteSearchList();
+                    });
+            }
+            catch (Exception ex)
+            {
+                Application.Current.Dispatcher.Invoke(() =>
+                    this.MessageBox.Show(ex.Message, ex.Source, MessageBoxButton.OK, MessageBoxImage.Error));
+            }
+            finally
+            {
+                // Setting this to false on the worker thread also moves the progress bar back to
+                // hidden and rewrites ResultsNumber from BindingData.Count, which by now holds the new
+                // results.
+                this.IsSearching = false;
+            }
         }
 
         private void OpenNewDatabase()
