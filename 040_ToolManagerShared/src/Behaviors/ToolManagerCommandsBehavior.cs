@@ -88,9 +88,16 @@ namespace ToolManager.Shared.Behaviors
                 }
                 else if (args.OldValue != null && args.NewValue == null)
                 {
-                    // Detaching removes every command binding on the element, including bindings
+                    // Detaching removes only the binding for this command, leaving bindings
                     // for the other attached command and any added elsewhere.
-                    element.CommandBindings.Clear();
+                    for (int i = element.CommandBindings.Count - 1; i >= 0; i--)
+                    {
+                        if (element.CommandBindings[i].Command == command)
+                        {
+                            element.CommandBindings.RemoveAt(i);
+                            break;
+                        }
+                    }
                 }
             }
         }
