@@ -51,6 +51,23 @@ namespace NetScripting.Tests
 		}
 
 		[Fact]
+		public void ScriptThatThrowsFailsWithItsMessage()
+		{
+			using (var host = new TestHost())
+			{
+				var script = Path.Combine(host.Directory, "throws.csx");
+				File.WriteAllText(script, "throw new System.InvalidOperationException(\"no stock\");");
+				var executor = new ScriptExecutor(script, Path.Combine(host.Directory, "publish"));
+				Assert.True(executor.RoslynCompileAndEmit().IsSuccess);
+
+				var result = executor.ExecuteScript();
+
+				Assert.True(result.IsFailure);
+				Assert.Equal("no stock", result.Error);
+			}
+		}
+
+		[Fact]
 		public void CompileCheckListsTheErrorRow_OrASuccessRowForACleanScript()
 		{
 			using (var host = new TestHost())
