@@ -26,7 +26,7 @@ namespace devDept.Eyeshot.Designer
         }
 
         /// <summary>
-        /// The panel is built once, on first access, from the model item stored by Activate.
+        /// The panel is built on first access after each activation, from the model item stored by Activate.
         /// Reading it before Activate passes null to DesignTasks.
         /// </summary>
         public AdornerPanel Panel
@@ -82,9 +82,10 @@ namespace devDept.Eyeshot.Designer
 
         protected override void Deactivate()
         {
-            // Dropping designTasks does not reset panel, so a later activation reuses the first
-            // panel and the DesignTasks made with the first model item.
+            // Drops the panel and its DesignTasks so the next activation builds them anew.
             this.designTasks = null;
+            Adorners.Remove(panel);
+            panel = null;
             this.modelItem.PropertyChanged -= new PropertyChangedEventHandler(modelItem_PropertyChanged);
 
             base.Deactivate();
