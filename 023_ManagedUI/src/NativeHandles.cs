@@ -73,7 +73,7 @@ public sealed partial class NativeReferenceHandle : IDisposable
 
     /// <summary>
     /// The same allocate-then-construct sequence as the constructor, pointing at a new target. The
-    /// previous block is overwritten here and is not released.
+    /// previous block is released before the new one is stored.
     /// </summary>
     public unsafe NativeReferenceHandle op_Assign(std.NativeSettingsTarget* ptr)
     {
@@ -92,6 +92,7 @@ public sealed partial class NativeReferenceHandle : IDisposable
                 NativeModule.Free(block, 16UL);
             }
         }
+        DisposeBlock();
         pPtr = created;
         return this;
     }
@@ -140,6 +141,7 @@ public sealed partial class NativeCollectionObserverHandle : IDisposable
                 NativeModule.Free(block, 16UL);
             }
         }
+        DisposeBlock();
         pPtr = created;
         return this;
     }
