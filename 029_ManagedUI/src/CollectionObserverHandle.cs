@@ -28,6 +28,7 @@ public sealed partial class CollectionObserverHandle : IDisposable
                 NativeMethods.Free(memory, 16ul);
             }
         }
+        DisposeTarget();
         pPtr = created;
         return this;
     }
