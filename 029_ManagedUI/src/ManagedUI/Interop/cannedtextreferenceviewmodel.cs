@@ -59,6 +59,7 @@ public sealed partial class WrappingHandle : IDisposable
             Module1.delete((void*)slot, 16ul);
          }
       }
+      this.ReleaseOnDispose();
       this.pPtr = result;
       return this;
    }
@@ -106,6 +107,7 @@ public sealed partial class CollectionObserverHandle2 : IDisposable
             Module1.delete((void*)slot, 16ul);
          }
       }
+      this.ReleaseOnDispose();
       this.pPtr = result;
       return this;
    }
