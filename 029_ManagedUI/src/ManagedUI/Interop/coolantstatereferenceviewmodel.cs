@@ -94,6 +94,7 @@ public sealed partial class CoolantStateWrappingHandle : IDisposable
             Module1.delete((void*)slot, 16ul);
          }
       }
+      this.ReleaseOnDispose();
       this.pPtr = result;
       return this;
    }
@@ -143,6 +144,7 @@ public sealed partial class CoolantStateCollectionObserverHandle : IDisposable
             Module1.delete((void*)slot, 16ul);
          }
       }
+      this.ReleaseOnDispose();
       this.pPtr = result;
       return this;
    }
