@@ -44,6 +44,7 @@ public sealed partial class NativeCollectionObserver : global::System.IDisposabl
                 global::NativeModule.FreeNative((void*)memory, 16ul);
             }
         }
+        Destroy();
         pPtr = pointer;
         return this;
     }
