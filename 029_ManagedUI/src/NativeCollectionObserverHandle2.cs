@@ -44,6 +44,7 @@ public sealed partial class NativeCollectionObserverHandle2 : IDisposable
                 }
             }
             // pPtr is replaced only once construction completes.
+            Destruct();
             pPtr = result;
             return this;
         }
