@@ -60,6 +60,7 @@ public sealed partial class NativeHandle : IDisposable
                 NativeMethods.Free(memory, 16ul);
             }
         }
+        DisposeTarget();
         pPtr = created;
         return this;
     }
