@@ -84,6 +84,7 @@ public sealed partial class NativeWrappingHandle2 : global::System.IDisposable
                 global::NativeModule.FreeNative((void*)memory, 16ul);
             }
         }
+        Destroy();
         pPtr = pointer;
         return this;
     }
