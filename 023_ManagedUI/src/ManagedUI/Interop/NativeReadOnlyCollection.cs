@@ -23,6 +23,8 @@ namespace ManagedUI.Interop
 
         private unsafe void PerformDispose()
         {
+            if (m_IsDisposed)
+                return;
             // The wrapping target and delegate are dropped first, so a late native callback cannot
             // create new items while teardown is running.
             m_spWrapping.op_Assign(null);
