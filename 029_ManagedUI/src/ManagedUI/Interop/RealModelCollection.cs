@@ -28,6 +28,8 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void ReleaseManagedResources()
         {
+            if (m_IsDisposed)
+                return;
             m_spWrapping.op_Assign(null);
             m_ProxyWrapping = null;
             // Destroys the native collection model through the observer's current pointer before
