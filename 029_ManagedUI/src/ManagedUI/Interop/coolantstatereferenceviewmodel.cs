@@ -319,6 +319,8 @@ namespace ManagedUI.Interop
       /// </summary>
       private unsafe void ReleaseResources()
       {
+         if (m_IsDisposed)
+            return;
          m_spWrapping.op_Assign(null);
          m_ProxyWrapping = null;
          // The current target is passed to native code before its slot is reassigned to null.
