@@ -35,6 +35,8 @@ namespace ManagedUI
             /// </summary>
             private unsafe void Destruct()
             {
+                if (m_IsDisposed)
+                    return;
                 m_spWrapping.op_Assign(null);
                 m_ProxyWrapping = null;
                 // The native observer is destroyed before its handle is cleared; the reverse order
