@@ -39,10 +39,18 @@ namespace ManagedUI.Interop
         }
 
         /// <summary>
-        /// This auto-property hides the base backing field, so the base Value getter and this one
-        /// never share storage.
+        /// This override passes through to the base storage and raises a change, so bound editors
+        /// see the new value.
         /// </summary>
-        public override MaterialListModalViewModel.ListSources Value { get; set; }
+        public override MaterialListModalViewModel.ListSources Value
+        {
+            get { return base.Value; }
+            set
+            {
+                base.Value = value;
+                this.RaisePropertyChanged("Value");
+            }
+        }
 
         /// <summary>
         /// The value must match an enum member name exactly, for example "millCurrent". Any other
