@@ -11,6 +11,7 @@ namespace ManagedUI.Interop
     public class AssignableValueViewModel : AssignableViewModelBase
     {
         ICommand m_AssignValueCommand;
+        JobSetup.Interop.MachineGroupSetup.MaterialModalViewModel.ISOGroupValue m_Value;
 
         /// <summary>
         /// Gets the command that supports assigning a value.
@@ -50,7 +51,18 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Gets the value.
         /// </summary>
-        public override JobSetup.Interop.MachineGroupSetup.MaterialModalViewModel.ISOGroupValue Value { get; set; }
+        public override JobSetup.Interop.MachineGroupSetup.MaterialModalViewModel.ISOGroupValue Value
+        {
+            get
+            {
+                return m_Value;
+            }
+            set
+            {
+                m_Value = value;
+                RaisePropertyChanged("Value");
+            }
+        }
 
         #endregion
 
