@@ -114,6 +114,28 @@ namespace QualeRa.ImportExport.Tests
 			Assert.Throws<InsufficientDataAvailableException>(() => NewContainer().Deserialize(new MemoryStream(bytes, 0, bytes.Length - 10)));
 		}
 
+		// Hands out at most 7 bytes a Read, as pipes and network streams may.
+		sealed class PiecewiseStream : MemoryStream
+		{
+			public PiecewiseStream(byte[] data) : base(data) { }
+			public override int Read(byte[] buffer, int offset, int count) => base.Read(buffer, offset, Math.Min(count, 7));
+		}
+
+		[Fact]
+		public void ContainerAndNumbersAreReadFromAStreamThatDeliversFewBytesAtATime()
+		{
+			var writer = NewContainer();
+			writer.DataChunks.Add(new DataChunk { FormatType = Guid.NewGuid(), Version = 1, Data = new byte[] { 9, 8, 7 } });
+			var stream = new MemoryStream();
+			writer.Serialize(stream);
+
+			var reader = NewContainer();
+			reader.Deserialize(new PiecewiseStream(stream.ToArray()));
+			Assert.Equal(7u, reader.MinorVersion);
+			Assert.Equal(new byte[] { 9, 8, 7 }, reader.DataChunks[0].Data);
+			Assert.Equal(-123456789L, LittleEndianBitConverter.ToInt64(new PiecewiseStream(LittleEndianBitConverter.GetBytes(-123456789L))));
+		}
+
 		[Fact]
 		public void BinarySerializerRoundTripsAGraphWithSharedReferencesAndCollections()
 		{
