@@ -24,6 +24,7 @@ namespace msclr.interop {
     private unsafe void FreeAtCriticalMoment()
     {
       NativeModule.DeleteArray((void*)_ptr);
+      _ptr = null;
     }
 
     [HandleProcessCorruptedStateExceptions]
@@ -72,6 +73,7 @@ namespace msclr.interop {
       if (_ip != IntPtr.Zero)
       {
         Marshal.FreeHGlobal(_ip);
+        _ip = IntPtr.Zero;
       }
     }
 
