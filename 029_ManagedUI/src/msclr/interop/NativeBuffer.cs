@@ -33,6 +33,7 @@ namespace msclr.interop
             {
                 ReleaseBuffer();
             }
+            _ptr = null;
         }
 
         /// <summary>
