@@ -28,6 +28,7 @@ namespace msclr.interop
             // input string.
             if (_ip != IntPtr.Zero)
                 Marshal.FreeHGlobal(_ip);
+            _ip = IntPtr.Zero;
         }
 
         /// <summary>
