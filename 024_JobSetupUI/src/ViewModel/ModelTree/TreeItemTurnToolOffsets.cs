@@ -64,7 +64,7 @@ namespace JobSetupUI.ViewModel.ModelTree
         }
 
         /// <summary>
-        /// The offsets list is not copied.
+        /// The offsets are added to the copy's list.
         /// </summary>
         public override object Clone()
         {
@@ -72,6 +72,10 @@ namespace JobSetupUI.ViewModel.ModelTree
             {
                 Name = Name
             };
+            foreach (TurnToolOffset offset in Offsets)
+            {
+                item.Offsets.Add(offset);
+            }
             foreach (TreeItemBase child in Children)
             {
                 TreeItemBase newChild = (TreeItemBase)child.Clone();
