@@ -58,10 +58,11 @@ namespace JobSetupUI.ViewModel.ModelTree
 
         public override object Clone()
         {
-            // The offsets themselves are not copied; the clone starts with the empty collection
-            // from SetDefaults.
+            // The offsets are added to the collection from SetDefaults.
             TreeItemWorkOffsets newItem = new TreeItemWorkOffsets();
             newItem.Name = Name;
+            foreach (WorkOffset offset in Offsets)
+                newItem.Offsets.Add(offset);
             foreach (TreeItemBase child in Children)
             {
                 TreeItemBase copiedChild = (TreeItemBase)child.Clone();
