@@ -87,6 +87,17 @@ namespace JobSetupUI.ViewModel.ModelTree
 
         result.Children.Add(copiedChild);
 
+        if (copiedChild is TreeItemTools)
+          result.TreeItemTools = (TreeItemTools)copiedChild;
+        else if (copiedChild is TreeItemArbors)
+          result.TreeItemArbors = (TreeItemArbors)copiedChild;
+        else if (copiedChild is TreeItemHolders)
+          result.TreeItemHolders = (TreeItemHolders)copiedChild;
+        else if (copiedChild is TreeItemToolAssemblies)
+          result.TreeItemToolAssemblies = (TreeItemToolAssemblies)copiedChild;
+        else if (copiedChild is TreeItemAdapters)
+          result.TreeItemAdapters = (TreeItemAdapters)copiedChild;
+
         copiedChild.UpdateParent(result);
       }
 
