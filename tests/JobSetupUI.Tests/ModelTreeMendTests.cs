@@ -1,0 +1,56 @@
+using JobSetupUI.Model;
+using JobSetupUI.ViewModel;
+using JobSetupUI.ViewModel.ModelTree;
+using JobSetupUI.ViewModel.Sidebars;
+using Xunit;
+
+namespace JobSetupUI.Tests
+{
+	// Cases for the JobSetupUI ViewModel mends (model tree items and sidebars).
+	public class ModelTreeMendTests
+	{
+		[Fact]
+		public void PastedFixtureNamesAndReportsANewPlug()
+		{
+			var tree = new ModelTreeVM();
+			var jobSetup = new TreeItemJobSetup("Job");
+			tree.Children.Add(jobSetup);
+			var fixtures = jobSetup.TreeItemSetup.TreeItemFixtures;
+			tree.SelectedItem = fixtures;
+			tree.AddChildToSelectedItem();
+			tree.SelectedItem = fixtures.Children[0];
+			tree.CopySelectedItem();
+			tree.PasteToSelectedItem();
+
+			var copy = (TreeItemFixture)fixtures.Children[1];
+			int changes = 0;
+			copy.Changed += (s, e) => changes++;
+			copy.Plugs.Add(new DockingFrame());
+			Assert.Equal("plug 0", copy.Plugs[1].Id);
+			Assert.True(changes > 0);
+		}
+
+		[Fact]
+		public void UnnamedFixtureFrameGetsTheNextFreeName()
+		{
+			var fixture = new TreeItemFixture(null, "F");
+			fixture.Sockets.Add(new DockingFrame { Id = null });
+			Assert.Equal("socket 0", fixture.Sockets[1].Id);
+		}
+
+		[Fact]
+		public void UncheckingTheOldProcessTypeKeepsTheNewOne()
+		{
+			var jobSetup = new TreeItemJobSetup("Job");
+			var tool = new TreeItemTool(jobSetup.TreeItemToolManager.TreeItemTools, "T");
+			var sidebar = new SidebarToolVM();
+			sidebar.CurrentTool = tool;
+			sidebar.ProcessTypeGroupLaserChecked = true;
+
+			// A radio group checks the new button, then unchecks the old one.
+			sidebar.ProcessTypeGroupMillingChecked = true;
+			sidebar.ProcessTypeGroupLaserChecked = false;
+			Assert.Equal(TreeItemTool.ProcessType.Milling, tool.SelectedProcessType);
+		}
+	}
+}
