@@ -42,7 +42,7 @@ namespace MeldeRix
 			p = null;
 		}
 
-		public unsafe mwCNCSimVisualization.mwIInvokeHandler* Reference => (mwCNCSimVisualization.mwIInvokeHandler*)p;
+		public unsafe mwCNCSimVisualization.mwIInvokeHandler* Reference => p != null ? *(mwCNCSimVisualization.mwIInvokeHandler**)p : null;
 
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
