@@ -43,7 +43,7 @@ namespace MeldeRix
 			p = null;
 		}
 
-		public unsafe mwCNCSimVisualization.mwIMachineTreeSynchronizationCallback* Reference => (mwCNCSimVisualization.mwIMachineTreeSynchronizationCallback*)p;
+		public unsafe mwCNCSimVisualization.mwIMachineTreeSynchronizationCallback* Reference => p != null ? *(mwCNCSimVisualization.mwIMachineTreeSynchronizationCallback**)p : null;
 
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
