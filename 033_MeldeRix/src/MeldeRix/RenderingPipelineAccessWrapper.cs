@@ -41,7 +41,7 @@ namespace MeldeRix
 			Module1.AssignRenderingPipelineAccessPtr(p, ptr);
 		}
 
-		public unsafe mwCNCSimVisualization.mwOpenGLRenderingPipelineAccess* Reference => (mwCNCSimVisualization.mwOpenGLRenderingPipelineAccess*)p;
+		public unsafe mwCNCSimVisualization.mwOpenGLRenderingPipelineAccess* Reference => p != null ? *(mwCNCSimVisualization.mwOpenGLRenderingPipelineAccess**)p : null;
 
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
