@@ -34,7 +34,7 @@ namespace MeldeRix
 			p = null;
 		}
 
-		public unsafe OpenGLContextState* Reference => (OpenGLContextState*)p;
+		public unsafe OpenGLContextState* Reference => p != null ? *(OpenGLContextState**)p : null;
 
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
