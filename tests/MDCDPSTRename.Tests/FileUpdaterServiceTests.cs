@@ -85,6 +85,18 @@ namespace MDCDPSTRename.Tests
         }
 
         [Fact]
+        public void WriteUpdatedFileEntry_RefusesANameLongerThanItsSlot_LeavingTheNextEntry()
+        {
+            WriteReferringFile(PathOf("machine.mmd"), PathOf("control.welrivik-control"), PathOf("post1.pst"));
+            var before = File.ReadAllBytes(PathOf("machine.mmd"));
+            string longName = "%MCAMDIR%" + PathOf(new string('a', Slot / 2) + ".welrivik-control");
+
+            Assert.False(Service.WriteUpdatedFileEntry(PathOf("machine.mmd"), PathOf("control.welrivik-control"), longName, EntryPos(0), Slot));
+
+            Assert.Equal(before, File.ReadAllBytes(PathOf("machine.mmd")));
+        }
+
+        [Fact]
         public void RevertAllFiles_RestoresTheBackedUpFiles_EvenReadOnlyOnes()
         {
             WriteReferringFile(PathOf("machine.mmd"), PathOf("control.welrivik-control"));
