@@ -14,7 +14,7 @@ namespace MeldeRix.CNCSimVisualization
 		    // been finalized.
 		    if (disposing)
 		    {
-			    this.m_native.Dispose();
+			    this.m_native?.Dispose();
 		    }
         }
 		
