@@ -19,7 +19,7 @@ namespace MeldeRix.CNCSimVisualization
         {
 		    if (disposing)
 		    {
-			    this.m_native.Dispose();
+			    this.m_native?.Dispose();
 		    }
         }
 		
