@@ -6,8 +6,8 @@ using Xunit;
 
 namespace JobSetupUI.Tests
 {
-	// Cases for the JobSetupUI ViewModel mends (model tree items and sidebars).
-	public class ModelTreeMendTests
+	// Editing the model tree: pasted and unnamed fixture frames, and the tool sidebar's process type.
+	public class ModelTreeEditingTests
 	{
 		[Fact]
 		public void PastedFixtureNamesAndReportsANewPlug()
