@@ -31,9 +31,9 @@ namespace MeldeRix
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				bool flag = !m_transferStockHappenedInSimulation || m_forceReset;
-				flag = flag || m_forceReset;
-				return flag;
+				bool reset = !m_transferStockHappenedInSimulation || m_forceReset;
+				reset = reset || m_forceReset;
+				return reset;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -113,16 +113,16 @@ namespace MeldeRix
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool ShouldUpdateValueForAxis(string axisName)
 		{
-			int num;
+			int shouldUpdate;
 			if (!m_listOfJawTranslationAxisNotUpdatedWithValuesFromOperation.Contains(axisName))
 			{
-				num = 1;
+				shouldUpdate = 1;
 			}
 			else
 			{
-				num = 0;
+				shouldUpdate = 0;
 			}
-			return num != 0;
+			return shouldUpdate != 0;
 		}
 
 		/// <summary>
@@ -137,14 +137,14 @@ namespace MeldeRix
 			}
 			// Walks backward so that RemoveAt does not shift indices still to be visited. The
 			// break stops after the first name match.
-			for (int num = segment.AxisValues.Count - 1; num >= 0; num--)
+			for (int index = segment.AxisValues.Count - 1; index >= 0; index--)
 			{
 				foreach (string item in m_listOfJawTranslationAxisNotUpdatedWithValuesFromOperation)
 				{
-					AxisValue axisValue = segment.AxisValues[num];
+					AxisValue axisValue = segment.AxisValues[index];
 					if (axisValue.Name == item)
 					{
-						segment.AxisValues.RemoveAt(num);
+						segment.AxisValues.RemoveAt(index);
 						break;
 					}
 				}

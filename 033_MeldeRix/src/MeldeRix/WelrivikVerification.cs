@@ -92,19 +92,19 @@ namespace MeldeRix
             }
 
             // If parameter cannot be cast to SectionPlaneDefinition return false.
-            SectionPlaneDefinition figar = obj as SectionPlaneDefinition;
-            if (figar == null) 
+            SectionPlaneDefinition other = obj as SectionPlaneDefinition;
+            if (other == null) 
             {
                 return false;
             }
 
             // Return true if (a) both SectionPlanes are disabled (effectively the same)
             // or (b) all properties are the same.
-            return (!this.enabled && !figar.enabled) ||
-                (this.enabled == figar.enabled &&
-                this.shift == figar.shift &&
-                this.normalDirection.Equals(figar.normalDirection) &&
-                this.color.Equals(figar.color));
+            return (!this.enabled && !other.enabled) ||
+                (this.enabled == other.enabled &&
+                this.shift == other.shift &&
+                this.normalDirection.Equals(other.normalDirection) &&
+                this.color.Equals(other.color));
         }
 
         /// <summary>
