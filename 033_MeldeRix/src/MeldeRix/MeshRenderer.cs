@@ -59,7 +59,7 @@ namespace MeldeRix
 			set {
 				// Only a different angle triggers a rebuild, because smoothing changes the
 				// computed normals.
-				if ((double)m_meshSmoothAngle != value) {
+				if (m_meshSmoothAngle != value) {
 					m_meshSmoothAngle = value;
 					InvalidatePreprocessedObject();
 				}
