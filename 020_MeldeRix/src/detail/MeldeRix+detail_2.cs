@@ -129,7 +129,7 @@ namespace MeldeRix.detail
             else
             {
                 global::NativeErrorMessage* ptr = (global::NativeErrorMessage*)Module1.@new(8uL);
-                bool flag = false;
+                bool completed = false;
                 try
                 {
                     if (ptr != null)
@@ -137,19 +137,19 @@ namespace MeldeRix.detail
                         IntPtr value = (IntPtr)GCHandle.Alloc(managedTypeName + " was not disposed.");
                         *(long*)ptr = (long)value;
                         global::NativeErrorMessage* result2 = ptr;
-                        flag = true;
+                        completed = true;
                         result = result2;
                         return result;
                     }
                     result = null;
-                    flag = true;
+                    completed = true;
                     return result;
                 }
                 finally
                 {
-                    // flag is false only when an exception escaped before the return, and in that
+                    // completed is false only when an exception escaped before the return, and in that
                     // case the block is deleted here.
-                    if (!flag)
+                    if (!completed)
                     {
                         Module1.delete(ptr, 8uL);
                     }
@@ -314,7 +314,7 @@ namespace MeldeRix.detail
             else
             {
                 global::NativeErrorMessage* ptr = (global::NativeErrorMessage*)Module1.@new(8uL);
-                bool flag = false;
+                bool completed = false;
                 try
                 {
                     if (ptr != null)
@@ -322,18 +322,18 @@ namespace MeldeRix.detail
                         IntPtr value = (IntPtr)GCHandle.Alloc(managedTypeName + " was not disposed.");
                         *(long*)ptr = (long)value;
                         global::NativeErrorMessage* result2 = ptr;
-                        flag = true;
+                        completed = true;
                         result = result2;
                         return result;
                     }
                     result = null;
-                    flag = true;
+                    completed = true;
                     return result;
                 }
                 finally
                 {
-                    // Deletes the block only if an exception prevented flag from being set.
-                    if (!flag)
+                    // Deletes the block only if an exception prevented completed from being set.
+                    if (!completed)
                     {
                         Module1.delete(ptr, 8uL);
                     }
@@ -497,7 +497,7 @@ namespace MeldeRix.detail
             else
             {
                 global::NativeErrorMessage* ptr = (global::NativeErrorMessage*)Module1.@new(8uL);
-                bool flag = false;
+                bool completed = false;
                 try
                 {
                     if (ptr != null)
@@ -505,19 +505,19 @@ namespace MeldeRix.detail
                         IntPtr value = (IntPtr)GCHandle.Alloc(managedTypeName + " was not disposed.");
                         *(long*)ptr = (long)value;
                         global::NativeErrorMessage* result2 = ptr;
-                        flag = true;
+                        completed = true;
                         result = result2;
                         return result;
                     }
                     result = null;
-                    flag = true;
+                    completed = true;
                     return result;
                 }
                 finally
                 {
-                    // Only runs when an exception skipped setting flag, so the freshly allocated
+                    // Only runs when an exception skipped setting completed, so the freshly allocated
                     // block is returned.
-                    if (!flag)
+                    if (!completed)
                     {
                         Module1.delete(ptr, 8uL);
                     }
@@ -681,7 +681,7 @@ namespace MeldeRix.detail
             else
             {
                 global::NativeErrorMessage* ptr = (global::NativeErrorMessage*)Module1.@new(8uL);
-                bool flag = false;
+                bool completed = false;
                 try
                 {
                     if (ptr != null)
@@ -689,18 +689,18 @@ namespace MeldeRix.detail
                         IntPtr value = (IntPtr)GCHandle.Alloc(managedTypeName + " was not disposed.");
                         *(long*)ptr = (long)value;
                         global::NativeErrorMessage* result2 = ptr;
-                        flag = true;
+                        completed = true;
                         result = result2;
                         return result;
                     }
                     result = null;
-                    flag = true;
+                    completed = true;
                     return result;
                 }
                 finally
                 {
-                    // flag stays false only if an exception escaped, and then the block is freed.
-                    if (!flag)
+                    // completed stays false only if an exception escaped, and then the block is freed.
+                    if (!completed)
                     {
                         Module1.delete(ptr, 8uL);
                     }
@@ -864,7 +864,7 @@ namespace MeldeRix.detail
             else
             {
                 global::NativeErrorMessage* ptr = (global::NativeErrorMessage*)Module1.@new(8uL);
-                bool flag = false;
+                bool completed = false;
                 try
                 {
                     if (ptr != null)
@@ -872,18 +872,18 @@ namespace MeldeRix.detail
                         IntPtr value = (IntPtr)GCHandle.Alloc(managedTypeName + " was not disposed.");
                         *(long*)ptr = (long)value;
                         global::NativeErrorMessage* result2 = ptr;
-                        flag = true;
+                        completed = true;
                         result = result2;
                         return result;
                     }
                     result = null;
-                    flag = true;
+                    completed = true;
                     return result;
                 }
                 finally
                 {
-                    // Frees the block when an exception kept flag false.
-                    if (!flag)
+                    // Frees the block when an exception kept completed false.
+                    if (!completed)
                     {
                         Module1.delete(ptr, 8uL);
                     }

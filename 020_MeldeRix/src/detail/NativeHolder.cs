@@ -128,7 +128,7 @@ namespace MeldeRix.detail
 				return null;
 			}
 			global::NativeErrorMessage* messagePtr = (global::NativeErrorMessage*)Module1.@new(8uL);
-			bool flag = false;
+			bool completed = false;
 			global::NativeErrorMessage* result;
 			try
 			{
@@ -136,19 +136,19 @@ namespace MeldeRix.detail
 				{
 					*(long*)messagePtr = (long)GCHandle.ToIntPtr(GCHandle.Alloc(managedTypeName + " was not disposed."));
 					result = messagePtr;
-					flag = true;
+					completed = true;
 				}
 				else
 				{
 					result = null;
-					flag = true;
+					completed = true;
 				}
 			}
 			finally
 			{
 				// If building the string or GCHandle.Alloc throws, the 8-byte block is freed here
 				// and no message is returned.
-				if (!flag)
+				if (!completed)
 				{
 					Module1.delete(messagePtr, 8uL);
 				}

@@ -128,7 +128,7 @@ namespace MeldeRix.detail
             else
             {
                 global::NativeErrorMessage* ptr = (global::NativeErrorMessage*)Module1.@new(8uL);
-                bool flag = false;
+                bool completed = false;
                 try
                 {
                     if (ptr != null)
@@ -136,19 +136,19 @@ namespace MeldeRix.detail
                         IntPtr value = (IntPtr)GCHandle.Alloc(managedTypeName + " was not disposed.");
                         *(long*)ptr = (long)value;
                         global::NativeErrorMessage* result2 = ptr;
-                        flag = true;
+                        completed = true;
                         result = result2;
                         return result;
                     }
                     result = null;
-                    flag = true;
+                    completed = true;
                     return result;
                 }
                 finally
                 {
-                    // Reached only when an exception left flag false, so the block is not leaked
+                    // Reached only when an exception left completed false, so the block is not leaked
                     // if building the string or allocating the handle fails.
-                    if (!flag)
+                    if (!completed)
                     {
                         Module1.delete(ptr, 8uL);
                     }

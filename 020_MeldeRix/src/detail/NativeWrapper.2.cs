@@ -95,7 +95,7 @@ namespace MeldeRix.detail
 				return null;
 			}
 			global::NativeErrorMessage* messagePtr = (global::NativeErrorMessage*)Module1.@new(8uL);
-			bool flag = false;
+			bool completed = false;
 			global::NativeErrorMessage* result;
 			try
 			{
@@ -105,19 +105,19 @@ namespace MeldeRix.detail
 				{
 					*(long*)messagePtr = (long)GCHandle.ToIntPtr(GCHandle.Alloc(managedTypeName + " was not disposed."));
 					result = messagePtr;
-					flag = true;
+					completed = true;
 				}
 				else
 				{
 					result = null;
-					flag = true;
+					completed = true;
 				}
 			}
 			finally
 			{
-				// If the string concatenation or GCHandle.Alloc throws, flag stays false and the
+				// If the string concatenation or GCHandle.Alloc throws, completed stays false and the
 				// 8-byte block is freed before the exception leaves.
-				if (!flag)
+				if (!completed)
 				{
 					Module1.delete(messagePtr, 8uL);
 				}

@@ -109,7 +109,7 @@ namespace MeldeRix.detail
 				return null;
 			}
 			global::NativeErrorMessage* ptr = (global::NativeErrorMessage*)Module1.@new(8uL);
-			bool flag = false;
+			bool completed = false;
 			try
 			{
 				if (ptr != null)
@@ -117,16 +117,16 @@ namespace MeldeRix.detail
 					IntPtr intPtr = (IntPtr)GCHandle.Alloc(managedTypeName + " was not disposed.");
 					*(long*)ptr = intPtr.ToInt64();
 					global::NativeErrorMessage* result = ptr;
-					flag = true;
+					completed = true;
 					return result;
 				}
 				global::NativeErrorMessage* result2 = null;
-				flag = true;
+				completed = true;
 				return result2;
 			}
 			finally
 			{
-				if (!flag)
+				if (!completed)
 				{
 					Module1.delete(ptr, 8uL);
 				}
