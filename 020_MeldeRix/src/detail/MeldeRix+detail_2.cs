@@ -136,9 +136,8 @@ namespace MeldeRix.detail
                     {
                         IntPtr value = (IntPtr)GCHandle.Alloc(managedTypeName + " was not disposed.");
                         *(long*)ptr = (long)value;
-                        global::NativeErrorMessage* result2 = ptr;
                         completed = true;
-                        result = result2;
+                        result = ptr;
                         return result;
                     }
                     result = null;
@@ -321,9 +320,8 @@ namespace MeldeRix.detail
                     {
                         IntPtr value = (IntPtr)GCHandle.Alloc(managedTypeName + " was not disposed.");
                         *(long*)ptr = (long)value;
-                        global::NativeErrorMessage* result2 = ptr;
                         completed = true;
-                        result = result2;
+                        result = ptr;
                         return result;
                     }
                     result = null;
@@ -504,9 +502,8 @@ namespace MeldeRix.detail
                     {
                         IntPtr value = (IntPtr)GCHandle.Alloc(managedTypeName + " was not disposed.");
                         *(long*)ptr = (long)value;
-                        global::NativeErrorMessage* result2 = ptr;
                         completed = true;
-                        result = result2;
+                        result = ptr;
                         return result;
                     }
                     result = null;
@@ -688,9 +685,8 @@ namespace MeldeRix.detail
                     {
                         IntPtr value = (IntPtr)GCHandle.Alloc(managedTypeName + " was not disposed.");
                         *(long*)ptr = (long)value;
-                        global::NativeErrorMessage* result2 = ptr;
                         completed = true;
-                        result = result2;
+                        result = ptr;
                         return result;
                     }
                     result = null;
@@ -871,9 +867,8 @@ namespace MeldeRix.detail
                     {
                         IntPtr value = (IntPtr)GCHandle.Alloc(managedTypeName + " was not disposed.");
                         *(long*)ptr = (long)value;
-                        global::NativeErrorMessage* result2 = ptr;
                         completed = true;
-                        result = result2;
+                        result = ptr;
                         return result;
                     }
                     result = null;

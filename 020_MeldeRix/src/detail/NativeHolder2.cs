@@ -135,9 +135,8 @@ namespace MeldeRix.detail
                     {
                         IntPtr value = (IntPtr)GCHandle.Alloc(managedTypeName + " was not disposed.");
                         *(long*)ptr = (long)value;
-                        global::NativeErrorMessage* result2 = ptr;
                         completed = true;
-                        result = result2;
+                        result = ptr;
                         return result;
                     }
                     result = null;

@@ -116,13 +116,11 @@ namespace MeldeRix.detail
 				{
 					IntPtr intPtr = (IntPtr)GCHandle.Alloc(managedTypeName + " was not disposed.");
 					*(long*)ptr = intPtr.ToInt64();
-					global::NativeErrorMessage* result = ptr;
 					completed = true;
-					return result;
+					return ptr;
 				}
-				global::NativeErrorMessage* result2 = null;
 				completed = true;
-				return result2;
+				return null;
 			}
 			finally
 			{
