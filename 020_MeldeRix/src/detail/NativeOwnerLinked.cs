@@ -76,13 +76,13 @@ namespace MeldeRix.detail
           {
             // Eight bytes: room for the one 64-bit GCHandle value written below.
             tmp1 = (NativeErrorMessage*)Module1.@new(8ul);
-            bool error_thrown_guard5 = false;
+            bool completed = false;
             try
             {
-              if (tmp1 != null) { IntPtr tmp2 = (IntPtr)(GCHandle.Alloc(managedTypeName + " was not disposed.")); *((long*)tmp1) = (long)tmp2.ToPointer(); tmp4 = tmp1; error_thrown_guard5 = true; }
-              else { tmp4 = null; error_thrown_guard5 = true; }
+              if (tmp1 != null) { IntPtr tmp2 = (IntPtr)(GCHandle.Alloc(managedTypeName + " was not disposed.")); *((long*)tmp1) = (long)tmp2.ToPointer(); tmp4 = tmp1; completed = true; }
+              else { tmp4 = null; completed = true; }
             }
-            finally { if (! error_thrown_guard5) { Module1.delete(tmp1,8ul); } }
+            finally { if (! completed) { Module1.delete(tmp1,8ul); } }
             result3 = tmp4;
           }
           return result3;
