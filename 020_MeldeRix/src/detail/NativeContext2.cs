@@ -17,9 +17,9 @@ namespace MeldeRix.detail
         {
             NativeBlock0172* nativePtr = null;
             // If allocation fails, the pointer stays null and Get throws ObjectDisposedException.
-            void* tmp0 = NativeMethods.Allocate(16ul);
-            if (tmp0 != null)
-                nativePtr = NativeMethods.CopyBlock0172((NativeBlock0172*)tmp0, native);
+            void* block = NativeMethods.Allocate(16ul);
+            if (block != null)
+                nativePtr = NativeMethods.CopyBlock0172((NativeBlock0172*)block, native);
             m_ppNative = nativePtr;
             m_notDisposedErrorMessage = MakeNotDisposedErrorMessage(managedTypeName);
         }
@@ -30,9 +30,9 @@ namespace MeldeRix.detail
         public NativeContext2(NativeBlock0172* native, string managedTypeName, bool move)
         {
             NativeBlock0172* nativePtr = null;
-            void* tmp0 = NativeMethods.Allocate(16ul);
-            if (tmp0 != null)
-                nativePtr = NativeMethods.MoveBlock0172((NativeBlock0172*)tmp0, native);
+            void* block = NativeMethods.Allocate(16ul);
+            if (block != null)
+                nativePtr = NativeMethods.MoveBlock0172((NativeBlock0172*)block, native);
             m_ppNative = nativePtr;
             m_notDisposedErrorMessage = MakeNotDisposedErrorMessage(managedTypeName);
         }

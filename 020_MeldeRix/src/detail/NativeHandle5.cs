@@ -16,9 +16,9 @@ namespace MeldeRix.detail
         public NativeHandle5(NativeBlock0152* native, string managedTypeName)
         {
             NativeBlock0152* nativePtr = null;
-            void* tmp0 = NativeMethods.Allocate(16ul);
-            if (tmp0 != null)
-                nativePtr = NativeMethods.CopyBlock0152((NativeBlock0152*)tmp0, native);
+            void* block = NativeMethods.Allocate(16ul);
+            if (block != null)
+                nativePtr = NativeMethods.CopyBlock0152((NativeBlock0152*)block, native);
             m_ppNative = nativePtr;
             // A null type name leaves no message, so a missed Dispose goes unreported.
             m_notDisposedErrorMessage = MakeNotDisposedErrorMessage(managedTypeName);
@@ -30,9 +30,9 @@ namespace MeldeRix.detail
         public NativeHandle5(NativeBlock0152* native, string managedTypeName, bool move)
         {
             NativeBlock0152* nativePtr = null;
-            void* tmp0 = NativeMethods.Allocate(16ul);
-            if (tmp0 != null)
-                nativePtr = NativeMethods.MoveBlock0152((NativeBlock0152*)tmp0, native);
+            void* block = NativeMethods.Allocate(16ul);
+            if (block != null)
+                nativePtr = NativeMethods.MoveBlock0152((NativeBlock0152*)block, native);
             m_ppNative = nativePtr;
             m_notDisposedErrorMessage = MakeNotDisposedErrorMessage(managedTypeName);
         }
@@ -138,9 +138,9 @@ namespace MeldeRix.detail
         public NativeHandle5(NativeBlock0152* native)
         {
             NativeBlock0152* nativePtr = null;
-            void* tmp0 = NativeMethods.Allocate(16ul);
-            if (tmp0 != null)
-                nativePtr = NativeMethods.CopyBlock0152((NativeBlock0152*)tmp0, native);
+            void* block = NativeMethods.Allocate(16ul);
+            if (block != null)
+                nativePtr = NativeMethods.CopyBlock0152((NativeBlock0152*)block, native);
             m_ppNative = nativePtr;
             m_notDisposedErrorMessage = null;
         }

@@ -68,9 +68,9 @@ namespace MeldeRix.detail
         {
             NativeBlock0162* nativePtr = null;
             // If this allocation fails, the pointer stays null and Dispose has nothing to free.
-            void* tmp0 = NativeMethods.Allocate(16ul);
-            if (tmp0 != null)
-                nativePtr = NativeMethods.CopyBlock0162((NativeBlock0162*)tmp0, native);
+            void* block = NativeMethods.Allocate(16ul);
+            if (block != null)
+                nativePtr = NativeMethods.CopyBlock0162((NativeBlock0162*)block, native);
             m_ppNative = nativePtr;
             m_notDisposedErrorMessage = null;
         }

@@ -86,9 +86,9 @@ namespace MeldeRix.detail
         public NativeResource2(NativeBlob* native)
         {
             NativeBlob* nativePtr = null;
-            void* tmp0 = NativeMethods.Allocate(16ul);
-            if (tmp0 != null)
-                nativePtr = NativeMethods.CopyBlob((NativeBlob*)tmp0, native);
+            void* block = NativeMethods.Allocate(16ul);
+            if (block != null)
+                nativePtr = NativeMethods.CopyBlob((NativeBlob*)block, native);
             m_ppNative = nativePtr;
             m_notDisposedErrorMessage = null;
         }
@@ -99,9 +99,9 @@ namespace MeldeRix.detail
         public NativeResource2(NativeBlob* native, bool move)
         {
             NativeBlob* nativePtr = null;
-            void* tmp0 = NativeMethods.Allocate(16ul);
-            if (tmp0 != null)
-                nativePtr = NativeMethods.MoveBlob((NativeBlob*)tmp0, native);
+            void* block = NativeMethods.Allocate(16ul);
+            if (block != null)
+                nativePtr = NativeMethods.MoveBlob((NativeBlob*)block, native);
             m_ppNative = nativePtr;
             m_notDisposedErrorMessage = null;
         }

@@ -17,9 +17,9 @@ namespace MeldeRix.detail
         {
             NativeBlock0312* nativePtr = null;
             // A failed allocation leaves the pointer null, so Get throws ObjectDisposedException.
-            void* tmp0 = NativeMethods.Allocate(16ul);
-            if (tmp0 != null)
-                nativePtr = NativeMethods.CopyBlock0312((NativeBlock0312*)tmp0, native);
+            void* block = NativeMethods.Allocate(16ul);
+            if (block != null)
+                nativePtr = NativeMethods.CopyBlock0312((NativeBlock0312*)block, native);
             m_ppNative = nativePtr;
             m_notDisposedErrorMessage = MakeNotDisposedErrorMessage(managedTypeName);
         }
@@ -30,9 +30,9 @@ namespace MeldeRix.detail
         public NativeSession2(NativeBlock0312* native, string managedTypeName, bool move)
         {
             NativeBlock0312* nativePtr = null;
-            void* tmp0 = NativeMethods.Allocate(16ul);
-            if (tmp0 != null)
-                nativePtr = NativeMethods.MoveBlock0312((NativeBlock0312*)tmp0, native);
+            void* block = NativeMethods.Allocate(16ul);
+            if (block != null)
+                nativePtr = NativeMethods.MoveBlock0312((NativeBlock0312*)block, native);
             m_ppNative = nativePtr;
             m_notDisposedErrorMessage = MakeNotDisposedErrorMessage(managedTypeName);
         }

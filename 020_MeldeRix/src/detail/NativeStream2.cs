@@ -17,9 +17,9 @@ namespace MeldeRix.detail
             NativeBlock0702* nativePtr = null;
             // If allocation fails, the pointer stays null and every later Get throws
             // ObjectDisposedException.
-            void* tmp0 = NativeMethods.Allocate(16ul);
-            if (tmp0 != null)
-                nativePtr = NativeMethods.CopyBlock0702((NativeBlock0702*)tmp0, native);
+            void* block = NativeMethods.Allocate(16ul);
+            if (block != null)
+                nativePtr = NativeMethods.CopyBlock0702((NativeBlock0702*)block, native);
             m_ppNative = nativePtr;
             m_notDisposedErrorMessage = null;
         }
