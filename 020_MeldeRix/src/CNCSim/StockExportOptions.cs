@@ -31,7 +31,7 @@ namespace MeldeRix.CNCSim
         {
             this.Dispose(true);
             // Reached only if Dispose(true) returned without throwing.
-            global::System.GC.SuppressFinalize((object)this);
+            global::System.GC.SuppressFinalize(this);
         }
     }
 }

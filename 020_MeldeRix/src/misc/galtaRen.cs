@@ -647,7 +647,7 @@ namespace MeldeRix
             // An empty textureIDs array means textures have not been prepared yet, so the first
             // enabled BeginTextures builds them. The constructor starts with an empty array for
             // this reason.
-            if ((int)textureIDs.Length == 0)
+            if (textureIDs.Length == 0)
                 PrepareTextures();
             // glBindTexture comes before glTexParameteri because OpenGL applies texture parameters
             // to the texture bound at that moment. Moving the parameter calls above the bind would
@@ -698,8 +698,8 @@ namespace MeldeRix
         internal void CheckGLError()
         {
             uint num = Module1.glGetError();
-            if ((int)num != 0)
-                throw new Exception(string.Format("GLenum: {0}", (object)num));
+            if (num != 0)
+                throw new Exception(string.Format("GLenum: {0}", num));
         }
     }
 #if MELDERIX_LEFT_OUT // ThreadTapSolid left out: The type or namespace name 'SolidThreadTapBase' could not be found (are you missing a using directive or an assembly reference?)
