@@ -697,9 +697,9 @@ namespace MeldeRix
         /// </summary>
         internal void CheckGLError()
         {
-            uint num = Module1.glGetError();
-            if (num != 0)
-                throw new Exception(string.Format("GLenum: {0}", num));
+            uint error = Module1.glGetError();
+            if (error != 0)
+                throw new Exception(string.Format("GLenum: {0}", error));
         }
     }
 #if MELDERIX_LEFT_OUT // ThreadTapSolid left out: The type or namespace name 'SolidThreadTapBase' could not be found (are you missing a using directive or an assembly reference?)
