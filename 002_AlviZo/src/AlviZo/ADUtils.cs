@@ -747,7 +747,7 @@ namespace AlviZo
 				return false;
 
 			var deTemp = "LDAP://" + DCOverride;
-			var result2 = false;
+			var verified = false;
 			// Binding with the supplied credentials is the password check. The search only forces
 			// that bind, because DirectoryEntry connects lazily.
 			using(var de = new DirectoryEntry(deTemp, userName, password))
@@ -760,9 +760,9 @@ namespace AlviZo
 				{
 					SearchResult results = deSearch.FindOne();
 					// Any exception, such as bad credentials, an unreachable server or a missing
-					// user, leaves result2 false. A bind that succeeds counts as verified even if
+					// user, leaves verified false. A bind that succeeds counts as verified even if
 					// FindOne returns null.
-					result2 = true;
+					verified = true;
 				}
 				catch
 				{
@@ -773,7 +773,7 @@ namespace AlviZo
 				}
 			}
 
-			if(result2)
+			if(verified)
 			{
 				// Translation happens outside the try, so a name that cannot be mapped to a SID
 				// throws to the caller even after the password was accepted.
@@ -784,7 +784,7 @@ namespace AlviZo
 				result = LogonResult.Create(SID);
 			}
 
-			return result2;
+			return verified;
 		}
 
 
