@@ -50,7 +50,7 @@ public partial class CoroPlusConnectSession : IDisposable
             connectSession.Dispose();
             // The field is cleared after disposal, so a second call finds null and does nothing,
             // and IsInitialized then returns false.
-            m_ConnectSession = (ICoroPlusConnectSession) null;
+            m_ConnectSession = null;
         }
     }
 
