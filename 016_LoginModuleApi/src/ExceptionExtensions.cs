@@ -14,7 +14,7 @@ namespace LoginModuleApi {
 				// only a line break.
 				result.AppendLine(ex.StackTrace);
 			}
-			if (ex.InnerException != (Exception)null) {
+			if (ex.InnerException != null) {
 				DoBuildMessage(ex.InnerException, extendedInfo, result);
 			}
 		}

@@ -30,7 +30,7 @@ namespace LoginModuleApi {
 			var other = obj as ExtEntityId;
 			// This calls the overloaded operator. AreEqual checks references before reading Value,
 			// so a null here cannot recurse.
-			if (other == (ExtEntityId)null) {
+			if (other == null) {
 				return false;
 			}
 			return StringIdentifier<ExtEntityId>.AreEqual(this, other);

@@ -61,7 +61,7 @@ namespace LoginModuleApi {
 
 		public override bool Equals(object obj) {
 			var other = obj as ExternalEntityId;
-			if (other == (ExternalEntityId)null) {
+			if (other == null) {
 				return false;
 			}
 			return AreEqual(this, other);

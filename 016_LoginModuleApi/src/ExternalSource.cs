@@ -27,7 +27,7 @@ namespace LoginModuleApi {
 
 		public override bool Equals(object obj) {
 			var other = obj as ExternalSource;
-			if (other == (ExternalSource)null) {
+			if (other == null) {
 				return false;
 			}
 			return StringIdentifier<ExternalSource>.AreEqual(this, other);
