@@ -43,11 +43,11 @@ namespace Zennomex.Managed.Platform.UI
 					// The nested finally disposes the dialog even if disposing the cache throws.
 					try
 					{
-						((IDisposable)m_spNativeStringCache).Dispose();
+						m_spNativeStringCache.Dispose();
 					}
 					finally
 					{
-						((IDisposable)m_spNativeTaskDialog).Dispose();
+						m_spNativeTaskDialog.Dispose();
 					}
 				}
 			}
