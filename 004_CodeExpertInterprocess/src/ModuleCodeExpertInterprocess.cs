@@ -147,7 +147,7 @@ namespace CodeExpert.Interprocess
             this.application.ConnectedToMastercam = !forceConnection;
             // Passing an instance makes this a singleton service; every client call reaches the
             // same Application object.
-            selfHost = new ServiceHost(this.application, new Uri($@"{address}"));
+            selfHost = new ServiceHost(this.application, new Uri(address));
             selfHost.Closing += this.application.OnServiceHostClosingEvent;
             // Every start adds another Exit handler; the null check in the handler keeps repeated
             // calls harmless.
