@@ -166,7 +166,7 @@ namespace CutSimComparer
 				// Attach Parent
 				if (interpreter.Parent.ToInt32() >= 0)
 				{
-					PInvoke.SetParent(this.Handle, (IntPtr)interpreter.Parent);
+					PInvoke.SetParent(this.Handle, interpreter.Parent);
 				} 
 			}
 			catch (Exception ex)
@@ -396,13 +396,9 @@ namespace CutSimComparer
 		{
 			// The delegate re-enters this method on the UI thread, so the message box always opens
 			// with the form as owner.
-			Action showExeptionDelegate = null;
-			
 			if (this.InvokeRequired)
 			{
-				if (showExeptionDelegate == null)
-					showExeptionDelegate = () => ShowException(ex);
-				this.Invoke(showExeptionDelegate);
+				this.Invoke(new Action(() => ShowException(ex)));
 			}
 			else
 			{
