@@ -27,10 +27,10 @@ namespace Zennorex
         {
             try
             {
-                object i = GetValue(welrivikParams, query);
-                if (i == null)
+                object found = GetValue(welrivikParams, query);
+                if (found == null)
                     return false;
-                value = (T)i;
+                value = (T)found;
                 return true;
             }
             catch(Exception exp)
