@@ -661,7 +661,7 @@ namespace AlviZo
 					objSearcher.Filter = Filter;
 					objSearcher.SearchScope = SearchScope.Subtree;
 
-					using(var colResults = (SearchResultCollection)objSearcher.FindAll())
+					using(var colResults = objSearcher.FindAll())
 					{
 						for(var i = 0; i < colResults.Count; i++)
 						{
