@@ -167,14 +167,14 @@ namespace ZalvoBex.Interop.Toolpath
 				// Fallback when there is no icon: a 1-bit indexed bitmap is built with stride
 				// size/8, so 32 gives 4 bytes per row and 128 bytes. All bytes are zero, so every
 				// pixel takes palette entry 0, which is red.
-				int num = size / 8;
-				byte[] array = new byte[num * size];
-				List<System.Windows.Media.Color> list = new List<System.Windows.Media.Color>();
+				int stride = size / 8;
+				byte[] pixels = new byte[stride * size];
+				List<System.Windows.Media.Color> colors = new List<System.Windows.Media.Color>();
 				System.Windows.Media.Color red = System.Windows.Media.Colors.Red;
-				list.Add(red);
-				BitmapPalette palette = new BitmapPalette(list);
+				colors.Add(red);
+				BitmapPalette palette = new BitmapPalette(colors);
 				PixelFormat indexed = System.Windows.Media.PixelFormats.Indexed1;
-				return BitmapSource.Create(size, size, 96.0, 96.0, indexed, palette, array, num);
+				return BitmapSource.Create(size, size, 96.0, 96.0, indexed, palette, pixels, stride);
 			}
 			// The icon is scaled to a square of the requested size and read from the origin.
 			BitmapSizeOptions sizeOptions = BitmapSizeOptions.FromWidthAndHeight(size, size);
@@ -281,31 +281,31 @@ public sealed partial class NativeWrappingHandle : IDisposable
 	{
 		// 16 bytes are allocated for the native holder. The flag stays false only if construction
 		// throws, and the finally block then frees the raw allocation so it does not leak.
-		std.HeapSlot* ptr = (std.HeapSlot*)NativeModule.@new(16uL);
-		bool flag = false;
-		std.HeapSlot* ptr2;
+		std.HeapSlot* block = (std.HeapSlot*)NativeModule.@new(16uL);
+		bool constructed = false;
+		std.HeapSlot* result;
 		try
 		{
-			if (ptr != null)
+			if (block != null)
 			{
-				ptr2 = NativeModule.ConstructWrapping(ptr, value);
-				flag = true;
+				result = NativeModule.ConstructWrapping(block, value);
+				constructed = true;
 			}
 			else
 			{
 				// If allocation returned null, the handle stores null rather than throwing.
-				ptr2 = null;
-				flag = true;
+				result = null;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				NativeModule.delete(ptr, 16uL);
+				NativeModule.delete(block, 16uL);
 			}
 		}
-		pPtr = ptr2;
+		pPtr = result;
 	}
 
 	public unsafe std.NativeBlock64* GetValue()
@@ -318,27 +318,27 @@ public sealed partial class NativeWrappingHandle : IDisposable
 	{
 		// Assigning builds a new holder. The previous holder is released before the pointer is
 		// replaced.
-		std.HeapSlot* ptr2 = (std.HeapSlot*)NativeModule.@new(16uL);
-		bool flag = false;
+		std.HeapSlot* block = (std.HeapSlot*)NativeModule.@new(16uL);
+		bool constructed = false;
 		std.HeapSlot* result;
 		try
 		{
-			if (ptr2 != null)
+			if (block != null)
 			{
-				result = NativeModule.ConstructWrapping(ptr2, ptr);
-				flag = true;
+				result = NativeModule.ConstructWrapping(block, ptr);
+				constructed = true;
 			}
 			else
 			{
 				result = null;
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				NativeModule.delete(ptr2, 16uL);
+				NativeModule.delete(block, 16uL);
 			}
 		}
 		DestroyHandle();
@@ -371,27 +371,27 @@ public sealed partial class NativeCollectionObserverHandle : IDisposable
 	[SpecialName]
 	public unsafe NativeCollectionObserverHandle op_Assign(NativeCollectionObserver* ptr)
 	{
-		std.BucketId* ptr2 = (std.BucketId*)NativeModule.@new(16uL);
-		bool flag = false;
+		std.BucketId* block = (std.BucketId*)NativeModule.@new(16uL);
+		bool constructed = false;
 		std.BucketId* result;
 		try
 		{
-			if (ptr2 != null)
+			if (block != null)
 			{
-				result = NativeModule.ConstructCollectionObserver(ptr2, ptr);
-				flag = true;
+				result = NativeModule.ConstructCollectionObserver(block, ptr);
+				constructed = true;
 			}
 			else
 			{
 				result = null;
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				NativeModule.delete(ptr2, 16uL);
+				NativeModule.delete(block, 16uL);
 			}
 		}
 		DestroyHandle();
