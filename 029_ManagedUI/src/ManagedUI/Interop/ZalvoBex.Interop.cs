@@ -179,8 +179,7 @@ namespace ZalvoBex.Interop.Toolpath
 			// The icon is scaled to a square of the requested size and read from the origin.
 			BitmapSizeOptions sizeOptions = BitmapSizeOptions.FromWidthAndHeight(size, size);
 			Int32Rect sourceRect = new Int32Rect(0, 0, size, size);
-			IntPtr icon2 = (IntPtr)icon;
-			return System.Windows.Interop.Imaging.CreateBitmapSourceFromHIcon(icon2, sourceRect, sizeOptions);
+			return System.Windows.Interop.Imaging.CreateBitmapSourceFromHIcon((IntPtr)icon, sourceRect, sizeOptions);
 		}
 
 		[HandleProcessCorruptedStateExceptions]
