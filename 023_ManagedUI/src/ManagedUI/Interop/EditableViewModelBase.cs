@@ -65,14 +65,14 @@ namespace ManagedUI.Interop
 			}
 		}
 
-		protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
 			// Copying to a local avoids a race where the last handler is removed between the null
 			// check and the call.
 			PropertyChangedEventHandler propertyChangedEventHandler = this.PropertyChangedEventHandler;
 			if (propertyChangedEventHandler != null)
 			{
-				propertyChangedEventHandler(value0, value1);
+				propertyChangedEventHandler(sender, e);
 			}
 		}
 
@@ -101,12 +101,12 @@ namespace ManagedUI.Interop
 			}
 		}
 
-		protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs e)
 		{
 			EventHandler<DataErrorsChangedEventArgs> eventHandler = this.ErrorsChangedEventHandler;
 			if (eventHandler != null)
 			{
-				eventHandler(value0, value1);
+				eventHandler(sender, e);
 			}
 		}
 

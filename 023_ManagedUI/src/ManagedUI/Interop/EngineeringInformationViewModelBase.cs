@@ -17,14 +17,14 @@ namespace ManagedUI.Interop
     {
         public virtual event PropertyChangedEventHandler PropertyChanged;
 
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             // Copying the delegate to a local means a handler that unsubscribes on another thread
             // between the null check and the call cannot cause a null invocation.
             var handler0 = PropertyChanged;
             if (handler0 != null)
             {
-                handler0(value0, value1);
+                handler0(sender, e);
             }
         }
 
@@ -49,12 +49,12 @@ namespace ManagedUI.Interop
 
         public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
 
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs e)
         {
             var handler0 = ErrorsChanged;
             if (handler0 != null)
             {
-                handler0(value0, value1);
+                handler0(sender, e);
             }
         }
 

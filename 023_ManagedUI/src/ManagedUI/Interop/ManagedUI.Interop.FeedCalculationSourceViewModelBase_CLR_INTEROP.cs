@@ -51,9 +51,9 @@ namespace ManagedUI.Interop
             remove { m_PropertyChanged = (PropertyChangedEventHandler)Delegate.Remove(m_PropertyChanged, value); }
         }
 
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            m_PropertyChanged?.Invoke(value0, value1);
+            m_PropertyChanged?.Invoke(sender, e);
         }
 
         public virtual void RaisePropertyChanged(string propertyName)
@@ -75,9 +75,9 @@ namespace ManagedUI.Interop
             remove { m_ErrorsChanged = (EventHandler<DataErrorsChangedEventArgs>)Delegate.Remove(m_ErrorsChanged, value); }
         }
 
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs e)
         {
-            m_ErrorsChanged?.Invoke(value0, value1);
+            m_ErrorsChanged?.Invoke(sender, e);
         }
 
         public void RaiseErrorsChanged(string propertyName)

@@ -24,10 +24,10 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Calls any subscribers to the <see cref="PropertyChanged"/> event.
         /// </summary>
-        protected virtual void raise_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs e)
         {
             if (this.PropertyChanged != null)
-                this.PropertyChanged(sender, value1);
+                this.PropertyChanged(sender, e);
         }
 
         /// <summary>
@@ -54,10 +54,10 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Calls any subscribers to the <see cref="ErrorsChanged"/> event.
         /// </summary>
-        protected virtual void raise_ErrorsChanged(object sender, global::System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, global::System.ComponentModel.DataErrorsChangedEventArgs e)
         {
             if (this.ErrorsChanged != null)
-                this.ErrorsChanged(sender, value1);
+                this.ErrorsChanged(sender, e);
         }
 
         /// <summary>

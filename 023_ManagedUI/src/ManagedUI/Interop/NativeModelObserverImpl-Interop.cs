@@ -31,13 +31,13 @@ namespace ManagedUI.Interop
                 this._PropertyChangedEventHandler = (PropertyChangedEventHandler)System.Delegate.Remove(this._PropertyChangedEventHandler, value);
             }
         }
-        protected virtual void raise_PropertyChanged(Object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(Object sender, PropertyChangedEventArgs e)
         {
             // The field is read twice here; a handler removed on another thread between the check
             // and the call can leave it null.
             if (this._PropertyChangedEventHandler != null)
             {
-                this._PropertyChangedEventHandler(value0, value1);
+                this._PropertyChangedEventHandler(sender, e);
             }
         }
         /// <summary>
@@ -77,11 +77,11 @@ namespace ManagedUI.Interop
                 this._ErrorsChangedEventHandler = (EventHandler<DataErrorsChangedEventArgs>)Delegate.Remove(this._ErrorsChangedEventHandler, value);
             }
         }
-        protected virtual void raise_ErrorsChanged(Object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(Object sender, DataErrorsChangedEventArgs e)
         {
             if (this._ErrorsChangedEventHandler != null)
             {
-                this._ErrorsChangedEventHandler(value0, value1);
+                this._ErrorsChangedEventHandler(sender, e);
             }
         }
         /// <summary>
@@ -236,14 +236,14 @@ namespace ManagedUI.Interop
                 this._PropertyChangedEventHandler = (PropertyChangedEventHandler)System.Delegate.Remove(this._PropertyChangedEventHandler, value);
             }
         }
-        protected virtual void raise_PropertyChanged(Object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(Object sender, PropertyChangedEventArgs e)
         {
             // Copies the handler to a local first, so a handler removed between the null check and
             // the call cannot cause a null call.
             var handler = this._PropertyChangedEventHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public virtual void RaisePropertyChanged(string propertyName)
@@ -276,12 +276,12 @@ namespace ManagedUI.Interop
                 this._ErrorsChangedEventHandler = (EventHandler<DataErrorsChangedEventArgs>)Delegate.Remove(this._ErrorsChangedEventHandler, value);
             }
         }
-        protected virtual void raise_ErrorsChanged(Object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(Object sender, DataErrorsChangedEventArgs e)
         {
             var handler = this._ErrorsChangedEventHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public void RaiseErrorsChanged(string propertyName)

@@ -134,9 +134,9 @@ namespace ManagedUI.Interop
         /// <summary> 
         /// Raises a change notification indicating that a property value has changed.
         /// </summary> 
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            PropertyChanged?.Invoke(value0, value1);
+            PropertyChanged?.Invoke(sender, e);
         }
 
         /// <summary> 
@@ -159,9 +159,9 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Raises a change notification indicating that errors have changed.
         /// </summary>
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs e)
         {
-            ErrorsChanged?.Invoke(value0, value1);
+            ErrorsChanged?.Invoke(sender, e);
         }
 
         /// <summary> 

@@ -128,9 +128,9 @@ namespace ManagedUI.Interop
         /// <summary> 
         /// Raises a change notification indicating that a property value has changed.
         /// </summary> 
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            PropertyChanged?.Invoke(value0, value1);
+            PropertyChanged?.Invoke(sender, e);
         }
 
         /// <summary> 
@@ -153,9 +153,9 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Raises a change notification indicating that errors have changed.
         /// </summary>
-        protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs e)
         {
-            ErrorsChanged?.Invoke(value0, value1);
+            ErrorsChanged?.Invoke(sender, e);
         }
 
         /// <summary> 

@@ -80,14 +80,14 @@ namespace ManagedUI.Interop
 		}
 
 		[SpecialName]
-		protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
 			// Copying the delegate into a local first means a handler removed on another thread
 			// cannot make the call hit null.
 			PropertyChangedEventHandler propertyChangedEventHandler = this.m_PropertyChanged;
 			if (propertyChangedEventHandler != null)
 			{
-				propertyChangedEventHandler(value0, value1);
+				propertyChangedEventHandler(sender, e);
 			}
 		}
 
@@ -127,12 +127,12 @@ namespace ManagedUI.Interop
 		}
 
 		[SpecialName]
-		protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs e)
 		{
 			EventHandler<DataErrorsChangedEventArgs> eventHandler = this.m_ErrorsChanged;
 			if (eventHandler != null)
 			{
-				eventHandler(value0, value1);
+				eventHandler(sender, e);
 			}
 		}
 

@@ -69,12 +69,12 @@ namespace ManagedUI.Interop
     }
 
     [SpecialName]
-    protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+    protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs e)
     {
       // Raising with no subscribers is a no-op.
       if (_PropertyChanged != null)
       {
-        _PropertyChanged(value0, value1);
+        _PropertyChanged(sender, e);
       }
     }
 
@@ -100,11 +100,11 @@ namespace ManagedUI.Interop
     }
 
     [SpecialName]
-    protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+    protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs e)
     {
       if (_ErrorsChanged != null)
       {
-        _ErrorsChanged(value0, value1);
+        _ErrorsChanged(sender, e);
       }
     }
 

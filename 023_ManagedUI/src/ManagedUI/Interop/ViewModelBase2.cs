@@ -65,14 +65,14 @@ namespace ManagedUI.Interop
             }
         }
 
-        protected virtual void raise_PropertyChanged(object value0,
-            PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender,
+            PropertyChangedEventArgs e)
         {
             // With no subscribers the event is skipped, so raising is always allowed before any
             // binding exists.
             if (this.m_PropertyChanged == null)
                 return;
-            this.m_PropertyChanged(value0, value1);
+            this.m_PropertyChanged(sender, e);
         }
 
         public virtual void RaisePropertyChanged(string propertyName)
@@ -98,12 +98,12 @@ namespace ManagedUI.Interop
             }
         }
 
-        protected virtual void raise_ErrorsChanged(object value0,
-            DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender,
+            DataErrorsChangedEventArgs e)
         {
             if (this.m_ErrorsChanged == null)
                 return;
-            this.m_ErrorsChanged(value0, value1);
+            this.m_ErrorsChanged(sender, e);
         }
 
         public void RaiseErrorsChanged(string propertyName)

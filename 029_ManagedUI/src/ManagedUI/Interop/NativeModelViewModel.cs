@@ -89,14 +89,14 @@ namespace ManagedUI.Interop
         }
 
         [global::System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_PropertyChanged(global::System.Object value0, global::System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(global::System.Object sender, global::System.ComponentModel.PropertyChangedEventArgs e)
         {
             // The handler is copied to a local so that a handler removed on another thread cannot
             // make the null check and the call see different values.
             global::System.ComponentModel.PropertyChangedEventHandler evt = this.m_PropertyChanged;
             if ((evt != null))
             {
-                evt(value0, value1);
+                evt(sender, e);
             }
         }
 
@@ -121,12 +121,12 @@ namespace ManagedUI.Interop
         }
 
         [global::System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_ErrorsChanged(global::System.Object value0, global::System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(global::System.Object sender, global::System.ComponentModel.DataErrorsChangedEventArgs e)
         {
             global::System.EventHandler<global::System.ComponentModel.DataErrorsChangedEventArgs> evt = this.m_ErrorsChanged;
             if ((evt != null))
             {
-                evt(value0, value1);
+                evt(sender, e);
             }
         }
 

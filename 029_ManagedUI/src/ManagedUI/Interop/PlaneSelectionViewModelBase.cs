@@ -85,14 +85,14 @@ namespace ManagedUI.Interop
         }
 
         [global::System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_PropertyChanged(global::System.Object value0, global::System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(global::System.Object sender, global::System.ComponentModel.PropertyChangedEventArgs e)
         {
             // The handler is copied to a local so that a concurrent unsubscribe cannot null it out
             // between the check and the call.
             global::System.ComponentModel.PropertyChangedEventHandler evt = this.m_PropertyChanged;
             if ((evt != null))
             {
-                evt(value0, value1);
+                evt(sender, e);
             }
         }
 
@@ -117,12 +117,12 @@ namespace ManagedUI.Interop
         }
 
         [global::System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_ErrorsChanged(global::System.Object value0, global::System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(global::System.Object sender, global::System.ComponentModel.DataErrorsChangedEventArgs e)
         {
             global::System.EventHandler<global::System.ComponentModel.DataErrorsChangedEventArgs> evt = this.m_ErrorsChanged;
             if ((evt != null))
             {
-                evt(value0, value1);
+                evt(sender, e);
             }
         }
 

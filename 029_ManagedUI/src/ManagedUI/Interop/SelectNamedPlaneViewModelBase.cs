@@ -83,14 +83,14 @@ namespace ManagedUI.Interop
         }
 
         [global::System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_PropertyChanged(global::System.Object value0, global::System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(global::System.Object sender, global::System.ComponentModel.PropertyChangedEventArgs e)
         {
             // The handler is read once into a local so that an unsubscribe on another thread
             // cannot turn it null between the check and the call.
             global::System.ComponentModel.PropertyChangedEventHandler evt = this.m_PropertyChanged;
             if ((evt != null))
             {
-                evt(value0, value1);
+                evt(sender, e);
             }
         }
 
@@ -115,12 +115,12 @@ namespace ManagedUI.Interop
         }
 
         [global::System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_ErrorsChanged(global::System.Object value0, global::System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(global::System.Object sender, global::System.ComponentModel.DataErrorsChangedEventArgs e)
         {
             global::System.EventHandler<global::System.ComponentModel.DataErrorsChangedEventArgs> evt = this.m_ErrorsChanged;
             if ((evt != null))
             {
-                evt(value0, value1);
+                evt(sender, e);
             }
         }
 

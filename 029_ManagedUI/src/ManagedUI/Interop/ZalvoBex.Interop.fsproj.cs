@@ -21,14 +21,14 @@ namespace ManagedUI.Interop
         public virtual event PropertyChangedEventHandler PropertyChanged;
 
         [SpecialName]
-        protected virtual unsafe void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual unsafe void raise_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             // The handler is copied to a local first so that an unsubscribe after the null check
             // cannot leave a null delegate to be invoked.
             var handler = this.PropertyChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -44,12 +44,12 @@ namespace ManagedUI.Interop
         public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
 
         [SpecialName]
-        protected virtual unsafe void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual unsafe void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs e)
         {
             var handler = this.ErrorsChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -167,12 +167,12 @@ namespace ManagedUI.Interop
         public virtual event PropertyChangedEventHandler PropertyChanged;
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             var handler = this.PropertyChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -185,12 +185,12 @@ namespace ManagedUI.Interop
         public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs e)
         {
             var handler = this.ErrorsChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 

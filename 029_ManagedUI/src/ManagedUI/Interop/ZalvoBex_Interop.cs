@@ -117,12 +117,12 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             // The handler is copied to a local first, so a concurrent remove cannot turn it null
             // between the check and the call.
             PropertyChangedEventHandler propertyChangedEventHandler = m_PropertyChanged;
-            propertyChangedEventHandler?.Invoke(value0, value1);
+            propertyChangedEventHandler?.Invoke(sender, e);
         }
 
         public virtual void RaisePropertyChanged(string propertyName)
@@ -145,10 +145,10 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs e)
         {
             EventHandler<DataErrorsChangedEventArgs> eventHandler = m_ErrorsChanged;
-            eventHandler?.Invoke(value0, value1);
+            eventHandler?.Invoke(sender, e);
         }
 
         public void RaiseErrorsChanged(string propertyName)
@@ -599,10 +599,10 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             PropertyChangedEventHandler propertyChangedEventHandler = m_PropertyChanged;
-            propertyChangedEventHandler?.Invoke(value0, value1);
+            propertyChangedEventHandler?.Invoke(sender, e);
         }
 
         public virtual void RaisePropertyChanged(string propertyName)
@@ -625,10 +625,10 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs e)
         {
             EventHandler<DataErrorsChangedEventArgs> eventHandler = m_ErrorsChanged;
-            eventHandler?.Invoke(value0, value1);
+            eventHandler?.Invoke(sender, e);
         }
 
         public void RaiseErrorsChanged(string propertyName)
@@ -818,10 +818,10 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             PropertyChangedEventHandler propertyChangedEventHandler = m_PropertyChanged;
-            propertyChangedEventHandler?.Invoke(value0, value1);
+            propertyChangedEventHandler?.Invoke(sender, e);
         }
 
         public virtual void RaisePropertyChanged(string propertyName)
@@ -850,10 +850,10 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs e)
         {
             EventHandler<DataErrorsChangedEventArgs> eventHandler = m_ErrorsChanged;
-            eventHandler?.Invoke(value0, value1);
+            eventHandler?.Invoke(sender, e);
         }
 
         public void RaiseErrorsChanged(string propertyName)
