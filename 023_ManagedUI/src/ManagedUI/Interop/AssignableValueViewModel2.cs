@@ -24,13 +24,12 @@ namespace ManagedUI.Interop
             {
                 if (value != null)
                     this.RegisterCommandDestroyer(new Action<ICommand>(command => this.AssignValueCommand = command));
-                ICommand icommand = this.m_AssignValueCommand;
-                if (icommand != value)
+                ICommand previous = this.m_AssignValueCommand;
+                if (previous != value)
                 {
-                    ICommand obj = icommand;
                     this.m_AssignValueCommand = value;
                     this.RaisePropertyChanged("AssignValueCommand");
-                    IDisposable disposable = (object)obj as IDisposable;
+                    IDisposable disposable = previous as IDisposable;
                     if (disposable == null)
                         return;
                     disposable.Dispose();

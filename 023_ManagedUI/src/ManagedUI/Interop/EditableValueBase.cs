@@ -27,15 +27,14 @@ namespace ManagedUI.Interop
             {
                 if (value != null)
                     this.RegisterCommandDestroyer(new Action<ICommand>(command => this.EnterKeyCommand = command));
-                ICommand icommand = this.m_EnterKeyCommand;
+                ICommand previous = this.m_EnterKeyCommand;
                 // Setting the same instance again is a no-op, so a command is never disposed while
                 // it is still assigned.
-                if (icommand != value)
+                if (previous != value)
                 {
-                    ICommand obj = icommand;
                     this.m_EnterKeyCommand = value;
                     this.RaisePropertyChanged("EnterKeyCommand");
-                    IDisposable disposable = (object)obj as IDisposable;
+                    IDisposable disposable = previous as IDisposable;
                     if (disposable == null)
                         return;
                     disposable.Dispose();

@@ -113,13 +113,12 @@ namespace JobSetup.Interop.MachineGroupSetup
             {
                 if (value != null)
                     this.RegisterCommandDestroyer(new Action<ICommand>(command => this.AddMaterialCommand = command));
-                ICommand icommand = this.m_AddMaterialCommand;
-                if (icommand != value)
+                ICommand previous = this.m_AddMaterialCommand;
+                if (previous != value)
                 {
-                    ICommand obj = icommand;
                     this.m_AddMaterialCommand = value;
                     this.RaisePropertyChanged("AddMaterialCommand");
-                    IDisposable disposable = (object)obj as IDisposable;
+                    IDisposable disposable = previous as IDisposable;
                     if (disposable == null)
                         return;
                     disposable.Dispose();
@@ -135,13 +134,12 @@ namespace JobSetup.Interop.MachineGroupSetup
             {
                 if (value != null)
                     this.RegisterCommandDestroyer(new Action<ICommand>(command => this.RemoveMaterialCommand = command));
-                ICommand icommand = this.m_RemoveMaterialCommand;
-                if (icommand != value)
+                ICommand previous = this.m_RemoveMaterialCommand;
+                if (previous != value)
                 {
-                    ICommand obj = icommand;
                     this.m_RemoveMaterialCommand = value;
                     this.RaisePropertyChanged("RemoveMaterialCommand");
-                    IDisposable disposable = (object)obj as IDisposable;
+                    IDisposable disposable = previous as IDisposable;
                     if (disposable == null)
                         return;
                     disposable.Dispose();
@@ -157,13 +155,12 @@ namespace JobSetup.Interop.MachineGroupSetup
             {
                 if (value != null)
                     this.RegisterCommandDestroyer(new Action<ICommand>(command => this.EditMaterialCommand = command));
-                ICommand icommand = this.m_EditMaterialCommand;
-                if (icommand != value)
+                ICommand previous = this.m_EditMaterialCommand;
+                if (previous != value)
                 {
-                    ICommand obj = icommand;
                     this.m_EditMaterialCommand = value;
                     this.RaisePropertyChanged("EditMaterialCommand");
-                    IDisposable disposable = (object)obj as IDisposable;
+                    IDisposable disposable = previous as IDisposable;
                     if (disposable == null)
                         return;
                     disposable.Dispose();
@@ -179,13 +176,12 @@ namespace JobSetup.Interop.MachineGroupSetup
             {
                 if (value != null)
                     this.RegisterCommandDestroyer(new Action<ICommand>(command => this.SelectionChangedCommand = command));
-                ICommand icommand = this.m_SelectionChangedCommand;
-                if (icommand != value)
+                ICommand previous = this.m_SelectionChangedCommand;
+                if (previous != value)
                 {
-                    ICommand obj = icommand;
                     this.m_SelectionChangedCommand = value;
                     this.RaisePropertyChanged("SelectionChangedCommand");
-                    IDisposable disposable = (object)obj as IDisposable;
+                    IDisposable disposable = previous as IDisposable;
                     if (disposable == null)
                         return;
                     disposable.Dispose();

@@ -104,15 +104,14 @@ namespace ZalvoBex.Interop.Toolpath
 						CannedText = collection;
 					});
 				}
-				CannedTextReferenceViewModelCollection cannedTextReferenceViewModelCollection = m_CannedText;
-				if (cannedTextReferenceViewModelCollection != value)
+				CannedTextReferenceViewModelCollection previous = m_CannedText;
+				if (previous != value)
 				{
 					// The replaced collection is disposed only after subscribers have been told of
 					// the new one. A same-reference assignment disposes nothing.
-					CannedTextReferenceViewModelCollection obj = cannedTextReferenceViewModelCollection;
 					m_CannedText = value;
 					RaisePropertyChanged("CannedText");
-					((IDisposable)obj)?.Dispose();
+					((IDisposable)previous)?.Dispose();
 				}
 			}
 		}
@@ -134,13 +133,12 @@ namespace ZalvoBex.Interop.Toolpath
 						CannedTextOptions = collection;
 					});
 				}
-				CannedTextOptionReferenceViewModelCollection cannedTextOptionReferenceViewModelCollection = m_CannedTextOptions;
-				if (cannedTextOptionReferenceViewModelCollection != value)
+				CannedTextOptionReferenceViewModelCollection previous = m_CannedTextOptions;
+				if (previous != value)
 				{
-					CannedTextOptionReferenceViewModelCollection obj = cannedTextOptionReferenceViewModelCollection;
 					m_CannedTextOptions = value;
 					RaisePropertyChanged("CannedTextOptions");
-					((IDisposable)obj)?.Dispose();
+					((IDisposable)previous)?.Dispose();
 				}
 			}
 		}
