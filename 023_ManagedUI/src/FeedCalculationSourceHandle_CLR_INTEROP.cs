@@ -27,10 +27,10 @@ public sealed partial class FeedCalculationSourceHandle : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // An explicit Dispose and a finalizer pass take different release paths.
-        if (A_0)
+        if (disposing)
         {
             ReleaseOnDispose();
             return;

@@ -9,9 +9,9 @@ public sealed partial class ModelObserverHandle : IDisposable
     unsafe NativeObservableHandle* pPtr;
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             ReleaseOnDispose();
             return;

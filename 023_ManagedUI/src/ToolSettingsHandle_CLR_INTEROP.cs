@@ -29,10 +29,10 @@ public sealed partial class ToolSettingsHandle : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // Explicit disposal and finalization use separate release paths.
-        if (A_0)
+        if (disposing)
         {
             ReleaseOnDispose();
             return;

@@ -145,11 +145,11 @@ namespace ManagedUI.Interop
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Only the explicit Dispose path does work here. There is no finalizer, so a false
             // argument does nothing.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -52,9 +52,9 @@ namespace ManagedUI.Interop
         /// releasing the items throws.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -87,6 +87,6 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Native callback signature: it wraps a native proxy pointer in a managed item view model.
         /// </summary>
-        public unsafe delegate MaterialReferenceViewModel ProxyWrapping(global::IObservableModelProxy* A_0);
+        public unsafe delegate MaterialReferenceViewModel ProxyWrapping(global::IObservableModelProxy* proxy);
     }
 }

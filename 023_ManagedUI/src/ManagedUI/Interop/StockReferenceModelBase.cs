@@ -143,11 +143,11 @@ namespace ManagedUI.Interop
 		/// released if an earlier step throws.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// With false (finalizer path) nothing is released here, because the handles may
 			// already have been finalized.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -169,7 +169,7 @@ namespace ManagedUI.Interop
 
 		public void Dispose()
 		{
-			Dispose(A_0: true);
+			Dispose(disposing: true);
 			GC.SuppressFinalize(this);
 		}
 

@@ -133,11 +133,11 @@ namespace ManagedUI.Interop
         /// even if an earlier release step throws.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // The finalizer path does nothing here, because the managed handles release their own
             // native blocks.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
