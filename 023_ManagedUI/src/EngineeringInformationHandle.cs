@@ -46,6 +46,6 @@ public sealed unsafe partial class EngineeringInformationHandle : IDisposable
     public void Dispose()
     {
         this.Dispose(true);
-        GC.SuppressFinalize((object)this);
+        GC.SuppressFinalize(this);
     }
 }

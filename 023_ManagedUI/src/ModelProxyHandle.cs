@@ -23,7 +23,7 @@ public sealed unsafe partial class ModelProxyHandle : IDisposable
     public void Dispose()
     {
         this.Dispose(true);
-        GC.SuppressFinalize((object)this);
+        GC.SuppressFinalize(this);
     }
 
     /// <summary>

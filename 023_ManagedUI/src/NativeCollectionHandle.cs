@@ -54,7 +54,7 @@ public sealed unsafe partial class NativeCollectionHandle : IDisposable
     public void Dispose()
     {
         this.Dispose(true);
-        GC.SuppressFinalize((object)this);
+        GC.SuppressFinalize(this);
     }
 
     /// <summary>

@@ -33,6 +33,6 @@ public sealed unsafe partial class NativeModelHolder : IDisposable
     public void Dispose()
     {
         this.Dispose(true);
-        GC.SuppressFinalize((object)this);
+        GC.SuppressFinalize(this);
     }
 }

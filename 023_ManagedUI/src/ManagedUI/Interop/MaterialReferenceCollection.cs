@@ -81,7 +81,7 @@ namespace ManagedUI.Interop
         public void Dispose()
         {
             this.Dispose(true);
-            GC.SuppressFinalize((object)this);
+            GC.SuppressFinalize(this);
         }
 
         /// <summary>

@@ -56,12 +56,12 @@ namespace ManagedUI.Interop
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                m_PropertyChanged = (PropertyChangedEventHandler)Delegate.Combine((Delegate)m_PropertyChanged, (Delegate)value);
+                m_PropertyChanged = (PropertyChangedEventHandler)Delegate.Combine(m_PropertyChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                m_PropertyChanged = (PropertyChangedEventHandler)Delegate.Remove((Delegate)m_PropertyChanged, (Delegate)value);
+                m_PropertyChanged = (PropertyChangedEventHandler)Delegate.Remove(m_PropertyChanged, value);
             }
         }
 
@@ -77,7 +77,7 @@ namespace ManagedUI.Interop
 
         public virtual void RaisePropertyChanged(string propertyName)
         {
-            this.raise_PropertyChanged((object)this, new PropertyChangedEventArgs(propertyName));
+            this.raise_PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
         }
 
         public virtual bool HasErrors { [return: MarshalAs(UnmanagedType.U1)] get; }
@@ -88,13 +88,13 @@ namespace ManagedUI.Interop
             add
             {
                 m_ErrorsChanged =
-                    (EventHandler<DataErrorsChangedEventArgs>)Delegate.Combine((Delegate)m_ErrorsChanged, (Delegate)value);
+                    (EventHandler<DataErrorsChangedEventArgs>)Delegate.Combine(m_ErrorsChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
                 m_ErrorsChanged =
-                    (EventHandler<DataErrorsChangedEventArgs>)Delegate.Remove((Delegate)m_ErrorsChanged, (Delegate)value);
+                    (EventHandler<DataErrorsChangedEventArgs>)Delegate.Remove(m_ErrorsChanged, value);
             }
         }
 
@@ -108,7 +108,7 @@ namespace ManagedUI.Interop
 
         public void RaiseErrorsChanged(string propertyName)
         {
-            this.raise_ErrorsChanged((object)this, new DataErrorsChangedEventArgs(propertyName));
+            this.raise_ErrorsChanged(this, new DataErrorsChangedEventArgs(propertyName));
         }
 
         /// <summary>
@@ -160,7 +160,7 @@ namespace ManagedUI.Interop
         public void Dispose()
         {
             this.Dispose(true);
-            GC.SuppressFinalize((object)this);
+            GC.SuppressFinalize(this);
         }
     }
 }
