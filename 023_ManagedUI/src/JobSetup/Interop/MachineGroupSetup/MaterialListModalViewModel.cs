@@ -33,15 +33,14 @@ namespace JobSetup.Interop.MachineGroupSetup
             {
                 if (value != null)
                     this.RegisterMaterialReferenceDestroyer(new Action<MaterialReferenceCollection>(materials => this.Materials = materials));
-                MaterialReferenceCollection materials = this.m_Materials;
-                if (materials != value)
+                MaterialReferenceCollection previous = this.m_Materials;
+                if (previous != value)
                 {
-                    MaterialReferenceCollection materials1 = materials;
                     this.m_Materials = value;
                     this.RaisePropertyChanged("Materials");
-                    if (materials1 == null)
+                    if (previous == null)
                         return;
-                    materials1.Dispose();
+                    previous.Dispose();
                 }
             }
         }
@@ -55,15 +54,14 @@ namespace JobSetup.Interop.MachineGroupSetup
             {
                 if ((object)value != null)
                     this.RegisterMaterialContentDestroyer(new Action<MaterialModalContentViewModel>(modal => this.MaterialModal = modal));
-                MaterialModalContentViewModel modalContentViewModel = this.m_MaterialModal;
-                if ((object)modalContentViewModel != (object)value)
+                MaterialModalContentViewModel previous = this.m_MaterialModal;
+                if ((object)previous != (object)value)
                 {
-                    MaterialModalContentViewModel modalContentViewModel1 = modalContentViewModel;
                     this.m_MaterialModal = value;
                     this.RaisePropertyChanged("MaterialModal");
-                    if ((object)modalContentViewModel1 == null)
+                    if ((object)previous == null)
                         return;
-                    ((IDisposable)modalContentViewModel1).Dispose();
+                    ((IDisposable)previous).Dispose();
                 }
             }
         }
@@ -77,15 +75,14 @@ namespace JobSetup.Interop.MachineGroupSetup
             {
                 if (value != null)
                     this.RegisterListSourcesDestroyer(new Action<MaterialListModalViewModel.EditableListSourcesViewModel>(source => this.ListSource = source));
-                MaterialListModalViewModel.EditableListSourcesViewModel listSourcesViewModel = this.m_ListSource;
-                if ((object)listSourcesViewModel != (object)value)
+                MaterialListModalViewModel.EditableListSourcesViewModel previous = this.m_ListSource;
+                if ((object)previous != (object)value)
                 {
-                    MaterialListModalViewModel.EditableListSourcesViewModel listSourcesViewModel1 = listSourcesViewModel;
                     this.m_ListSource = value;
                     this.RaisePropertyChanged("ListSource");
-                    if (listSourcesViewModel1 == null)
+                    if (previous == null)
                         return;
-                    listSourcesViewModel1.Dispose();
+                    previous.Dispose();
                 }
             }
         }
