@@ -21,10 +21,10 @@ namespace ManagedUI.Interop
         {
             // Copying the delegate to a local means a handler that unsubscribes on another thread
             // between the null check and the call cannot cause a null invocation.
-            var handler0 = PropertyChanged;
-            if (handler0 != null)
+            var handler = PropertyChanged;
+            if (handler != null)
             {
-                handler0(sender, e);
+                handler(sender, e);
             }
         }
 
@@ -51,10 +51,10 @@ namespace ManagedUI.Interop
 
         protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs e)
         {
-            var handler0 = ErrorsChanged;
-            if (handler0 != null)
+            var handler = ErrorsChanged;
+            if (handler != null)
             {
-                handler0(sender, e);
+                handler(sender, e);
             }
         }
 
