@@ -63,7 +63,7 @@ namespace ManagedUI.Interop
 
         private void ReleaseManagedResources()
         {
-            object[] array;
+            object[] arguments;
             Action<ICommand> commandDestroyer = m_CommandDestroyer;
             if (commandDestroyer != null)
             {
@@ -86,9 +86,9 @@ namespace ManagedUI.Interop
                     // DynamicInvoke needs an argument array because the list holds delegates of
                     // different parameter types. Every registered setter takes exactly one
                     // parameter, so a single null element fits all of them.
-                    array = new object[1];
-                    array[0] = null;
-                    current.DynamicInvoke(array);
+                    arguments = new object[1];
+                    arguments[0] = null;
+                    current.DynamicInvoke(arguments);
                 }
             }
             // The native model is reset only after the children built on top of it have been
@@ -558,7 +558,7 @@ namespace ManagedUI.Interop
 
         private void ReleaseManagedResources()
         {
-            object[] array;
+            object[] arguments;
             Action<ICommand> commandDestroyer = m_CommandDestroyer;
             if (commandDestroyer != null)
             {
@@ -570,9 +570,9 @@ namespace ManagedUI.Interop
                 while (enumerator.MoveNext())
                 {
                     Delegate current = enumerator.Current;
-                    array = new object[1];
-                    array[0] = null;
-                    current.DynamicInvoke(array);
+                    arguments = new object[1];
+                    arguments[0] = null;
+                    current.DynamicInvoke(arguments);
                 }
             }
             // The native work offset is reset only after the command and property children have
@@ -777,7 +777,7 @@ namespace ManagedUI.Interop
 
         private void ReleaseManagedResources()
         {
-            object[] array;
+            object[] arguments;
             Action<ICommand> commandDestroyer = m_CommandDestroyer;
             if (commandDestroyer != null)
             {
@@ -789,9 +789,9 @@ namespace ManagedUI.Interop
                 while (enumerator.MoveNext())
                 {
                     Delegate current = enumerator.Current;
-                    array = new object[1];
-                    array[0] = null;
-                    current.DynamicInvoke(array);
+                    arguments = new object[1];
+                    arguments[0] = null;
+                    current.DynamicInvoke(arguments);
                 }
             }
             // The native offset method is reset only after the commands registered by derived
