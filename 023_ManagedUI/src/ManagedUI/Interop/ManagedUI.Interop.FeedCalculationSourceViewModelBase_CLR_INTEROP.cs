@@ -33,8 +33,8 @@ namespace ManagedUI.Interop
 
             // Each setter gets a single null argument by reflection, because the stored delegates
             // differ in type.
-            foreach (var __property_destroyer__ in m_PropertyDestroyers)
-                __property_destroyer__.DynamicInvoke(new object[] { null });
+            foreach (var destroyer in m_PropertyDestroyers)
+                destroyer.DynamicInvoke(new object[] { null });
 
             // The native source is reset last, after every managed dependent is gone.
             m_spNativeModel.reset();
