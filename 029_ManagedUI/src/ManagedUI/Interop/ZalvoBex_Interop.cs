@@ -267,16 +267,15 @@ namespace ZalvoBex.Interop.Toolpath
                     // enumeration without changing the list.
                     RegisterPlaneReferencesDestroyer(collection => PlaneReferences = collection);
                 }
-                Planes.PlaneReferenceViewModelCollection planeReferences = m_PlaneReferences;
-                if (planeReferences != value)
+                Planes.PlaneReferenceViewModelCollection previous = m_PlaneReferences;
+                if (previous != value)
                 {
                     // Order matters here: the field is swapped and listeners are notified before
                     // the old collection is disposed. Bindings that react to the change therefore
                     // still see a live object while they unhook from it.
-                    Planes.PlaneReferenceViewModelCollection disposable = planeReferences;
                     m_PlaneReferences = value;
                     RaisePropertyChanged("PlaneReferences");
-                    disposable?.Dispose();
+                    previous?.Dispose();
                 }
             }
         }
@@ -293,13 +292,12 @@ namespace ZalvoBex.Interop.Toolpath
                 {
                     RegisterDoubleDestroyer(model => OriginX = model);
                 }
-                EditableDoubleViewModel originX = m_OriginX;
-                if (originX != value)
+                EditableDoubleViewModel previous = m_OriginX;
+                if (previous != value)
                 {
-                    EditableDoubleViewModel disposable = originX;
                     m_OriginX = value;
                     RaisePropertyChanged("OriginX");
-                    disposable?.Dispose();
+                    previous?.Dispose();
                 }
             }
         }
@@ -316,13 +314,12 @@ namespace ZalvoBex.Interop.Toolpath
                 {
                     RegisterDoubleDestroyer(model => OriginY = model);
                 }
-                EditableDoubleViewModel originY = m_OriginY;
-                if (originY != value)
+                EditableDoubleViewModel previous = m_OriginY;
+                if (previous != value)
                 {
-                    EditableDoubleViewModel disposable = originY;
                     m_OriginY = value;
                     RaisePropertyChanged("OriginY");
-                    disposable?.Dispose();
+                    previous?.Dispose();
                 }
             }
         }
@@ -339,13 +336,12 @@ namespace ZalvoBex.Interop.Toolpath
                 {
                     RegisterDoubleDestroyer(model => OriginZ = model);
                 }
-                EditableDoubleViewModel originZ = m_OriginZ;
-                if (originZ != value)
+                EditableDoubleViewModel previous = m_OriginZ;
+                if (previous != value)
                 {
-                    EditableDoubleViewModel disposable = originZ;
                     m_OriginZ = value;
                     RaisePropertyChanged("OriginZ");
-                    disposable?.Dispose();
+                    previous?.Dispose();
                 }
             }
         }
@@ -363,15 +359,14 @@ namespace ZalvoBex.Interop.Toolpath
                 {
                     RegisterCommandDestroyer(command => CreateNewPlaneCommand = command);
                 }
-                ICommand createNewPlaneCommand = m_CreateNewPlaneCommand;
-                if (createNewPlaneCommand != value)
+                ICommand previous = m_CreateNewPlaneCommand;
+                if (previous != value)
                 {
-                    ICommand disposable = createNewPlaneCommand;
                     m_CreateNewPlaneCommand = value;
                     RaisePropertyChanged("CreateNewPlaneCommand");
-                    if (disposable is IDisposable disposable2)
+                    if (previous is IDisposable disposable)
                     {
-                        disposable2.Dispose();
+                        disposable.Dispose();
                     }
                 }
             }
@@ -390,15 +385,14 @@ namespace ZalvoBex.Interop.Toolpath
                 {
                     RegisterCommandDestroyer(command => SelectOriginCommand = command);
                 }
-                ICommand selectOriginCommand = m_SelectOriginCommand;
-                if (selectOriginCommand != value)
+                ICommand previous = m_SelectOriginCommand;
+                if (previous != value)
                 {
-                    ICommand disposable = selectOriginCommand;
                     m_SelectOriginCommand = value;
                     RaisePropertyChanged("SelectOriginCommand");
-                    if (disposable is IDisposable disposable2)
+                    if (previous is IDisposable disposable)
                     {
-                        disposable2.Dispose();
+                        disposable.Dispose();
                     }
                 }
             }
@@ -417,15 +411,14 @@ namespace ZalvoBex.Interop.Toolpath
                 {
                     RegisterCommandDestroyer(command => CopyToCommand = command);
                 }
-                ICommand copyToCommand = m_CopyToCommand;
-                if (copyToCommand != value)
+                ICommand previous = m_CopyToCommand;
+                if (previous != value)
                 {
-                    ICommand disposable = copyToCommand;
                     m_CopyToCommand = value;
                     RaisePropertyChanged("CopyToCommand");
-                    if (disposable is IDisposable disposable2)
+                    if (previous is IDisposable disposable)
                     {
-                        disposable2.Dispose();
+                        disposable.Dispose();
                     }
                 }
             }
@@ -928,17 +921,16 @@ namespace ManagedUI.Interop
                 {
                     RegisterCommandDestroyer(command => EnterKeyCommand = command);
                 }
-                ICommand enterKeyCommand = m_EnterKeyCommand;
-                if (enterKeyCommand != value)
+                ICommand previous = m_EnterKeyCommand;
+                if (previous != value)
                 {
                     // The old command is disposed only after listeners have seen the new one, and
                     // only if it implements IDisposable.
-                    ICommand disposable = enterKeyCommand;
                     m_EnterKeyCommand = value;
                     RaisePropertyChanged("EnterKeyCommand");
-                    if (disposable is IDisposable disposable2)
+                    if (previous is IDisposable disposable)
                     {
-                        disposable2.Dispose();
+                        disposable.Dispose();
                     }
                 }
             }
@@ -1043,15 +1035,14 @@ namespace ManagedUI.Interop
                 {
                     RegisterCommandDestroyer(command => AssignValueCommand = command);
                 }
-                ICommand assignValueCommand = m_AssignValueCommand;
-                if (assignValueCommand != value)
+                ICommand previous = m_AssignValueCommand;
+                if (previous != value)
                 {
-                    ICommand disposable = assignValueCommand;
                     m_AssignValueCommand = value;
                     RaisePropertyChanged("AssignValueCommand");
-                    if (disposable is IDisposable disposable2)
+                    if (previous is IDisposable disposable)
                     {
-                        disposable2.Dispose();
+                        disposable.Dispose();
                     }
                 }
             }

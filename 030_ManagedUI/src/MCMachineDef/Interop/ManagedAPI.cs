@@ -167,20 +167,18 @@ namespace MCMachineDef.Interop
                 if (value != null)
                     RegisterCommandDestroyer(delegate (ICommand param) { this.ApplyCommand = param; });
 
-                ICommand oldValue = this.m_ApplyCommand;
+                ICommand previous = this.m_ApplyCommand;
                 // Assigning the same instance again does nothing: no change event, and the current
                 // command is not disposed while still in use.
-                if (oldValue != value)
+                if (previous != value)
                 {
-                    ICommand previousValue = oldValue;
-
                     this.m_ApplyCommand = value;
 
                     // Listeners are told about the new command before the old one is disposed, so
                     // bindings move off it before it is torn down.
                     RaisePropertyChanged("ApplyCommand");
 
-                    IDisposable resource = previousValue as IDisposable;
+                    IDisposable resource = previous as IDisposable;
                     if (resource != null)
                         resource.Dispose();
                 }
@@ -196,16 +194,14 @@ namespace MCMachineDef.Interop
                 if (value != null)
                     RegisterCommandDestroyer(delegate (ICommand param) { this.SelectBodyToMoveCommand = param; });
 
-                ICommand oldValue = this.m_SelectBodyToMoveCommand;
-                if (oldValue != value)
+                ICommand previous = this.m_SelectBodyToMoveCommand;
+                if (previous != value)
                 {
-                    ICommand previousValue = oldValue;
-
                     this.m_SelectBodyToMoveCommand = value;
 
                     RaisePropertyChanged("SelectBodyToMoveCommand");
 
-                    IDisposable resource = previousValue as IDisposable;
+                    IDisposable resource = previous as IDisposable;
                     if (resource != null)
                         resource.Dispose();
                 }
@@ -221,16 +217,14 @@ namespace MCMachineDef.Interop
                 if (value != null)
                     RegisterCommandDestroyer(delegate (ICommand param) { this.EnumDefineZAsCommand = param; });
 
-                ICommand oldValue = this.m_EnumDefineZAsCommand;
-                if (oldValue != value)
+                ICommand previous = this.m_EnumDefineZAsCommand;
+                if (previous != value)
                 {
-                    ICommand previousValue = oldValue;
-
                     this.m_EnumDefineZAsCommand = value;
 
                     RaisePropertyChanged("EnumDefineZAsCommand");
 
-                    IDisposable resource = previousValue as IDisposable;
+                    IDisposable resource = previous as IDisposable;
                     if (resource != null)
                         resource.Dispose();
                 }
@@ -247,16 +241,14 @@ namespace MCMachineDef.Interop
                 if (value != null)
                     RegisterGripperStringDestroyer(delegate (EditableStringViewModel param) { this.BodyToMoveName = param; });
 
-                EditableStringViewModel oldValue = this.m_BodyToMoveName;
-                if (oldValue != value)
+                EditableStringViewModel previous = this.m_BodyToMoveName;
+                if (previous != value)
                 {
-                    EditableStringViewModel previousValue = oldValue;
-
                     this.m_BodyToMoveName = value;
 
                     RaisePropertyChanged("BodyToMoveName");
 
-                    (previousValue as IDisposable)?.Dispose();
+                    (previous as IDisposable)?.Dispose();
                 }
             }
         }
@@ -271,16 +263,14 @@ namespace MCMachineDef.Interop
                 if (value != null)
                     RegisterGripperBoolDestroyer(delegate (EditableBoolViewModel param) { this.UpdateView = param; });
 
-                EditableBoolViewModel oldValue = this.m_UpdateView;
-                if (oldValue != value)
+                EditableBoolViewModel previous = this.m_UpdateView;
+                if (previous != value)
                 {
-                    EditableBoolViewModel previousValue = oldValue;
-
                     this.m_UpdateView = value;
 
                     RaisePropertyChanged("UpdateView");
 
-                    (previousValue as IDisposable)?.Dispose();
+                    (previous as IDisposable)?.Dispose();
                 }
             }
         }

@@ -42,15 +42,14 @@ namespace ZalvoBex.Interop.Toolpath
 						AddCannedTextCommand = command;
 					});
 				}
-				ICommand iCommand = m_AddCannedTextCommand;
-				if (iCommand != value)
+				ICommand previous = m_AddCannedTextCommand;
+				if (previous != value)
 				{
 					// The old command is held until after the change notification, so bindings
 					// move to the new command before the old one is disposed.
-					ICommand iCommand2 = iCommand;
 					m_AddCannedTextCommand = value;
 					RaisePropertyChanged("AddCannedTextCommand");
-					(iCommand2 as IDisposable)?.Dispose();
+					(previous as IDisposable)?.Dispose();
 				}
 			}
 		}
@@ -71,13 +70,12 @@ namespace ZalvoBex.Interop.Toolpath
 						RemoveCannedTextCommand = command;
 					});
 				}
-				ICommand iCommand = m_RemoveCannedTextCommand;
-				if (iCommand != value)
+				ICommand previous = m_RemoveCannedTextCommand;
+				if (previous != value)
 				{
-					ICommand iCommand2 = iCommand;
 					m_RemoveCannedTextCommand = value;
 					RaisePropertyChanged("RemoveCannedTextCommand");
-					(iCommand2 as IDisposable)?.Dispose();
+					(previous as IDisposable)?.Dispose();
 				}
 			}
 		}
