@@ -42,8 +42,7 @@ namespace ManagedUI.Interop
 			global::System.Collections.Generic.List<Delegate>.Enumerator enumerator = this.m_PropertyDestroyers.GetEnumerator();
 			while (enumerator.MoveNext())
 			{
-				global::System.Collections.Generic.List<Delegate>.Enumerator enumerator2 = enumerator;
-				Delegate current = enumerator2.Current;
+				Delegate current = enumerator.Current;
 				object[] args = new object[1] { null };
 				// DynamicInvoke is used because the list holds setters of differing Action<T>
 				// types; one that throws stops the later ones, and Dispose still goes on to its

@@ -43,8 +43,7 @@ namespace ManagedUI.Interop
 			global::System.Collections.Generic.List<Delegate>.Enumerator enumerator = this.m_PropertyDestroyers.GetEnumerator();
 			while (enumerator.MoveNext())
 			{
-				global::System.Collections.Generic.List<Delegate>.Enumerator enumerator2 = enumerator;
-				Delegate current = enumerator2.Current;
+				Delegate current = enumerator.Current;
 				object[] args = new object[1] { null };
 				// Setters are stored as Delegate because their Action<T> types differ, so they
 				// must be called by reflection; an exception here skips the remaining setters.
