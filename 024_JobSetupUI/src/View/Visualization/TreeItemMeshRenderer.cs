@@ -14,8 +14,8 @@ using System.Windows.Media.Media3D;
 namespace JobSetupUI.View.Visualization
 {
     /// <summary>
-    /// Singleton that draws one tree item: meshRenderer1 holds the stock, adapter or fixture mesh,
-    /// meshRenderer2 holds the finished part, and each docking frame gets an axis marker.
+    /// Singleton that draws one tree item: stockRenderer holds the stock, adapter or fixture mesh,
+    /// partRenderer holds the finished part, and each docking frame gets an axis marker.
     /// </summary>
     class TreeItemMeshRenderer : TreeItemRenderer
     {
@@ -72,8 +72,8 @@ namespace JobSetupUI.View.Visualization
             File.Delete(dockingFramePath);
         }
 
-        MeshRenderer meshRenderer1 = new MeshRenderer();
-        MeshRenderer meshRenderer2 = new MeshRenderer();
+        MeshRenderer stockRenderer = new MeshRenderer();
+        MeshRenderer partRenderer = new MeshRenderer();
         MeshRenderer gnomonRendererOrigin = new MeshRenderer();
         MeshRenderer gnomonRendererX = new MeshRenderer();
         MeshRenderer gnomonRendererY = new MeshRenderer();
@@ -88,8 +88,8 @@ namespace JobSetupUI.View.Visualization
 
         TreeItemMeshRenderer()
         {
-            meshRenderer1.ResourceManager = resourceManager;
-            meshRenderer2.ResourceManager = resourceManager;
+            stockRenderer.ResourceManager = resourceManager;
+            partRenderer.ResourceManager = resourceManager;
             gnomonRendererOrigin.ResourceManager = resourceManager;
             gnomonRendererX.ResourceManager = resourceManager;
             gnomonRendererY.ResourceManager = resourceManager;
@@ -119,12 +119,12 @@ namespace JobSetupUI.View.Visualization
         }
 
         /// <summary>
-        /// Locks on meshRenderer1 like SetData, so a draw never runs while that mesh is being
+        /// Locks on stockRenderer like SetData, so a draw never runs while that mesh is being
         /// cleared. PushAttrib/PopAttrib keep the blend and offset changes out of later drawing.
         /// </summary>
         public override void Draw(MeldeRix.CNCSimVisualization.CameraView cameraView)
         {
-            lock (meshRenderer1)
+            lock (stockRenderer)
             {
                 GL.PushAttrib(BitField.GL_ALL_ATTRIB_BITS);
                 GL.Enable(GLEnum.GL_BLEND);
@@ -143,9 +143,9 @@ namespace JobSetupUI.View.Visualization
 
                 // The part is drawn before the stock, with offset, and the stock last without, so
                 // the translucent stock shows the part inside it.
-                meshRenderer2.Render();
+                partRenderer.Render();
                 GL.Disable(GLEnum.GL_POLYGON_OFFSET_FILL);
-                meshRenderer1.Render();
+                stockRenderer.Render();
 
                 GL.Enable(GLEnum.GL_POLYGON_OFFSET_FILL);
                 GL.PopAttrib();
@@ -214,14 +214,14 @@ namespace JobSetupUI.View.Visualization
         /// </summary>
         public override void SetData(TreeItemBase treeItem)
         {
-            lock (meshRenderer1)
+            lock (stockRenderer)
             {
-                meshRenderer1.Clear();
+                stockRenderer.Clear();
             }
 
-            lock (meshRenderer2)
+            lock (partRenderer)
             {
-                meshRenderer2.Clear();
+                partRenderer.Clear();
             }
 
             dockingFrameItems.Clear();
@@ -241,21 +241,21 @@ namespace JobSetupUI.View.Visualization
         /// </summary>
         private BoundingBoxf SetStockData(MeldeRix.Meshf mesh)
         {
-            meshRenderer1.AlphaChannel = 0.85f;
-            meshRenderer1.SetSource(mesh, true, 15);
+            stockRenderer.AlphaChannel = 0.85f;
+            stockRenderer.SetSource(mesh, true, 15);
             return mesh.BoundingBox;
         }
 
         private BoundingBoxf SetPartData(MeldeRix.Meshf mesh)
         {
-            // A null part clears meshRenderer2 and adds a default box.
+            // A null part clears partRenderer and adds a default box.
             if (mesh != null)
             {
-                meshRenderer1.AlphaChannel = 0.85f;
-                meshRenderer2.SetSource(mesh, true, 15);
+                stockRenderer.AlphaChannel = 0.85f;
+                partRenderer.SetSource(mesh, true, 15);
                 return mesh.BoundingBox;
             }
-            meshRenderer2.Clear();
+            partRenderer.Clear();
             return new BoundingBoxf();
         }
 
@@ -312,8 +312,8 @@ namespace JobSetupUI.View.Visualization
                 var tMeshArea = stock.PartGeometry?.getMesh();
                 var tboundBoxPart = SetPartData(tMeshArea != null ? MeldeRix.MeshHelper.Convert(tMeshArea) : null);
 
-                meshRenderer1.BackColor = meshRenderer1.FrontColor = stock.StockColor;
-                meshRenderer2.BackColor = meshRenderer2.FrontColor = stock.PartColor;
+                stockRenderer.BackColor = stockRenderer.FrontColor = stock.StockColor;
+                partRenderer.BackColor = partRenderer.FrontColor = stock.PartColor;
                 // Zero or infinite extent counts as no geometry.
                 bool hasGeometry = tBoundingBox.MaxExtent != 0 && !float.IsInfinity(tBoundingBox.MaxExtent);
                 bool hasPart =  tboundBoxPart.MaxExtent != 0 && !float.IsInfinity(tboundBoxPart.MaxExtent);
@@ -323,7 +323,7 @@ namespace JobSetupUI.View.Visualization
                 if(hasGeometry && hasPart)
                 {
                     // With a part present, the stock drops to 0.7 alpha so the part shows through.
-                    meshRenderer1.AlphaChannel = 0.7f;
+                    stockRenderer.AlphaChannel = 0.7f;
                     return BoundingBoxf.ComputeOverall(new[] { tBoundingBox, tboundBoxPart, plugBoundingBox });
                 }
                 else if(hasGeometry)
@@ -352,7 +352,7 @@ namespace JobSetupUI.View.Visualization
             {
                 var tMesh = MeldeRix.MeshHelper.Convert(gBase.getMesh());
                 var tBoundingBox = SetStockData(tMesh);
-                meshRenderer1.BackColor = meshRenderer1.FrontColor = adapter.Color;
+                stockRenderer.BackColor = stockRenderer.FrontColor = adapter.Color;
                 return BoundingBoxf.ComputeOverall(new[] { tBoundingBox, plugBoundingBox, socketBoundingBox });
             }
             // No mesh: the base box stands in for the geometry.
@@ -372,7 +372,7 @@ namespace JobSetupUI.View.Visualization
                 var tMesh = MeldeRix.MeshHelper.Convert(gBase.getMesh());
                 var tBoundingBox = SetStockData(tMesh);
 
-                meshRenderer1.BackColor = meshRenderer1.FrontColor = fixture.Color;
+                stockRenderer.BackColor = stockRenderer.FrontColor = fixture.Color;
                 return BoundingBoxf.ComputeOverall(new[] { tBoundingBox, plugBoundingBox, socketBoundingBox });
             }
 
