@@ -16,8 +16,7 @@ namespace msclr.interop
         {
             // StringToHGlobalUni returns zero for a null string, so the caller's pointer becomes
             // null in that case.
-            var ip = Marshal.StringToHGlobalUni(_from_object);
-            _ip = ip;
+            _ip = Marshal.StringToHGlobalUni(_from_object);
             *_to_object = (char*)((IntPtr)_ip).ToPointer();
         }
         nint _ip;

@@ -69,8 +69,7 @@ namespace msclr.interop {
         {
             // StringToHGlobalUni returns IntPtr.Zero for a null string, so the caller then
             // receives a null pointer.
-            IntPtr ptr2 = Marshal.StringToHGlobalUni(_from_object);
-            this._ip = ptr2;
+            this._ip = Marshal.StringToHGlobalUni(_from_object);
             *_to_object = (char*)this._ip.ToPointer();
         }
 
