@@ -12,7 +12,7 @@ namespace ManagedUI.Interop
         /// Wrapping delegate for creating view models.
         /// </summary>
         /// <returns>ViewModel implementing IDisposable.</returns>
-        public unsafe delegate JobSetup.Interop.MachineGroupSetup.StockReferenceViewModel ProxyWrapping(IObservableModelProxy* a0);
+        public unsafe delegate JobSetup.Interop.MachineGroupSetup.StockReferenceViewModel ProxyWrapping(IObservableModelProxy* proxy);
 
         private bool m_IsDisposed;
         private ProxyWrapping m_ProxyWrapping;
