@@ -601,11 +601,10 @@ namespace ZalvoBex.Interop.Toolpath
                     RegisterOffsetMethodDestroyer(item => SetWorkOffsetBy = item);
                 }
                 var current = m_SetWorkOffsetBy;
-                var swapRef = current;
                 // The casts to object force a reference comparison, so an overloaded equality
                 // operator cannot hide a replacement. Assigning the same instance again does
                 // nothing.
-                if ((object)swapRef != (object)value)
+                if ((object)current != (object)value)
                 {
                     m_SetWorkOffsetBy = value;
                     // The notification is raised before the old value is disposed, so listeners
@@ -634,10 +633,9 @@ namespace ZalvoBex.Interop.Toolpath
                     RegisterIntDestroyer(item => WorkOffset = item);
                 }
                 var current = m_WorkOffset;
-                var swapRef = current;
                 // This is a reference comparison. Reassigning the current instance neither raises
                 // a notification nor disposes anything.
-                if ((object)swapRef != (object)value)
+                if ((object)current != (object)value)
                 {
                     m_WorkOffset = value;
                     // Listeners are notified before the previous editable value is disposed.
