@@ -29,18 +29,14 @@ namespace ManagedUI.Interop
                     // the base class.
                     RegisterCommandDestroyer(command => this.EnterKeyCommand = command);
                 }
-                System.Windows.Input.ICommand currentCommand = m_EnterKeyCommand;
+                System.Windows.Input.ICommand previous = m_EnterKeyCommand;
 
-                if (!ReferenceEquals(currentCommand, value))
+                if (!ReferenceEquals(previous, value))
                 {
-                    System.Windows.Input.ICommand oldCommand;
-                    oldCommand = currentCommand;
-
                     this.m_EnterKeyCommand = value;
                     this.RaisePropertyChanged("EnterKeyCommand");
 
-                    (oldCommand as System.IDisposable)?.Dispose();
-                    oldCommand = null;
+                    (previous as System.IDisposable)?.Dispose();
                 }
             }
         }
@@ -134,18 +130,14 @@ namespace ManagedUI.Interop
                     // Assign command is owned and disposed the same way as other commands.
                     RegisterCommandDestroyer(command => this.AssignValueCommand = command);
                 }
-                System.Windows.Input.ICommand currentCommand = m_AssignValueCommand;
+                System.Windows.Input.ICommand previous = m_AssignValueCommand;
 
-                if (!ReferenceEquals(currentCommand, value))
+                if (!ReferenceEquals(previous, value))
                 {
-                    System.Windows.Input.ICommand oldCommand;
-                    oldCommand = currentCommand;
-
                     this.m_AssignValueCommand = value;
                     this.RaisePropertyChanged("AssignValueCommand");
 
-                    (oldCommand as System.IDisposable)?.Dispose();
-                    oldCommand = null;
+                    (previous as System.IDisposable)?.Dispose();
                 }
             }
         }
