@@ -813,18 +813,18 @@ internal partial class Module1
 	/// </summary>
 	internal static ushort HResultToWCode(int hr)
 	{
-		int num = hr + 2147220992;
-		int num2;
+		int offset = hr + 2147220992;
+		int wCode;
 		// The unsigned cast folds the "below base" and "above range" cases into one comparison.
-		if ((uint)num <= 65023u)
+		if ((uint)offset <= 65023u)
 		{
-			num2 = (ushort)num;
+			wCode = (ushort)offset;
 		}
 		else
 		{
-			num2 = 0;
+			wCode = 0;
 		}
-		return (ushort)num2;
+		return (ushort)wCode;
 	}
 
 	internal static unsafe std.fx* FxCopy(std.fx* h, std.fx* _Al)
@@ -880,22 +880,22 @@ internal partial class Module1
 	{
 		// A _bstr_t holds a single pointer to its data block. Zero means no data, and then nothing
 		// is released.
-		ulong num = (ulong)(*(long*)h);
-		if (num != 0)
+		ulong data = (ulong)(*(long*)h);
+		if (data != 0)
 		{
 			// The field is cleared after release so a second Release or the destructor cannot free
 			// the same block twice.
-			dpy(num);
+			dpy(data);
 			*(long*)h = 0L;
 		}
 	}
 
 	internal static unsafe void BstrDestroy(_bstr_t* h)
 	{
-		ulong num = (ulong)(*(long*)h);
-		if (num != 0)
+		ulong data = (ulong)(*(long*)h);
+		if (data != 0)
 		{
-			dpy(num);
+			dpy(data);
 			*(long*)h = 0L;
 		}
 	}
@@ -1374,10 +1374,10 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void EntityPtrDestroy(std.kz* h)
 	{
-		ulong num = (ulong)(*(long*)h);
-		if (num != 0)
+		ulong entity = (ulong)(*(long*)h);
+		if (entity != 0)
 		{
-			delete((void*)num, 12208uL);
+			delete((void*)entity, 12208uL);
 		}
 	}
 
@@ -1435,31 +1435,31 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool CStringNotEqual(ATL.cr* str1, char* psz2)
 	{
-		int num;
+		int notEqual;
 		if (CStringCompare(str1, psz2) == 0)
 		{
-			num = 0;
+			notEqual = 0;
 		}
 		else
 		{
-			num = 1;
+			notEqual = 1;
 		}
-		return (byte)num != 0;
+		return (byte)notEqual != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool CStringNotEqual(ATL.cr* str1, ATL.cr* str2)
 	{
-		int num;
+		int notEqual;
 		if (CStringCompare(str1, CStringGetString((ATL.cs*)str2)) == 0)
 		{
-			num = 0;
+			notEqual = 0;
 		}
 		else
 		{
-			num = 1;
+			notEqual = 1;
 		}
-		return (byte)num != 0;
+		return (byte)notEqual != 0;
 	}
 
 	internal static unsafe std.lt* StringConstIteratorConstruct(std.lt* h, ATL.cr* A_0, std._Container_base0* A_1)
@@ -1470,10 +1470,10 @@ internal partial class Module1
 
 	internal static unsafe void MtDestroy(std.mt* h)
 	{
-		ulong num = (ulong)(*(long*)h);
-		if (num != 0)
+		ulong data = (ulong)(*(long*)h);
+		if (data != 0)
 		{
-			dyf(num);
+			dyf(data);
 		}
 	}
 
@@ -1631,15 +1631,15 @@ internal partial class Module1
 		{
 			dqw();
 		}
-		ulong num = _Count * 40;
+		ulong byteCount = _Count * 40;
 		void* result;
-		if (num >= 4096)
+		if (byteCount >= 4096)
 		{
-			result = dqx(num);
+			result = dqx(byteCount);
 		}
-		else if (num != 0)
+		else if (byteCount != 0)
 		{
-			result = @new(num);
+			result = @new(byteCount);
 		}
 		else
 		{
@@ -1860,15 +1860,15 @@ internal partial class Module1
 		{
 			dqw();
 		}
-		ulong num = _Count * 8;
+		ulong byteCount = _Count * 8;
 		void* result;
-		if (num >= 4096)
+		if (byteCount >= 4096)
 		{
-			result = dqx(num);
+			result = dqx(byteCount);
 		}
-		else if (num != 0)
+		else if (byteCount != 0)
 		{
-			result = @new(num);
+			result = @new(byteCount);
 		}
 		else
 		{
@@ -1892,15 +1892,15 @@ internal partial class Module1
 		{
 			dqw();
 		}
-		ulong num = _Count * 32;
+		ulong byteCount = _Count * 32;
 		void* result;
-		if (num >= 4096)
+		if (byteCount >= 4096)
 		{
-			result = dqx(num);
+			result = dqx(byteCount);
 		}
-		else if (num != 0)
+		else if (byteCount != 0)
 		{
-			result = @new(num);
+			result = @new(byteCount);
 		}
 		else
 		{
@@ -1923,15 +1923,15 @@ internal partial class Module1
 		{
 			dqw();
 		}
-		ulong num = _Count * 32;
+		ulong byteCount = _Count * 32;
 		void* result;
-		if (num >= 4096)
+		if (byteCount >= 4096)
 		{
-			result = dqx(num);
+			result = dqx(byteCount);
 		}
-		else if (num != 0)
+		else if (byteCount != 0)
 		{
-			result = @new(num);
+			result = @new(byteCount);
 		}
 		else
 		{
@@ -2170,8 +2170,8 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe std.oa* JqCopyNode(std.jq* h, int* _Val, std.jq._Copy_tag __unnamed001, std.ed __unnamed002)
 	{
-		long num = *(long*)h;
-		return efg((std.oc*)h, num, _Val);
+		long head = *(long*)h;
+		return efg((std.oc*)h, head, _Val);
 	}
 
 	internal static unsafe NCI_GCODE* GcodeAddress(NCI_GCODE* _Val)
@@ -2204,8 +2204,8 @@ internal partial class Module1
 
 	internal static unsafe std.oa* JqBuyNode(std.jq* h, int* n)
 	{
-		long num = *(long*)h;
-		return efg((std.oc*)h, num, n);
+		long head = *(long*)h;
+		return efg((std.oc*)h, head, n);
 	}
 
 	internal static unsafe ATL.cr* CStringAddress(ATL.cr* _Arg)
@@ -2303,15 +2303,15 @@ internal partial class Module1
 		{
 			dqw();
 		}
-		ulong num = _Count * 2;
+		ulong byteCount = _Count * 2;
 		void* result;
-		if (num >= 4096)
+		if (byteCount >= 4096)
 		{
-			result = dqx(num);
+			result = dqx(byteCount);
 		}
-		else if (num != 0)
+		else if (byteCount != 0)
 		{
-			result = @new(num);
+			result = @new(byteCount);
 		}
 		else
 		{
@@ -2402,16 +2402,16 @@ internal partial class Module1
 	/// </summary>
 	internal static int HRESULT_FROM_WIN32(uint x)
 	{
-		uint num;
+		uint hr;
 		if ((int)x <= 0)
 		{
-			num = x;
+			hr = x;
 		}
 		else
 		{
-			num = ((x & 0xFFFFu) | 0x80070000u);
+			hr = ((x & 0xFFFFu) | 0x80070000u);
 		}
-		return (int)num;
+		return (int)hr;
 	}
 
 	/// <summary>
@@ -2448,12 +2448,12 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe int UIntMultiply(uint* piResult, uint iLeft, uint iRight)
 	{
-		ulong num = (ulong)iLeft * (ulong)iRight;
-		if (num > 4294967295u)
+		ulong product = (ulong)iLeft * (ulong)iRight;
+		if (product > 4294967295u)
 		{
 			return -2147024362;
 		}
-		*piResult = (uint)num;
+		*piResult = (uint)product;
 		return 0;
 	}
 
@@ -2501,16 +2501,16 @@ internal partial class Module1
 		if (InitializeCriticalSectionEx((_RTL_CRITICAL_SECTION*)h, 0u, 0u) == 0)
 		{
 			uint lastError = GetLastError();
-			uint num;
+			uint hr;
 			if ((int)lastError <= 0)
 			{
-				num = lastError;
+				hr = lastError;
 			}
 			else
 			{
-				num = ((lastError & 0xFFFFu) | 0x80070000u);
+				hr = ((lastError & 0xFFFFu) | 0x80070000u);
 			}
-			result = (int)num;
+			result = (int)hr;
 		}
 		return result;
 	}
@@ -2528,15 +2528,15 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe char* BstrCopy(ATL.CComBSTR* h)
 	{
-		ulong num = (ulong)(*(long*)h);
-		if ((byte)((num == 0L) ? 1 : 0) != 0)
+		ulong bstr = (ulong)(*(long*)h);
+		if ((byte)((bstr == 0L) ? 1 : 0) != 0)
 		{
 			return null;
 		}
-		if (num != 0)
+		if (bstr != 0)
 		{
-			uint num2 = SysStringByteLen((char*)num);
-			return SysAllocStringByteLen(*(sbyte**)h, num2);
+			uint byteLength = SysStringByteLen((char*)bstr);
+			return SysAllocStringByteLen(*(sbyte**)h, byteLength);
 		}
 		return SysAllocStringByteLen(null, 0u);
 	}
@@ -3101,15 +3101,15 @@ internal partial class Module1
 		{
 			dqw();
 		}
-		ulong num = _Count * 16;
+		ulong byteCount = _Count * 16;
 		void* result;
-		if (num >= 4096)
+		if (byteCount >= 4096)
 		{
-			result = dqx(num);
+			result = dqx(byteCount);
 		}
-		else if (num != 0)
+		else if (byteCount != 0)
 		{
-			result = @new(num);
+			result = @new(byteCount);
 		}
 		else
 		{
@@ -3129,15 +3129,15 @@ internal partial class Module1
 		{
 			dqw();
 		}
-		ulong num = _Count * 8;
+		ulong byteCount = _Count * 8;
 		void* result;
-		if (num >= 4096)
+		if (byteCount >= 4096)
 		{
-			result = dqx(num);
+			result = dqx(byteCount);
 		}
-		else if (num != 0)
+		else if (byteCount != 0)
 		{
-			result = @new(num);
+			result = @new(byteCount);
 		}
 		else
 		{
@@ -3442,9 +3442,9 @@ internal partial class Module1
 		{
 			// The decrement is taken before uninitialising the domain, so the last-domain decision
 			// is fixed even if uninitialising throws.
-			bool flag = Interlocked.Decrement(ref dks) == 0;
+			bool lastDomain = Interlocked.Decrement(ref dks) == 0;
 			UninitializeAppDomain();
-			if (flag)
+			if (lastDomain)
 			{
 				eyn();
 			}
@@ -3460,9 +3460,9 @@ internal partial class Module1
 		// exception, so the primary cause is not lost.
 		try
 		{
-			bool num = (byte)((Interlocked.Decrement(ref dks) == 0) ? 1 : 0) != 0;
+			bool lastDomain = (byte)((Interlocked.Decrement(ref dks) == 0) ? 1 : 0) != 0;
 			UninitializeAppDomain();
-			if (num)
+			if (lastDomain)
 			{
 				eyn();
 			}
@@ -3495,9 +3495,9 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static void LanguageSupportInitialize(b.LanguageSupport* h)
 	{
-		// flag records whether the domain counter was incremented. Cleanup must decrement only in
+		// domainCounted records whether the domain counter was incremented. Cleanup must decrement only in
 		// that case, or the count would drift.
-		bool flag = false;
+		bool domainCounted = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
@@ -3505,7 +3505,7 @@ internal partial class Module1
 			// meaningful load error. Later steps overwrite it with more specific text.
 			SetErrorMessage((bas*)h, "The C++ module failed to load.\n");
 			// The increment sits in the finally block of a constrained region so a thread abort
-			// cannot interrupt it between the increment and setting the flag.
+			// cannot interrupt it between the increment and setting domainCounted.
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
@@ -3513,13 +3513,13 @@ internal partial class Module1
 			finally
 			{
 				Interlocked.Increment(ref dks);
-				flag = true;
+				domainCounted = true;
 			}
 			eyk(h);
 		}
 		catch (global::System.Exception innerException)
 		{
-			if (flag)
+			if (domainCounted)
 			{
 				Cleanup(h, innerException);
 			}
@@ -3527,7 +3527,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			if (flag)
+			if (domainCounted)
 			{
 				Cleanup(h, null);
 			}
@@ -3704,9 +3704,9 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static int _initatexit_m()
 	{
-		bool num = true;
+		bool lockExpected = true;
 		int result = 0;
-		if (InitializeLock() == num)
+		if (InitializeLock() == lockExpected)
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(256);
 			dmu = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
@@ -3725,8 +3725,8 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_app_domain()
 	{
-		bool num = true;
-		if (InitializeLock() == num)
+		bool lockExpected = true;
+		if (InitializeLock() == lockExpected)
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(256);
 			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
