@@ -29,9 +29,9 @@ namespace QualeRa.Localization
                 Enum enumValue = (Enum)value;
                 if (enumValue != null)
                 {
-                    string memberId = enumValue.GetType().Name;
-                    string value2 = enumValue.ToString();
-                    string key = string.Format(CultureInfo.InvariantCulture, "{0}_{1}", memberId, value2);
+                    string enumTypeName = enumValue.GetType().Name;
+                    string valueName = enumValue.ToString();
+                    string key = string.Format(CultureInfo.InvariantCulture, "{0}_{1}", enumTypeName, valueName);
                     return LocalizationResourceHelper.FindString((Type)parameter, key);
                 }
             }
