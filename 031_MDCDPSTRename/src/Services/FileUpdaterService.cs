@@ -214,14 +214,14 @@ namespace MD_CD_PST_Rename.Services
 
         public bool IsFileReadOnly(string filename)
         {
-            bool flag = false;
+            bool isReadOnly = false;
 
             try
             {
                 FileInfo info = new FileInfo(filename);
                 info.Refresh();
                 if (info.Exists)
-                    flag = info.IsReadOnly;
+                    isReadOnly = info.IsReadOnly;
             }
             catch (ArgumentException ex)
             {
@@ -233,7 +233,7 @@ namespace MD_CD_PST_Rename.Services
             }
 
 
-            return flag;
+            return isReadOnly;
         }
 
         public bool SetFileReadOnlyAccess(string filename, bool setReadOnly)
