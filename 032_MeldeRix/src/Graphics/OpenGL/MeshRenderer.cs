@@ -468,15 +468,15 @@ namespace MeldeRix.Graphics.OpenGL
 
                 int oV = 6;     // offset vertices
                 int sV = 3 + 3 + 3; // stride vertices
-                float vax = (float)meshData.TriangleVertices[oV + a * sV];
-                float vay = (float)meshData.TriangleVertices[oV + a * sV + 1];
-                float vaz = (float)meshData.TriangleVertices[oV + a * sV + 2];
-                float vbx = (float)meshData.TriangleVertices[oV + b * sV];
-                float vby = (float)meshData.TriangleVertices[oV + b * sV + 1];
-                float vbz = (float)meshData.TriangleVertices[oV + b * sV + 2];
-                float vcx = (float)meshData.TriangleVertices[oV + c * sV];
-                float vcy = (float)meshData.TriangleVertices[oV + c * sV + 1];
-                float vcz = (float)meshData.TriangleVertices[oV + c * sV + 2];
+                float vax = meshData.TriangleVertices[oV + a * sV];
+                float vay = meshData.TriangleVertices[oV + a * sV + 1];
+                float vaz = meshData.TriangleVertices[oV + a * sV + 2];
+                float vbx = meshData.TriangleVertices[oV + b * sV];
+                float vby = meshData.TriangleVertices[oV + b * sV + 1];
+                float vbz = meshData.TriangleVertices[oV + b * sV + 2];
+                float vcx = meshData.TriangleVertices[oV + c * sV];
+                float vcy = meshData.TriangleVertices[oV + c * sV + 1];
+                float vcz = meshData.TriangleVertices[oV + c * sV + 2];
 
                 //Forming Triangle Faces
                 GL.Normal3(nax, nay, naz);
