@@ -1384,9 +1384,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool StringIteratorNotEqual(std.la* h, std.la* _Right)
 	{
-		// Compares the raw element pointers held by the two iterators. The byte and xor steps only
-		// normalise the result to 0 or 1.
-		return (byte)(unchecked((uint)(byte)(((*(long*)h == *(long*)_Right) ? 1 : 0) ^ 1)) & 1u) != 0;
+		// Compares the raw element pointers held by the two iterators.
+		return *(long*)h != *(long*)_Right;
 	}
 
 	internal static unsafe ATL.cr* StringIteratorDeref(std.la* h)
@@ -1494,7 +1493,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool StringIteratorEqual(std.la* h, std.la* _Right)
 	{
-		return (byte)(unchecked((uint)(byte)((*(long*)h == *(long*)_Right) ? 1 : 0)) & 1u) != 0;
+		return *(long*)h == *(long*)_Right;
 	}
 
 	/// <summary>
@@ -2529,7 +2528,7 @@ internal partial class Module1
 	internal static unsafe char* BstrCopy(ATL.CComBSTR* h)
 	{
 		ulong bstr = (ulong)(*(long*)h);
-		if ((byte)((bstr == 0L) ? 1 : 0) != 0)
+		if (bstr == 0L)
 		{
 			return null;
 		}
@@ -2544,7 +2543,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool BstrIsEmpty(ATL.CComBSTR* h)
 	{
-		return (byte)((*(long*)h == 0L) ? 1 : 0) != 0;
+		return *(long*)h == 0L;
 	}
 
 	internal static unsafe void BstrFree(ATL.CComBSTR* h)
@@ -3246,7 +3245,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool DataObjectPtrIsNull(ATL.bak* h)
 	{
-		return (byte)((*(long*)h == 0L) ? 1 : 0) != 0;
+		return *(long*)h == 0L;
 	}
 
 	internal static unsafe IDataObject* DataObjectPtrGet(ATL.bak* h)
@@ -3460,7 +3459,7 @@ internal partial class Module1
 		// exception, so the primary cause is not lost.
 		try
 		{
-			bool lastDomain = (byte)((Interlocked.Decrement(ref dks) == 0) ? 1 : 0) != 0;
+			bool lastDomain = Interlocked.Decrement(ref dks) == 0;
 			UninitializeAppDomain();
 			if (lastDomain)
 			{
@@ -3704,9 +3703,8 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static int _initatexit_m()
 	{
-		bool lockExpected = true;
 		int result = 0;
-		if (InitializeLock() == lockExpected)
+		if (InitializeLock())
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(256);
 			dmu = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
@@ -3725,8 +3723,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_app_domain()
 	{
-		bool lockExpected = true;
-		if (InitializeLock() == lockExpected)
+		if (InitializeLock())
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(256);
 			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
