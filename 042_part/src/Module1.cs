@@ -978,7 +978,7 @@ internal partial class Module1
 
 	internal static unsafe ulong EoMaxSize(std.eo* h)
 	{
-		return 9223372036854775807uL;
+		return long.MaxValue;
 	}
 
 	internal static unsafe void* AllocateBytes(ulong _Bytes)
@@ -2272,7 +2272,7 @@ internal partial class Module1
 
 	internal static unsafe ulong GfMaxSize(std.gf* A_0)
 	{
-		return 9223372036854775807uL;
+		return long.MaxValue;
 	}
 
 	internal static unsafe ulong WStringMaxSize(std.fh* h)
@@ -2285,7 +2285,7 @@ internal partial class Module1
 	/// </summary>
 	internal static ulong WideByteCount(ulong _Count)
 	{
-		if (_Count > 9223372036854775807uL)
+		if (_Count > long.MaxValue)
 		{
 			dqw();
 		}
@@ -2298,7 +2298,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe char* WideAllocate(std.gf* h, ulong _Count)
 	{
-		if (_Count > 9223372036854775807uL)
+		if (_Count > long.MaxValue)
 		{
 			dqw();
 		}
@@ -2448,7 +2448,7 @@ internal partial class Module1
 	internal static unsafe int UIntMultiply(uint* piResult, uint iLeft, uint iRight)
 	{
 		ulong product = (ulong)iLeft * (ulong)iRight;
-		if (product > 4294967295u)
+		if (product > uint.MaxValue)
 		{
 			return -2147024362;
 		}
