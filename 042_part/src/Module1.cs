@@ -862,14 +862,14 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Deleting-destructor shape: bit 0 of A_0 asks for the storage to be freed as well as
+	/// Deleting-destructor shape: bit 0 of flags asks for the storage to be freed as well as
 	/// destroyed. The size 24 passed to the sized delete must match the allocation size of the
 	/// object.
 	/// </summary>
-	internal static unsafe void* BstrDataDelete(_bstr_t.Data_t* h, uint A_0)
+	internal static unsafe void* BstrDataDelete(_bstr_t.Data_t* h, uint flags)
 	{
 		dpv(h);
-		if ((A_0 & 1) != 0)
+		if ((flags & 1) != 0)
 		{
 			delete(h, 24uL);
 		}
@@ -1940,13 +1940,13 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Bit 0 of A_0 selects freeing after destruction. HASPdata is released with a 1-byte sized
+	/// Bit 0 of flags selects freeing after destruction. HASPdata is released with a 1-byte sized
 	/// delete, which must match its allocation.
 	/// </summary>
-	internal static unsafe void* HaspDataDelete(HASPdata* h, uint A_0)
+	internal static unsafe void* HaspDataDelete(HASPdata* h, uint flags)
 	{
 		HaspDataDestroy(h);
-		if ((A_0 & 1) != 0)
+		if ((flags & 1) != 0)
 		{
 			delete(h, 1uL);
 		}
@@ -2095,10 +2095,10 @@ internal partial class Module1
 	/// <summary>
 	/// Bit 0 asks for the 8-byte CString object itself to be freed after its buffer is released.
 	/// </summary>
-	internal static unsafe void* CStringDelete(ATL.cr* h, uint A_0)
+	internal static unsafe void* CStringDelete(ATL.cr* h, uint flags)
 	{
 		CStringDestroy(h);
-		if ((A_0 & 1) != 0)
+		if ((flags & 1) != 0)
 		{
 			delete(h, 8uL);
 		}
@@ -2926,10 +2926,10 @@ internal partial class Module1
 	/// Deleting destructor for gauge scale colours. 3472 must equal the object's size for the sized
 	/// delete.
 	/// </summary>
-	internal static unsafe void* GaugeScaleColorsDelete(CBCGPGaugeScaleColors* h, uint A_0)
+	internal static unsafe void* GaugeScaleColorsDelete(CBCGPGaugeScaleColors* h, uint flags)
 	{
 		BCGPGaugeScaleColorsDestroy(h);
-		if ((A_0 & 1) != 0)
+		if ((flags & 1) != 0)
 		{
 			delete(h, 3472uL);
 		}
@@ -2939,10 +2939,10 @@ internal partial class Module1
 	/// <summary>
 	/// Sized delete of 992 bytes, which must equal the object's size.
 	/// </summary>
-	internal static unsafe void* GaugeColorsDelete(CBCGPGaugeColors* h, uint A_0)
+	internal static unsafe void* GaugeColorsDelete(CBCGPGaugeColors* h, uint flags)
 	{
 		BCGPGaugeColorsDestroy(h);
-		if ((A_0 & 1) != 0)
+		if ((flags & 1) != 0)
 		{
 			delete(h, 992uL);
 		}
@@ -2952,10 +2952,10 @@ internal partial class Module1
 	/// <summary>
 	/// Sized delete of 2480 bytes, which must equal the object's size.
 	/// </summary>
-	internal static unsafe void* GaugeRangeColorsDelete(CBCGPGaugeRangeColors* h, uint A_0)
+	internal static unsafe void* GaugeRangeColorsDelete(CBCGPGaugeRangeColors* h, uint flags)
 	{
 		BCGPGaugeRangeColorsDestroy(h);
-		if ((A_0 & 1) != 0)
+		if ((flags & 1) != 0)
 		{
 			delete(h, 2480uL);
 		}
@@ -2965,10 +2965,10 @@ internal partial class Module1
 	/// <summary>
 	/// Sized delete of 1488 bytes, which must equal the object's size.
 	/// </summary>
-	internal static unsafe void* GaugeLevelBarColorsDelete(CBCGPGaugeLevelBarColors* h, uint A_0)
+	internal static unsafe void* GaugeLevelBarColorsDelete(CBCGPGaugeLevelBarColors* h, uint flags)
 	{
 		BCGPGaugeLevelBarColorsDestroy(h);
-		if ((A_0 & 1) != 0)
+		if ((flags & 1) != 0)
 		{
 			delete(h, 1488uL);
 		}
@@ -3432,7 +3432,7 @@ internal partial class Module1
 	[PrePrepareMethod]
 	[SecurityCritical]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal static void DomainUnload(object A_0, EventArgs A_1)
+	internal static void DomainUnload(object sender, EventArgs e)
 	{
 		// The Exchange makes sure that only the first unload event does the work, even if several
 		// arrive. The shared counter decides which domain is the last one out and runs the
