@@ -51,6 +51,17 @@ namespace JobSetupUI.Tests
 		}
 
 		[Fact]
+		public void TheCylinderEditorKeepsTheOriginOfALoadedCylinder()
+		{
+			var editor = new CylinderControlVM { OriginX = 7, OriginY = 8, OriginZ = 9 };
+			editor.SetGeometry(new CylinderGeometry { Origin = new Point3d<double>(1, 2, 3), Diameter = 12, Height = 30 });
+
+			var recreated = (CylinderGeometry)editor.CreateGeometry();
+
+			Assert.Equal(new Point3d<double>(1, 2, 3), recreated.Origin);
+		}
+
+		[Fact]
 		public void TheStlEditorReadsInMetresUnlessGivenTheJobsUnit()
 		{
 			string file = Path.GetTempFileName();

@@ -199,7 +199,7 @@ namespace JobSetupUI.ViewModel.Geometry
 
 		/// <summary>
 		/// Fields are set directly so loading raises no GeometryChanged; SetGeometry then refreshes
-		/// all bindings. Origin is not read from the geometry.
+		/// all bindings.
 		/// </summary>
 		protected override void SetGeometryInternal(Model.Geometry.GeometryBase geometry)
 		{
@@ -211,6 +211,9 @@ namespace JobSetupUI.ViewModel.Geometry
 
 			this.diameter = cyl.Diameter;
 			this.height = cyl.Height;
+			this.originX = cyl.Origin.X;
+			this.originY = cyl.Origin.Y;
+			this.originZ = cyl.Origin.Z;
 
 			// An axis other than the three unit vectors leaves the previous check state as it was.
 			if (cyl.Axis.Equals(Vectord.UnitX))
