@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using JobSetupUI.ToolLibrary;
 using MeldeRix;
 using Xunit;
 
@@ -14,6 +15,18 @@ namespace JobSetupUI.Tests
 			// DefaultValues.txt beside the program: "EndMillDiameter;0.3937;10".
 			Assert.Equal(10.0, DefaultValues.Get(Unit.mm, DefaultValues.EndMillDiameter));
 			Assert.Equal(0.3937, DefaultValues.Get(Unit.inch, DefaultValues.EndMillDiameter));
+		}
+
+		[Fact]
+		public void DiamondHoldersBuildTheirDefaultsInMillimetresLikeTheBoreTypeB()
+		{
+			// Every holder editor starts at A 100, B 30, C 26, D 30 (millimetres: the bore type B
+			// holder builds them so); in inches the holder would be 2.5 m long.
+			var insert = TurningSolidInsert.DiamondInsert;
+			Unit expected = new DiamondHolderBoreBControlViewModel(insert).CreateHolderSolid(TurningSolidHand.Right, TurningSolidShank.Normal, 10).Units;
+			foreach (HolderControlBasisViewModel holder in new HolderControlBasisViewModel[] { new DiamondHolderBoreAControlViewModel(insert), new DiamondHolderGenericAControlViewModel(insert), new DiamondHolderGenericCControlViewModel(insert) })
+				Assert.Equal(expected, holder.CreateHolderSolid(TurningSolidHand.Right, TurningSolidShank.Normal, 10).Units);
+			Assert.Equal(Unit.Millimeter, expected);
 		}
 
 		[Fact]

@@ -135,7 +135,7 @@ namespace JobSetupUI.ToolLibrary
 
         /// <summary>
         /// Sends A to F with hand, shank and height, with no range check; the unit is always
-        /// inches.
+        /// millimetres.
         /// </summary>
         public override SolidDefinition CreateHolderSolid(TurningSolidHand hand, TurningSolidShank shank, double height)
         {
@@ -153,7 +153,7 @@ namespace JobSetupUI.ToolLibrary
                     Height = height
                 };
 
-            return new TurningSolid(Unit.Inch, parameters);
+            return new TurningSolid(Unit.Millimeter, parameters);
         }
 
         /// <summary>

@@ -135,7 +135,7 @@ namespace JobSetupUI.ToolLibrary
         }
 
         /// <summary>
-        /// Builds the solid from the current A to F values in inches, with no range check.
+        /// Builds the solid from the current A to F values in millimetres, with no range check.
         /// </summary>
         public override SolidDefinition CreateHolderSolid(TurningSolidHand hand, TurningSolidShank shank, double height)
         {
@@ -153,7 +153,7 @@ namespace JobSetupUI.ToolLibrary
                                                       Height = height
                                                   };
 
-            return new TurningSolid(Unit.Inch, parameters);
+            return new TurningSolid(Unit.Millimeter, parameters);
         }
 
         /// <summary>

@@ -156,7 +156,7 @@ namespace JobSetupUI.ToolLibrary
         }
 
         /// <summary>
-        /// Passes all six dimensions unchecked; the unit is fixed at inches.
+        /// Passes all six dimensions unchecked; the unit is fixed at millimetres.
         /// </summary>
         public override SolidDefinition CreateHolderSolid(TurningSolidHand hand, TurningSolidShank shank, double height)
         {
@@ -174,7 +174,7 @@ namespace JobSetupUI.ToolLibrary
                                                       Height = height
                                                   };
 
-            return new TurningSolid(Unit.Inch, parameters);
+            return new TurningSolid(Unit.Millimeter, parameters);
         }
 
         /// <summary>
