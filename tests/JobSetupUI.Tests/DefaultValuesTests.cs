@@ -30,6 +30,18 @@ namespace JobSetupUI.Tests
 		}
 
 		[Fact]
+		public void TriangleHoldersBuildTheirDefaultsInMillimetresLikeTheBoreTypeA()
+		{
+			// The generic holders start at A 100, B 30, C 26 like the bore type A holder, which
+			// builds them in millimetres.
+			var insert = TurningSolidInsert.TriangularInsert;
+			Unit expected = new TriangleHolderBoreAControlViewModel(insert).CreateHolderSolid(TurningSolidHand.Right, TurningSolidShank.Normal, 10).Units;
+			foreach (HolderControlBasisViewModel holder in new HolderControlBasisViewModel[] { new TriangleHolderGenericAControlViewModel(insert), new TriangleHolderGenericBControlViewModel(insert), new TriangleHolderGenericCControlViewModel(insert), new TriangleHolderGenericDControlViewModel(insert) })
+				Assert.Equal(expected, holder.CreateHolderSolid(TurningSolidHand.Right, TurningSolidShank.Normal, 10).Units);
+			Assert.Equal(Unit.Millimeter, expected);
+		}
+
+		[Fact]
 		public void RowWithoutAllThreeFieldsIsRejected()
 		{
 			var file = Path.GetTempFileName();

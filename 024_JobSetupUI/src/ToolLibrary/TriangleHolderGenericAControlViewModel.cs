@@ -111,7 +111,8 @@ namespace JobSetupUI.ToolLibrary
         }
 
         /// <summary>
-        /// All six dimensions go to the solid with no range check, and the unit is always inches.
+        /// All six dimensions go to the solid with no range check, and the unit is always
+        /// millimetres.
         /// </summary>
         public override SolidDefinition CreateHolderSolid(TurningSolidHand hand, TurningSolidShank shank, double height)
         {
@@ -129,7 +130,7 @@ namespace JobSetupUI.ToolLibrary
                                                       Height = height
                                                   };
 
-            return new TurningSolid(Unit.Inch, parameters);
+            return new TurningSolid(Unit.Millimeter, parameters);
         }
 
         /// <summary>

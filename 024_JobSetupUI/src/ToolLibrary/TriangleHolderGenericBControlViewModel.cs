@@ -103,7 +103,8 @@ namespace JobSetupUI.ToolLibrary
         }
 
         /// <summary>
-        /// Passes A to E unchecked; the unit is always inches whatever the values were entered in.
+        /// Passes A to E unchecked; the unit is always millimetres whatever the values were
+        /// entered in.
         /// </summary>
         public override SolidDefinition CreateHolderSolid(TurningSolidHand hand, TurningSolidShank shank, double height)
         {
@@ -120,7 +121,7 @@ namespace JobSetupUI.ToolLibrary
                                                       Height = height
                                                   };
 
-            return new TurningSolid(Unit.Inch, parameters);
+            return new TurningSolid(Unit.Millimeter, parameters);
         }
 
         /// <summary>

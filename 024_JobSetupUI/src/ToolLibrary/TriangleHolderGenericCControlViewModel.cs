@@ -76,7 +76,8 @@ namespace JobSetupUI.ToolLibrary
         }
 
         /// <summary>
-        /// Only A, B and C are passed, with hand, shank and height; the solid is built in inches.
+        /// Only A, B and C are passed, with hand, shank and height; the solid is built in
+        /// millimetres.
         /// </summary>
         public override SolidDefinition CreateHolderSolid(TurningSolidHand hand, TurningSolidShank shank, double height)
         {
@@ -91,7 +92,7 @@ namespace JobSetupUI.ToolLibrary
                                                       Height = height
                                                   };
 
-            return new TurningSolid(Unit.Inch, parameters);
+            return new TurningSolid(Unit.Millimeter, parameters);
         }
 
         /// <summary>

@@ -116,7 +116,7 @@ namespace JobSetupUI.ToolLibrary
 
         /// <summary>
         /// Dimensions are handed over as they stand, with no range check, and the solid is always
-        /// built in inches.
+        /// built in millimetres.
         /// </summary>
         public override SolidDefinition CreateHolderSolid(TurningSolidHand hand, TurningSolidShank shank, double height)
         {
@@ -134,7 +134,7 @@ namespace JobSetupUI.ToolLibrary
                                                       Height = height
                                                   };
 
-            return new TurningSolid(Unit.Inch, parameters);
+            return new TurningSolid(Unit.Millimeter, parameters);
         }
 
         /// <summary>
