@@ -38,6 +38,27 @@ namespace JobSetupUI.Tests
 			Assert.Equal("socket 0", fixture.Sockets[1].Id);
 		}
 
+		// Removing a group asks before it drops links to the items inside it; the stand-in message box
+		// leaves the question unanswered, so a group whose items are in use stays.
+		[Fact]
+		public void RemovingAnAdapterGroupAsksAboutToolAssignmentsUsingItsAdapters()
+		{
+			var jobSetup = new TreeItemJobSetup("Job");
+			var adapters = jobSetup.TreeItemToolManager.TreeItemAdapters;
+			var group = new TreeItemAdapterGroup(adapters, "G");
+			adapters.AddChild(group);
+			var adapter = new TreeItemAdapter(group, "A");
+			group.AddChild(adapter);
+			var assignments = jobSetup.TreeItemSetup.TreeItemToolAssignments;
+			var assignment = new TreeItemToolAssignment(assignments, "TA");
+			assignments.AddChild(assignment);
+			assignment.Adapter = adapter;
+
+			group.Remove();
+			Assert.Contains(group, adapters.Children);
+			Assert.Same(adapter, assignment.Adapter);
+		}
+
 		[Fact]
 		public void UncheckingTheOldProcessTypeKeepsTheNewOne()
 		{

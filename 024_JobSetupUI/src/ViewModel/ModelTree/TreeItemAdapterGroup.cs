@@ -44,7 +44,7 @@ namespace JobSetupUI.ViewModel.ModelTree {
 			List<TreeItemBase> groupsOfReferencedAdapters = new List<TreeItemBase>();
 			// Every assignment is tested against every descendant, so the cost grows with
 			// assignments × items.
-			foreach (TreeItemToolAssignment assignment in GetAllChildren<TreeItemToolAssignment>()) {
+			foreach (TreeItemToolAssignment assignment in JobSetupParent.TreeItemSetup.TreeItemToolAssignments.Children) {
 				foreach (TreeItemBase modelObject in GetAllChildren<TreeItemBase>()) {
 					if (assignment.Adapter == modelObject) {
 						// Each referenced item is listed once in the warning, even when several
