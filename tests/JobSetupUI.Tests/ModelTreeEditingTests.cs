@@ -60,6 +60,32 @@ namespace JobSetupUI.Tests
 		}
 
 		[Fact]
+		public void RemovingArborAndHolderGroupsAsksAboutToolAssembliesUsingThem()
+		{
+			var jobSetup = new TreeItemJobSetup("Job");
+			var toolManager = jobSetup.TreeItemToolManager;
+			var arborGroup = new TreeItemArborGroup(toolManager.TreeItemArbors, "AG");
+			toolManager.TreeItemArbors.AddChild(arborGroup);
+			var arbor = new TreeItemArbor(arborGroup, "A");
+			arborGroup.AddChild(arbor);
+			var holderGroup = new TreeItemHolderGroup(toolManager.TreeItemHolders, "HG");
+			toolManager.TreeItemHolders.AddChild(holderGroup);
+			var holder = new TreeItemHolder(holderGroup, "H");
+			holderGroup.AddChild(holder);
+			var assembly = new TreeItemToolAssembly(toolManager.TreeItemToolAssemblies, "TA");
+			toolManager.TreeItemToolAssemblies.AddChild(assembly);
+			assembly.Arbor = arbor;
+			assembly.Holder = holder;
+
+			arborGroup.Remove();
+			holderGroup.Remove();
+			Assert.Contains(arborGroup, toolManager.TreeItemArbors.Children);
+			Assert.Contains(holderGroup, toolManager.TreeItemHolders.Children);
+			Assert.Same(arbor, assembly.Arbor);
+			Assert.Same(holder, assembly.Holder);
+		}
+
+		[Fact]
 		public void UncheckingTheOldProcessTypeKeepsTheNewOne()
 		{
 			var jobSetup = new TreeItemJobSetup("Job");

@@ -41,15 +41,15 @@ namespace JobSetupUI.ViewModel.ModelTree {
 		}
 
 		protected override bool OnRemoving() {
-			List<TreeItemToolAssignment> assignmentsReferencingAdapterGroup = new List<TreeItemToolAssignment>();
+			List<TreeItemToolAssembly> assignmentsReferencingAdapterGroup = new List<TreeItemToolAssembly>();
 			List<TreeItemBase> groupsOfReferencedAdapters = new List<TreeItemBase>();
-			// Every assignment is tested against every descendant, so the cost grows with
-			// assignments × items.
-			foreach (TreeItemToolAssignment assignment in GetAllChildren<TreeItemToolAssignment>()) {
+			// Every tool assembly is tested against every descendant, so the cost grows with
+			// assemblies × items.
+			foreach (TreeItemToolAssembly assignment in JobSetupParent.TreeItemToolManager.TreeItemToolAssemblies.Children) {
 				foreach (TreeItemBase modelObject in GetAllChildren<TreeItemBase>()) {
-					if (assignment.Adapter == modelObject) {
+					if (assignment.Arbor == modelObject) {
 						// Each referenced item is listed once in the warning, even when several
-						// assignments use it.
+						// assemblies use it.
 						if (!groupsOfReferencedAdapters.Contains(modelObject))
 							groupsOfReferencedAdapters.Add(modelObject);
 						assignmentsReferencingAdapterGroup.Add(assignment);
@@ -57,10 +57,10 @@ namespace JobSetupUI.ViewModel.ModelTree {
 				}
 			}
 			// Links are cleared only after the user confirms. Returning false cancels the removal
-			// and leaves every assignment as it was.
+			// and leaves every assembly as it was.
 			if (ShowWarningWhenRerencesAreRemoved(groupsOfReferencedAdapters)) {
-				foreach (TreeItemToolAssignment assignment in assignmentsReferencingAdapterGroup) {
-					assignment.Adapter = null;
+				foreach (TreeItemToolAssembly assignment in assignmentsReferencingAdapterGroup) {
+					assignment.Arbor = null;
 				}
 				return true;
 			} else {

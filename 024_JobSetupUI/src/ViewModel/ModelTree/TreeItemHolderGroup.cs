@@ -41,15 +41,15 @@ namespace JobSetupUI.ViewModel.ModelTree {
 		}
 
 		protected override bool OnRemoving() {
-			List<TreeItemToolAssignment> assignmentsReferencingRemovedHolder = new List<TreeItemToolAssignment>();
+			List<TreeItemToolAssembly> assignmentsReferencingRemovedHolder = new List<TreeItemToolAssembly>();
 			List<TreeItemBase> groupsOfReferencedHolders = new List<TreeItemBase>();
-			// Every assignment is tested against every descendant, so the cost grows with
-			// assignments × items.
-			foreach (TreeItemToolAssignment assignment in GetAllChildren<TreeItemToolAssignment>()) {
+			// Every tool assembly is tested against every descendant, so the cost grows with
+			// assemblies × items.
+			foreach (TreeItemToolAssembly assignment in JobSetupParent.TreeItemToolManager.TreeItemToolAssemblies.Children) {
 				foreach (TreeItemBase modelObject in GetAllChildren<TreeItemBase>()) {
-					if (assignment.Adapter == modelObject) {
+					if (assignment.Holder == modelObject) {
 						// Each referenced item is listed once in the warning, even when several
-						// assignments point to it.
+						// assemblies point to it.
 						if (!groupsOfReferencedHolders.Contains(modelObject))
 							groupsOfReferencedHolders.Add(modelObject);
 						assignmentsReferencingRemovedHolder.Add(assignment);
@@ -57,10 +57,10 @@ namespace JobSetupUI.ViewModel.ModelTree {
 				}
 			}
 			// References are cleared only after the user confirms. Returning false leaves the
-			// group and all assignments untouched.
+			// group and all assemblies untouched.
 			if (ShowWarningWhenRerencesAreRemoved(groupsOfReferencedHolders)) {
-				foreach (TreeItemToolAssignment assignment in assignmentsReferencingRemovedHolder) {
-					assignment.Adapter = null;
+				foreach (TreeItemToolAssembly assignment in assignmentsReferencingRemovedHolder) {
+					assignment.Holder = null;
 				}
 				return true;
 			} else {
