@@ -86,6 +86,25 @@ namespace JobSetupUI.Tests
 		}
 
 		[Fact]
+		public void RemovingAFixtureGroupAsksAboutStockAssignmentsUsingItsFixtures()
+		{
+			var jobSetup = new TreeItemJobSetup("Job");
+			var fixtures = jobSetup.TreeItemSetup.TreeItemFixtures;
+			var group = new TreeItemFixtureGroup(fixtures, "G");
+			fixtures.AddChild(group);
+			var fixture = new TreeItemFixture(group, "F");
+			group.AddChild(fixture);
+			var assignments = jobSetup.TreeItemSetup.TreeItemStockAssignments;
+			var assignment = new TreeItemStockAssignment(assignments, "SA");
+			assignments.AddChild(assignment);
+			assignment.Fixture = fixture;
+
+			group.Remove();
+			Assert.Contains(group, fixtures.Children);
+			Assert.Same(fixture, assignment.Fixture);
+		}
+
+		[Fact]
 		public void UncheckingTheOldProcessTypeKeepsTheNewOne()
 		{
 			var jobSetup = new TreeItemJobSetup("Job");

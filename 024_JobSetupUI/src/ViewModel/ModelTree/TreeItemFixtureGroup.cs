@@ -44,9 +44,9 @@ namespace JobSetupUI.ViewModel.ModelTree {
 			List<TreeItemBase> groupsOfReferencedAdapters = new List<TreeItemBase>();
 			// Stock assignments are matched against every descendant, so the cost grows with
 			// assignments × items.
-			foreach (TreeItemStockAssignment assignment in GetAllChildren<TreeItemStockAssignment>()) {
+			foreach (TreeItemStockAssignment assignment in JobSetupParent.TreeItemSetup.TreeItemStockAssignments.Children) {
 				foreach (TreeItemBase modelObject in GetAllChildren<TreeItemBase>()) {
-					if (assignment.Stock == modelObject) {
+					if (assignment.Fixture == modelObject) {
 						// Each referenced item is listed once in the warning, even when several
 						// assignments use it.
 						if (!groupsOfReferencedAdapters.Contains(modelObject))
@@ -55,11 +55,11 @@ namespace JobSetupUI.ViewModel.ModelTree {
 					}
 				}
 			}
-			// Stock links are cleared only after the user confirms. Returning false cancels the
+			// Fixture links are cleared only after the user confirms. Returning false cancels the
 			// removal and leaves every assignment as it was.
 			if (ShowWarningWhenRerencesAreRemoved(groupsOfReferencedAdapters)) {
 				foreach (TreeItemStockAssignment assignment in assignmentsReferencingAdapterGroup) {
-					assignment.Stock = null;
+					assignment.Fixture = null;
 				}
 				return true;
 			} else {
