@@ -38,6 +38,27 @@ namespace JobSetupUI.Tests
 			Assert.Equal("socket 0", fixture.Sockets[1].Id);
 		}
 
+		[Fact]
+		public void PastedToolAssemblyMovesWithoutTheOriginal()
+		{
+			var tree = new ModelTreeVM();
+			var jobSetup = new TreeItemJobSetup("Job");
+			tree.Children.Add(jobSetup);
+			var assemblies = jobSetup.TreeItemToolManager.TreeItemToolAssemblies;
+			tree.SelectedItem = assemblies;
+			tree.AddChildToSelectedItem();
+			tree.SelectedItem = assemblies.Children[0];
+			tree.CopySelectedItem();
+			tree.PasteToSelectedItem();
+
+			var original = (TreeItemToolAssembly)assemblies.Children[0];
+			var copy = (TreeItemToolAssembly)assemblies.Children[1];
+			copy.ArborTransformation.Z = 10;
+			copy.HolderTransformation.Roll = 90;
+			Assert.Equal(0, original.ArborTransformation.Z);
+			Assert.Equal(0, original.HolderTransformation.Roll);
+		}
+
 		// Removing a group asks before it drops links to the items inside it; the stand-in message box
 		// leaves the question unanswered, so a group whose items are in use stays.
 		[Fact]

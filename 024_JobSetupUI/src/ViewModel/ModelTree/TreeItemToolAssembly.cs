@@ -379,13 +379,13 @@ namespace JobSetupUI.ViewModel.ModelTree
             }
 
             clone.ToolId = ToolId;
-            // Tool, arbor, holder and both transformations are shared by reference; editing a
-            // transformation on the clone also changes the original and notifies both.
+            // Tool, arbor and holder are shared by reference; both transformations are copied, so
+            // moving the clone leaves the original in place.
             clone.Tool = Tool;
             clone.Arbor = Arbor;
             clone.Holder = Holder;
-            clone.ArborTransformation = ArborTransformation;
-            clone.HolderTransformation = HolderTransformation;
+            clone.ArborTransformation = new Transformation(ArborTransformation);
+            clone.HolderTransformation = new Transformation(HolderTransformation);
             clone.X = X;
             clone.Y = Y;
             clone.Z = Z;
