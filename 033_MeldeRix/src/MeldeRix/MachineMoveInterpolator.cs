@@ -81,9 +81,9 @@ namespace MeldeRix
                 MachineMoveSegment fromSegment;
                 int i = toFactorIndex - 1;
                 // An end inside the first segment blends from the last segment of the previous
-                // move, so previousMove must then be non-null with segments.
+                // move; the first move, which has none, starts at its own first segment.
                 if (i < 0)
-                    fromSegment = m_previousMove.Segments.Last();
+                    fromSegment = m_previousMove != null ? m_previousMove.Segments.Last() : m_move.Segments[0];
                 else
                     fromSegment = m_move.Segments[i];
 
@@ -107,7 +107,7 @@ namespace MeldeRix
                 int i = toFactorIndex - 1;
                 MachineMoveSegment fromSegment;
                 if (i < 0)
-                    fromSegment = m_previousMove.Segments.Last();
+                    fromSegment = m_previousMove != null ? m_previousMove.Segments.Last() : m_move.Segments[0];
                 else
                     fromSegment = m_move.Segments[i];
 
