@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using MeldeRix;
 using MeldeRix.Util;
 using Xunit;
@@ -25,6 +26,43 @@ namespace SimStream.Tests
 
 			// The stand-in move keeps no segments given to its constructor, so only the result itself is seen.
 			Assert.NotNull(new MachineMoveInterpolator(null, move).GetInterpolatedMove(0f, 0.00001f));
+		}
+
+		public class ToolPartSettings
+		{
+			public bool GetHolderVis() { return true; }
+			public bool GetArborVis() { return true; }
+			public bool GetShaftVis() { return true; }
+			public bool GetFluteVis() { return true; }
+		}
+
+		class ToolRendering : IRendering
+		{
+			public dynamic Broadcaster { get; set; }
+			public DataProvider DataProvider { get; set; }
+			public dynamic ToolMeshContainer { get; set; }
+			public dynamic m_paramAdapter { get; set; }
+		}
+
+		[Fact]
+		public void AMillingToolShowsItsHolderArborShaftAndFlute()
+		{
+			// The renderable tool parts are internal to the simulation library; they are reached by reflection,
+			// and each is given the tool, which the stand-in half of their constructor does not keep.
+			var factory = Type.GetType("MeldeRix.RenderableItemFactory, MeldeRix.SimStream", true);
+			var toolField = Type.GetType("MeldeRix.RenderableToolPartMesh, MeldeRix.SimStream", true).GetField("m_tool", BindingFlags.Instance | BindingFlags.NonPublic);
+			var tool = new ToolWithMetaData { Type = UBVSToolType.Milling };
+			var parts = (IList<RenderableItem>)factory.GetMethod("CreateRenderableTool").Invoke(null, new object[] { tool, new ToolRendering { m_paramAdapter = new ToolPartSettings() } });
+
+			var shown = new List<bool>();
+			foreach (RenderableItem part in parts)
+				if (part.GetType().Name.StartsWith("RenderableMillingTool"))
+				{
+					toolField.SetValue(part, tool);
+					shown.Add((bool)part.GetType().GetMethod("ShowToolPart").Invoke(part, null));
+				}
+
+			Assert.Equal(new[] { true, true, true, true }, shown);
 		}
 	}
 }

@@ -15,9 +15,9 @@ namespace MeldeRix
     [return: MarshalAs(UnmanagedType.U1)]
     public override bool ShowToolPart()
     {
-      // Milling parts are shown only for MillTurn tools; other types hide them even when their
-      // part setting is on.
-      return m_tool.Type == UBVSToolType.MillTurn ? true : false;
+      // Milling parts are shown only for Milling and MillTurn tools; other types hide them even
+      // when their part setting is on.
+      return m_tool.Type == UBVSToolType.Milling || m_tool.Type == UBVSToolType.MillTurn ? true : false;
     }
 
     protected override float GetAlpha()
