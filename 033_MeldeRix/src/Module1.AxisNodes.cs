@@ -701,7 +701,7 @@ internal partial class Module1
 	[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool AreIteratorsEqual(global::std.bsm* self, global::std.bsm* _Right)
 	{
-		return *(long*)self != *(long*)_Right;
+		return *(long*)self == *(long*)_Right;
 	}
 
 	internal static unsafe global::std.bsl* AllocateStockNodeBlock(global::std.bsa* self, ulong _Count)

@@ -64,5 +64,20 @@ namespace SimStream.Tests
 
 			Assert.Equal(new[] { true, true, true, true }, shown);
 		}
+
+		// Module1 is internal to the simulation library; its iterator helpers are reached by reflection.
+		static readonly Type module1 = Type.GetType("Module1, MeldeRix.SimStream", true);
+
+		unsafe delegate bool AxisNodeIteratorComparison(std.bsm* left, std.bsm* right);
+
+		[Fact]
+		public unsafe void AxisNodeIteratorsAtTheSameNodeAreEqual()
+		{
+			var areIteratorsEqual = (AxisNodeIteratorComparison)Delegate.CreateDelegate(typeof(AxisNodeIteratorComparison), module1, "AreIteratorsEqual");
+			long node = 0x1000, sameNode = 0x1000, otherNode = 0x2000;
+
+			Assert.True(areIteratorsEqual((std.bsm*)&node, (std.bsm*)&sameNode));
+			Assert.False(areIteratorsEqual((std.bsm*)&node, (std.bsm*)&otherNode));
+		}
 	}
 }
