@@ -915,7 +915,7 @@ unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool AreIteratorsEqual(std.NodeIteratorValue* left, std.NodeIteratorValue* right)
 	{
-		return *(long*)left != *(long*)right;
+		return *(long*)left == *(long*)right;
 	}
 
 	internal static std.AxisNodeAllocator* GetIteratorDataPointer(std.NodeIteratorValue* it)

@@ -79,5 +79,17 @@ namespace SimStream.Tests
 			Assert.True(areIteratorsEqual((std.bsm*)&node, (std.bsm*)&sameNode));
 			Assert.False(areIteratorsEqual((std.bsm*)&node, (std.bsm*)&otherNode));
 		}
+
+		unsafe delegate bool NodeIteratorComparison(std.NodeIteratorValue* left, std.NodeIteratorValue* right);
+
+		[Fact]
+		public unsafe void NodeIteratorsAtTheSameNodeAreEqual()
+		{
+			var areIteratorsEqual = (NodeIteratorComparison)Delegate.CreateDelegate(typeof(NodeIteratorComparison), module1, "AreIteratorsEqual");
+			long node = 0x1000, sameNode = 0x1000, otherNode = 0x2000;
+
+			Assert.True(areIteratorsEqual((std.NodeIteratorValue*)&node, (std.NodeIteratorValue*)&sameNode));
+			Assert.False(areIteratorsEqual((std.NodeIteratorValue*)&node, (std.NodeIteratorValue*)&otherNode));
+		}
 	}
 }
