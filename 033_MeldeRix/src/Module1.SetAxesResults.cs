@@ -938,7 +938,7 @@ unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool AreIteratorsNotEqual(std.NodeIteratorValue* left, std.NodeIteratorValue* right)
 	{
-		return *(long*)left == *(long*)right;
+		return *(long*)left != *(long*)right;
 	}
 
 	internal static float ReadFloatValue(std.FloatHolder* holder)

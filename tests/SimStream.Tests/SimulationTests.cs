@@ -69,27 +69,22 @@ namespace SimStream.Tests
 		static readonly Type module1 = Type.GetType("Module1, MeldeRix.SimStream", true);
 
 		unsafe delegate bool AxisNodeIteratorComparison(std.bsm* left, std.bsm* right);
-
-		[Fact]
-		public unsafe void AxisNodeIteratorsAtTheSameNodeAreEqual()
-		{
-			var areIteratorsEqual = (AxisNodeIteratorComparison)Delegate.CreateDelegate(typeof(AxisNodeIteratorComparison), module1, "AreIteratorsEqual");
-			long node = 0x1000, sameNode = 0x1000, otherNode = 0x2000;
-
-			Assert.True(areIteratorsEqual((std.bsm*)&node, (std.bsm*)&sameNode));
-			Assert.False(areIteratorsEqual((std.bsm*)&node, (std.bsm*)&otherNode));
-		}
-
 		unsafe delegate bool NodeIteratorComparison(std.NodeIteratorValue* left, std.NodeIteratorValue* right);
 
 		[Fact]
-		public unsafe void NodeIteratorsAtTheSameNodeAreEqual()
+		public unsafe void IteratorHelpersTellWhetherTwoIteratorsHoldTheSameNode()
 		{
-			var areIteratorsEqual = (NodeIteratorComparison)Delegate.CreateDelegate(typeof(NodeIteratorComparison), module1, "AreIteratorsEqual");
+			var axisNodesEqual = (AxisNodeIteratorComparison)Delegate.CreateDelegate(typeof(AxisNodeIteratorComparison), module1, "AreIteratorsEqual");
+			var nodesEqual = (NodeIteratorComparison)Delegate.CreateDelegate(typeof(NodeIteratorComparison), module1, "AreIteratorsEqual");
+			var nodesNotEqual = (NodeIteratorComparison)Delegate.CreateDelegate(typeof(NodeIteratorComparison), module1, "AreIteratorsNotEqual");
 			long node = 0x1000, sameNode = 0x1000, otherNode = 0x2000;
 
-			Assert.True(areIteratorsEqual((std.NodeIteratorValue*)&node, (std.NodeIteratorValue*)&sameNode));
-			Assert.False(areIteratorsEqual((std.NodeIteratorValue*)&node, (std.NodeIteratorValue*)&otherNode));
+			Assert.True(axisNodesEqual((std.bsm*)&node, (std.bsm*)&sameNode));
+			Assert.False(axisNodesEqual((std.bsm*)&node, (std.bsm*)&otherNode));
+			Assert.True(nodesEqual((std.NodeIteratorValue*)&node, (std.NodeIteratorValue*)&sameNode));
+			Assert.False(nodesEqual((std.NodeIteratorValue*)&node, (std.NodeIteratorValue*)&otherNode));
+			Assert.True(nodesNotEqual((std.NodeIteratorValue*)&node, (std.NodeIteratorValue*)&otherNode));
+			Assert.False(nodesNotEqual((std.NodeIteratorValue*)&node, (std.NodeIteratorValue*)&sameNode));
 		}
 	}
 }
