@@ -874,13 +874,13 @@ namespace MeldeRix.CNCSimVisualization {
     protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
       if (disposing) {
         try {
-          base.Dispose(true);
-        } finally {
           try {
             ((IDisposable)this.m_openGLResourceManager).Dispose();
           } finally {
             ((IDisposable)this.m_forceDispose).Dispose();
           }
+        } finally {
+          base.Dispose(true);
         }
         // Returning here keeps the disposing path from also running base.Dispose(false).
         return;
