@@ -18,27 +18,18 @@ namespace JobSetupUI.Tests
 		}
 
 		[Fact]
-		public void DiamondHoldersBuildTheirDefaultsInMillimetresLikeTheBoreTypeB()
+		public void HoldersBuildTheirDefaultsInMillimetresLikeTheirBoreSiblings()
 		{
-			// Every holder editor starts at A 100, B 30, C 26, D 30 (millimetres: the bore type B
-			// holder builds them so); in inches the holder would be 2.5 m long.
-			var insert = TurningSolidInsert.DiamondInsert;
-			Unit expected = new DiamondHolderBoreBControlViewModel(insert).CreateHolderSolid(TurningSolidHand.Right, TurningSolidShank.Normal, 10).Units;
-			foreach (HolderControlBasisViewModel holder in new HolderControlBasisViewModel[] { new DiamondHolderBoreAControlViewModel(insert), new DiamondHolderGenericAControlViewModel(insert), new DiamondHolderGenericCControlViewModel(insert) })
-				Assert.Equal(expected, holder.CreateHolderSolid(TurningSolidHand.Right, TurningSolidShank.Normal, 10).Units);
-			Assert.Equal(Unit.Millimeter, expected);
-		}
-
-		[Fact]
-		public void TriangleHoldersBuildTheirDefaultsInMillimetresLikeTheBoreTypeA()
-		{
-			// The generic holders start at A 100, B 30, C 26 like the bore type A holder, which
-			// builds them in millimetres.
-			var insert = TurningSolidInsert.TriangularInsert;
-			Unit expected = new TriangleHolderBoreAControlViewModel(insert).CreateHolderSolid(TurningSolidHand.Right, TurningSolidShank.Normal, 10).Units;
-			foreach (HolderControlBasisViewModel holder in new HolderControlBasisViewModel[] { new TriangleHolderGenericAControlViewModel(insert), new TriangleHolderGenericBControlViewModel(insert), new TriangleHolderGenericCControlViewModel(insert), new TriangleHolderGenericDControlViewModel(insert) })
-				Assert.Equal(expected, holder.CreateHolderSolid(TurningSolidHand.Right, TurningSolidShank.Normal, 10).Units);
-			Assert.Equal(Unit.Millimeter, expected);
+			// Every holder editor starts at A 100, B 30, C 26, D 30 (millimetres: the diamond bore type B
+			// and triangle bore type A holders build them so); in inches the holder would be 2.5 m long.
+			var diamond = TurningSolidInsert.DiamondInsert;
+			var triangle = TurningSolidInsert.TriangularInsert;
+			Assert.Equal(Unit.Millimeter, new DiamondHolderBoreBControlViewModel(diamond).CreateHolderSolid(TurningSolidHand.Right, TurningSolidShank.Normal, 10).Units);
+			Assert.Equal(Unit.Millimeter, new TriangleHolderBoreAControlViewModel(triangle).CreateHolderSolid(TurningSolidHand.Right, TurningSolidShank.Normal, 10).Units);
+			foreach (HolderControlBasisViewModel holder in new HolderControlBasisViewModel[] {
+				new DiamondHolderBoreAControlViewModel(diamond), new DiamondHolderGenericAControlViewModel(diamond), new DiamondHolderGenericCControlViewModel(diamond),
+				new TriangleHolderGenericAControlViewModel(triangle), new TriangleHolderGenericBControlViewModel(triangle), new TriangleHolderGenericCControlViewModel(triangle), new TriangleHolderGenericDControlViewModel(triangle) })
+				Assert.Equal(Unit.Millimeter, holder.CreateHolderSolid(TurningSolidHand.Right, TurningSolidShank.Normal, 10).Units);
 		}
 
 		[Fact]

@@ -60,31 +60,17 @@ namespace JobSetupUI.Tests
 		}
 
 		// Removing a group asks before it drops links to the items inside it; the stand-in message box
-		// leaves the question unanswered, so a group whose items are in use stays.
+		// leaves the question unanswered, so a group whose items are in use stays. Adapters are used by
+		// tool assignments, arbors and holders by tool assemblies, fixtures by stock assignments.
 		[Fact]
-		public void RemovingAnAdapterGroupAsksAboutToolAssignmentsUsingItsAdapters()
-		{
-			var jobSetup = new TreeItemJobSetup("Job");
-			var adapters = jobSetup.TreeItemToolManager.TreeItemAdapters;
-			var group = new TreeItemAdapterGroup(adapters, "G");
-			adapters.AddChild(group);
-			var adapter = new TreeItemAdapter(group, "A");
-			group.AddChild(adapter);
-			var assignments = jobSetup.TreeItemSetup.TreeItemToolAssignments;
-			var assignment = new TreeItemToolAssignment(assignments, "TA");
-			assignments.AddChild(assignment);
-			assignment.Adapter = adapter;
-
-			group.Remove();
-			Assert.Contains(group, adapters.Children);
-			Assert.Same(adapter, assignment.Adapter);
-		}
-
-		[Fact]
-		public void RemovingArborAndHolderGroupsAsksAboutToolAssembliesUsingThem()
+		public void RemovingAGroupWhoseItemsAreInUseAsksAndKeepsIt()
 		{
 			var jobSetup = new TreeItemJobSetup("Job");
 			var toolManager = jobSetup.TreeItemToolManager;
+			var adapterGroup = new TreeItemAdapterGroup(toolManager.TreeItemAdapters, "AdG");
+			toolManager.TreeItemAdapters.AddChild(adapterGroup);
+			var adapter = new TreeItemAdapter(adapterGroup, "Ad");
+			adapterGroup.AddChild(adapter);
 			var arborGroup = new TreeItemArborGroup(toolManager.TreeItemArbors, "AG");
 			toolManager.TreeItemArbors.AddChild(arborGroup);
 			var arbor = new TreeItemArbor(arborGroup, "A");
@@ -93,36 +79,35 @@ namespace JobSetupUI.Tests
 			toolManager.TreeItemHolders.AddChild(holderGroup);
 			var holder = new TreeItemHolder(holderGroup, "H");
 			holderGroup.AddChild(holder);
-			var assembly = new TreeItemToolAssembly(toolManager.TreeItemToolAssemblies, "TA");
+			var fixtures = jobSetup.TreeItemSetup.TreeItemFixtures;
+			var fixtureGroup = new TreeItemFixtureGroup(fixtures, "FG");
+			fixtures.AddChild(fixtureGroup);
+			var fixture = new TreeItemFixture(fixtureGroup, "F");
+			fixtureGroup.AddChild(fixture);
+
+			var toolAssignment = new TreeItemToolAssignment(jobSetup.TreeItemSetup.TreeItemToolAssignments, "TA");
+			jobSetup.TreeItemSetup.TreeItemToolAssignments.AddChild(toolAssignment);
+			toolAssignment.Adapter = adapter;
+			var assembly = new TreeItemToolAssembly(toolManager.TreeItemToolAssemblies, "TAs");
 			toolManager.TreeItemToolAssemblies.AddChild(assembly);
 			assembly.Arbor = arbor;
 			assembly.Holder = holder;
+			var stockAssignment = new TreeItemStockAssignment(jobSetup.TreeItemSetup.TreeItemStockAssignments, "SA");
+			jobSetup.TreeItemSetup.TreeItemStockAssignments.AddChild(stockAssignment);
+			stockAssignment.Fixture = fixture;
 
+			adapterGroup.Remove();
 			arborGroup.Remove();
 			holderGroup.Remove();
+			fixtureGroup.Remove();
+			Assert.Contains(adapterGroup, toolManager.TreeItemAdapters.Children);
 			Assert.Contains(arborGroup, toolManager.TreeItemArbors.Children);
 			Assert.Contains(holderGroup, toolManager.TreeItemHolders.Children);
+			Assert.Contains(fixtureGroup, fixtures.Children);
+			Assert.Same(adapter, toolAssignment.Adapter);
 			Assert.Same(arbor, assembly.Arbor);
 			Assert.Same(holder, assembly.Holder);
-		}
-
-		[Fact]
-		public void RemovingAFixtureGroupAsksAboutStockAssignmentsUsingItsFixtures()
-		{
-			var jobSetup = new TreeItemJobSetup("Job");
-			var fixtures = jobSetup.TreeItemSetup.TreeItemFixtures;
-			var group = new TreeItemFixtureGroup(fixtures, "G");
-			fixtures.AddChild(group);
-			var fixture = new TreeItemFixture(group, "F");
-			group.AddChild(fixture);
-			var assignments = jobSetup.TreeItemSetup.TreeItemStockAssignments;
-			var assignment = new TreeItemStockAssignment(assignments, "SA");
-			assignments.AddChild(assignment);
-			assignment.Fixture = fixture;
-
-			group.Remove();
-			Assert.Contains(group, fixtures.Children);
-			Assert.Same(fixture, assignment.Fixture);
+			Assert.Same(fixture, stockAssignment.Fixture);
 		}
 
 		[Fact]
